@@ -62,7 +62,7 @@ namespace DatabaseManager
                 // wrapped with a fixed code, the class name and the original message. The original
                 // exception is kept as the inner exception. Each getter has its own code, so the
                 // code identifies which collection failed.
-                throw new Shared.ValmeraException("Error 0075: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0075: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -94,7 +94,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0076: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0076: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -117,7 +117,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0077: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0077: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -146,7 +146,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0078: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0078: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -169,7 +169,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0079: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0079: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -192,7 +192,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0080: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0080: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -215,7 +215,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0081: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0081: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -244,7 +244,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0082: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0082: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -267,7 +267,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0083: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0083: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
         public Shared.ValmeraPoljeSemaKolekcija GetValmeraPoljeSemaKolekcija(string clause)
@@ -289,7 +289,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0084: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0084: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -312,7 +312,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0085: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0085: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -335,7 +335,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0086: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0086: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -358,7 +358,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0087: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0087: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -388,7 +388,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0095: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0095: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -415,7 +415,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0103: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0103: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -450,7 +450,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0098: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0098: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
         #endregion
@@ -656,7 +656,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0169: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0169: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -697,7 +697,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0170: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0170: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -720,7 +720,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0171: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0171: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -743,7 +743,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0172: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0172: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -766,7 +766,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0173: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0173: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -789,7 +789,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0174: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0174: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -812,7 +812,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0175: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0175: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -835,7 +835,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0176: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0176: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -858,7 +858,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0177: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0177: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -881,7 +881,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0178: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0178: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -904,7 +904,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0179: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0179: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -927,7 +927,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0180: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0180: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -950,7 +950,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0181: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0181: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -973,7 +973,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0182: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0182: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1000,7 +1000,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0216: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0216: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1023,7 +1023,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0183: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0183: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1046,7 +1046,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0225: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0225: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1073,7 +1073,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0184: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0184: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1134,7 +1134,7 @@ namespace DatabaseManager
             {
                 // Any other failure, including one from Connect or Disconnect, is wrapped as error
                 // 0209. The original exception is kept as the inner exception.
-                throw new Shared.ValmeraException("Error 0209: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0209: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1161,7 +1161,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0210: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0210: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1187,7 +1187,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0211: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0211: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1214,7 +1214,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0212: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0212: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1240,7 +1240,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0213: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0213: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1267,7 +1267,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0214: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0214: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1296,7 +1296,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0233: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0233: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1341,7 +1341,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0243: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0243: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1368,7 +1368,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0228: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0228: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1395,7 +1395,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0230: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0230: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1737,7 +1737,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0088: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0088: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1760,7 +1760,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0089: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0089: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1783,7 +1783,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0090: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0090: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1806,7 +1806,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0091: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0091: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1829,7 +1829,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0092: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0092: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 
@@ -1852,7 +1852,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new Shared.ValmeraException("Error 0093: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.ERROR, e);
+                throw new Shared.ValmeraException("Error 0093: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), Shared.MessageType.Error, e);
             }
         }
 

@@ -35,7 +35,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0030: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0030: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
         public bool InsertValmeraPoljeSemaImaVrednosti(Shared.ValmeraPoljeSemaImaVrednostKolekcija psiv)
@@ -60,7 +60,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0031: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0031: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
         public bool InsertValmeraPoljeSemaVrednosti(Shared.ValmeraPoljeSemaVrednostKolekcija psv)
@@ -85,7 +85,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0032: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0032: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
         public bool InsertValmeraPoljeSemaIzabrano(Shared.ValmeraPoljeSemaIzabranoKolekcija psi)
@@ -113,7 +113,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0033: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0033: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -146,7 +146,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0034: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0034: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -175,7 +175,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0035: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0035: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
         #endregion
@@ -206,7 +206,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0036: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0036: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
         #endregion
@@ -233,7 +233,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0037: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0037: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
         #endregion
@@ -260,7 +260,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0038: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0038: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
         #endregion
@@ -284,7 +284,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0039: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0039: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
         #endregion
@@ -311,7 +311,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0040: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0040: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
         #endregion
@@ -338,7 +338,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0041: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0041: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
         public bool UpdateValmeraPoljeSemaImaVrednosti(Shared.ValmeraPoljeSemaImaVrednostKolekcija psiv)
@@ -362,7 +362,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0042: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0042: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
         public bool UpdateValmeraPoljeSemaVrednosti(Shared.ValmeraPoljeSemaVrednostKolekcija psv)
@@ -386,7 +386,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0043: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0043: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
         public bool UpdateValmeraPoljeSemaIzabrano(Shared.ValmeraPoljeSemaIzabranoKolekcija psi)
@@ -414,7 +414,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0044: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0044: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -439,7 +439,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0096: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0096: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -468,7 +468,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0045: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0045: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
         public bool DeleteValmeraKorisnici(Shared.ValmeraKorisnikKolekcija ks)
@@ -491,7 +491,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0046: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0046: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
         public bool DeleteValmeraFajlovi(Shared.ValmeraFajlKolekcija fi)
@@ -515,7 +515,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0047: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0047: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
         public bool DeleteValmeraGrupe(Shared.ValmeraGrupaKolekcija pg)
@@ -538,7 +538,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0048: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0048: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
         public bool DeleteValmeraPodGrupe(Shared.ValmeraPodGrupaKolekcija pg)
@@ -561,7 +561,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0049: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0049: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
         public bool DeleteValmeraVerzijaBaze()
@@ -581,7 +581,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0050: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0050: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
         public bool DeleteValmeraPoljeVrste(Shared.ValmeraPoljeVrstaKolekcija pv)
@@ -604,7 +604,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0051: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0051: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -650,7 +650,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0104: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Greska, e);
+                throw new ValmeraException("Error 0104: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 

@@ -40,7 +40,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0052: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0052: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -71,7 +71,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0053: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0053: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -102,7 +102,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0054: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0054: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -134,7 +134,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0055: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0055: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -168,7 +168,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0105: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0105: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -203,7 +203,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0106: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0106: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -234,7 +234,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0235: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0235: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -263,7 +263,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0236: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0236: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -300,7 +300,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0107: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0107: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -335,7 +335,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0108: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0108: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -370,7 +370,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0109: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0109: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -405,7 +405,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0110: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0110: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -440,7 +440,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0111: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0111: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -475,7 +475,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0112: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0112: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -510,7 +510,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0113: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0113: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -545,7 +545,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0114: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0114: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -580,7 +580,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0115: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0115: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -615,7 +615,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0116: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0116: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -650,7 +650,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0117: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0117: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -685,7 +685,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0118: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0118: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -720,7 +720,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0119: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0119: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -757,7 +757,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0215: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0215: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -794,7 +794,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0120: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0120: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -829,7 +829,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0221: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0221: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -864,7 +864,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0121: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0121: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -897,7 +897,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0186: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0186: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -928,7 +928,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0187: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0187: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -959,7 +959,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0188: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0188: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -990,7 +990,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0189: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0189: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -1021,7 +1021,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0190: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0190: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -1058,7 +1058,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0231: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0231: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -1089,7 +1089,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0237: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0237: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -1118,7 +1118,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0238: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0238: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 
@@ -1148,7 +1148,7 @@ namespace DatabaseManager
             }
             catch (Exception e)
             {
-                throw new ValmeraException("Error 0239: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Fatal, e);
+                throw new ValmeraException("Error 0239: " + this.GetType().Name + ": " + e.Message, Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
 

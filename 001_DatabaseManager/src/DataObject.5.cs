@@ -67,7 +67,7 @@ namespace DatabaseManager
             {
                 // Any other failure is wrapped with this method's own error number and the class
                 // name, and the original is kept as the inner exception.
-                throw new ValmeraException("Error 0197: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0197: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -103,7 +103,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0198: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0198: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -133,7 +133,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0199: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0199: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -160,7 +160,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0200: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0200: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -188,7 +188,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0201: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0201: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -216,7 +216,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0202: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0202: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -246,7 +246,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0232: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0232: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -274,7 +274,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0241: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0241: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -304,7 +304,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0154: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0154: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -332,7 +332,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0155: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0155: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -359,7 +359,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0156: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0156: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -386,7 +386,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0157: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0157: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -414,7 +414,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0158: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0158: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -441,7 +441,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0159: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0159: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -468,7 +468,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0160: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0160: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -495,7 +495,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0161: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0161: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -522,7 +522,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0162: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0162: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -549,7 +549,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0163: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0163: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -578,7 +578,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0164: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0164: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -605,7 +605,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0165: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0165: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -632,7 +632,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0166: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0166: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -661,7 +661,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0167: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0167: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -688,7 +688,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0224: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0224: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
@@ -715,7 +715,7 @@ namespace DatabaseManager
             }
             catch (Exception ex)
             {
-                throw new ValmeraException("Error 0168: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.ERROR_SYSTEM_CATCH, ex);
+                throw new ValmeraException("Error 0168: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
     }

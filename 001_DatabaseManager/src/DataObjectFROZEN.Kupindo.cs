@@ -1,10 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using ConnectivityClasses;
-using USMdll;
 using Shared;
-using KupindoArticleSenderStreamer;
 
 namespace DatabaseManager
 {

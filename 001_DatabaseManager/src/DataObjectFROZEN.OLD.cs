@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Data;
 using System.Data.OleDb;
-using ConnectivityClasses;
-using USMdll;
 using Shared;
 
 namespace DatabaseManager

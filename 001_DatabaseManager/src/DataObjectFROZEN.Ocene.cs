@@ -1,9 +1,6 @@
 using System;
 using System.Data.OleDb;
-using ConnectivityClasses;
-using USMdll;
 using Shared;
-using KupindoArticleSenderStreamer;
 
 namespace DatabaseManager
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Reflection;
-using ValmeraReceiver;
 
 namespace Shared
 {

@@ -4,7 +4,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Reflection;
 using Shared;
-using MessageType = DatabaseManager.MessageType;
 
 #endregion
 

@@ -84,7 +84,7 @@ namespace DatabaseConflict
                 // Anything other than ValmeraException is wrapped with a numbered code and the
                 // class name, keeping the original as inner exception.
                 throw new ValmeraException("Error 0049: " + this.GetType().Name + ": " + ex.Message,
-                                             Assembly.GetExecutingAssembly(), MessageType.Program_error, ex);
+                                             Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
         private void FillListID()
@@ -109,7 +109,7 @@ namespace DatabaseConflict
             catch (Exception ex)
             {
                 throw new ValmeraException("Error 0050: " + this.GetType().Name + ": " + ex.Message,
-                                             Assembly.GetExecutingAssembly(), MessageType.Program_error, ex);
+                                             Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
         /// <summary>
@@ -136,7 +136,7 @@ namespace DatabaseConflict
             catch (Exception ex)
             {
                 throw new ValmeraException("Error 0051: " + this.GetType().Name + ": " + ex.Message,
-                                             Assembly.GetExecutingAssembly(), MessageType.Program_error, ex);
+                                             Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
         /// <summary>
@@ -160,7 +160,7 @@ namespace DatabaseConflict
             catch (Exception ex)
             {
                 throw new ValmeraException("Error 0052: " + this.GetType().Name + ": " + ex.Message,
-                                             Assembly.GetExecutingAssembly(), MessageType.Program_error, ex);
+                                             Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
         /// <summary>
@@ -184,7 +184,7 @@ namespace DatabaseConflict
             catch (Exception ex)
             {
                 throw new ValmeraException("Error 0053: " + this.GetType().Name + ": " + ex.Message,
-                                             Assembly.GetExecutingAssembly(), MessageType.Program_error, ex);
+                                             Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
         /// <summary>
@@ -209,7 +209,7 @@ namespace DatabaseConflict
             catch (Exception ex)
             {
                 throw new ValmeraException("Error 0054: " + this.GetType().Name + ": " + ex.Message,
-                                             Assembly.GetExecutingAssembly(), MessageType.Program_error, ex);
+                                             Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
         

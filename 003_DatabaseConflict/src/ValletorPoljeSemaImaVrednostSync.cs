@@ -79,7 +79,7 @@ namespace DatabaseConflict
                 // Any non-Valmera exception is wrapped as a Program_error with its message and
                 // the original as inner exception.
                 throw new ValmeraException("Error 0108: " + this.GetType().Name + ": " + ex.Message,
-                                             Assembly.GetExecutingAssembly(), MessageType.Program_error, ex);
+                                             Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
         /// <summary>
@@ -107,7 +107,7 @@ namespace DatabaseConflict
             catch (Exception ex)
             {
                 throw new ValmeraException("Error 0109: " + this.GetType().Name + ": " + ex.Message,
-                                             Assembly.GetExecutingAssembly(), MessageType.Program_error, ex);
+                                             Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
         /// <summary>
@@ -132,7 +132,7 @@ namespace DatabaseConflict
             catch (Exception ex)
             {
                 throw new ValmeraException("Error 0110: " + this.GetType().Name + ": " + ex.Message,
-                                             Assembly.GetExecutingAssembly(), MessageType.Program_error, ex);
+                                             Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
         /// <summary>
@@ -157,7 +157,7 @@ namespace DatabaseConflict
             catch (Exception ex)
             {
                 throw new ValmeraException("Error 0111: " + this.GetType().Name + ": " + ex.Message,
-                                             Assembly.GetExecutingAssembly(), MessageType.Program_error, ex);
+                                             Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
         /// <summary>
@@ -181,7 +181,7 @@ namespace DatabaseConflict
             catch (Exception ex)
             {
                 throw new ValmeraException("Error 0112: " + this.GetType().Name + ": " + ex.Message,
-                                             Assembly.GetExecutingAssembly(), MessageType.Program_error, ex);
+                                             Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
         /// <summary>
@@ -202,7 +202,7 @@ namespace DatabaseConflict
             catch (Exception ex)
             {
                 throw new ValmeraException("Error 0113: " + this.GetType().Name + ": " + ex.Message,
-                                             Assembly.GetExecutingAssembly(), MessageType.Program_error, ex);
+                                             Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
 
