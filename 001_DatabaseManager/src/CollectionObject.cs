@@ -626,7 +626,7 @@ namespace DatabaseManager
         /// </summary>
         public bool UpgradeKupindoDB(int mdbVersion, int appVersion)
         {
-            return dObject.UpgradeKupindoDB(mdbVersion, appVersion);
+            return dObject.UpgradeValletorDB(mdbVersion, appVersion);
         }
 
         #endregion
@@ -637,16 +637,16 @@ namespace DatabaseManager
         /// Returns every matching config row as a collection. The Valmera config getter keeps only
         /// one.
         /// </summary>
-        public Shared.KupindoConfigTableKolekcija GetConfigTableKolekcija(string clause)
+        public Shared.ValletorConfigTableKolekcija GetConfigTableKolekcija(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetConfigTableKolekcija(clause);
-                Shared.KupindoConfigTableKolekcija p = new Shared.KupindoConfigTableKolekcija();
+                Shared.ValletorConfigTableKolekcija p = new Shared.ValletorConfigTableKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoConfigTable(dr));
+                    p.Add(new Shared.ConfigTable(dr));
                 }
                 return p;
             }
@@ -665,7 +665,7 @@ namespace DatabaseManager
         /// </summary>
         public int GetKupindoPredmetCount(string clause)
         {
-            return dObject.GetKupindoPredmetCount(clause);
+            return dObject.GetValletorPredmetCount(clause);
         }
 
         /// <summary>
@@ -673,21 +673,21 @@ namespace DatabaseManager
         /// </summary>
         public int GetKupindoPredmetKupljenCount(string clause)
         {
-            return dObject.GetKupindoPredmetKupljenCount(clause);
+            return dObject.GetValletorPredmetKupljenCount(clause);
         }
 
-        public Shared.KupindoFajlKolekcija GetFajlKolekcija(string clause)
+        public Shared.ValletorFajlKolekcija GetFajlKolekcija(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetFajlKolekcija(clause);
-                Shared.KupindoFajlKolekcija p = new Shared.KupindoFajlKolekcija();
+                Shared.ValletorFajlKolekcija p = new Shared.ValletorFajlKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
                     // Kupindo row constructors take a second flag. All collection getters in this
                     // class pass false, except the price getter.
-                    p.Add(new Shared.KupindoFajl(dr, false));
+                    p.Add(new Shared.ValletorFajl(dr, false));
                 }
                 return p;
             }
@@ -701,16 +701,16 @@ namespace DatabaseManager
             }
         }
 
-        public Shared.KupindoFajlGrupaKolekcija GetFajlGrupaKolekcija(string clause)
+        public Shared.ValletorFajlGrupaKolekcija GetFajlGrupaKolekcija(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetFajlGrupaKolekcija(clause);
-                Shared.KupindoFajlGrupaKolekcija p = new Shared.KupindoFajlGrupaKolekcija();
+                Shared.ValletorFajlGrupaKolekcija p = new Shared.ValletorFajlGrupaKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoFajlGrupa(dr));
+                    p.Add(new Shared.ValletorFajlGrupa(dr));
                 }
                 return p;
             }
@@ -724,16 +724,16 @@ namespace DatabaseManager
             }
         }
 
-        public Shared.KupindoKatalogKolekcija GetKatalogKolekcija(string clause)
+        public Shared.ValletorKatalogKolekcija GetKatalogKolekcija(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetKatalogKolekcija(clause);
-                Shared.KupindoKatalogKolekcija p = new Shared.KupindoKatalogKolekcija();
+                Shared.ValletorKatalogKolekcija p = new Shared.ValletorKatalogKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoKatalog(dr));
+                    p.Add(new Shared.ValletorKatalog(dr));
                 }
                 return p;
             }
@@ -747,16 +747,16 @@ namespace DatabaseManager
             }
         }
 
-        public Shared.KupindoKatalogImaFajlKolekcija GetKatalogImaFajlKolekcija(string clause)
+        public Shared.ValletorKatalogImaFajlKolekcija GetKatalogImaFajlKolekcija(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetKatalogImaFajlKolekcija(clause);
-                Shared.KupindoKatalogImaFajlKolekcija p = new Shared.KupindoKatalogImaFajlKolekcija();
+                Shared.ValletorKatalogImaFajlKolekcija p = new Shared.ValletorKatalogImaFajlKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoKatalogImaFajl(dr));
+                    p.Add(new Shared.ValletorKatalogImaFajl(dr));
                 }
                 return p;
             }
@@ -770,16 +770,16 @@ namespace DatabaseManager
             }
         }
 
-        public Shared.KupindoKorisnikKolekcija GetKorisnikKolekcija(string clause)
+        public Shared.ValletorKorisnikKolekcija GetKorisnikKolekcija(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetKorisnikKolekcija(clause);
-                Shared.KupindoKorisnikKolekcija p = new Shared.KupindoKorisnikKolekcija();
+                Shared.ValletorKorisnikKolekcija p = new Shared.ValletorKorisnikKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoKorisnik(dr));
+                    p.Add(new Shared.ValletorKorisnik(dr));
                 }
                 return p;
             }
@@ -793,16 +793,16 @@ namespace DatabaseManager
             }
         }
 
-        public Shared.KupindoLagerKolekcija GetLagerKolekcija(string clause)
+        public Shared.ValletorLagerKolekcija GetLagerKolekcija(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetLagerKolekcija(clause);
-                Shared.KupindoLagerKolekcija p = new Shared.KupindoLagerKolekcija();
+                Shared.ValletorLagerKolekcija p = new Shared.ValletorLagerKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoLager(dr, false));
+                    p.Add(new Shared.ValletorLager(dr, false));
                 }
                 return p;
             }
@@ -816,16 +816,16 @@ namespace DatabaseManager
             }
         }
 
-        public Shared.KupindoLagerPoljaKolekcija GetLagerPoljaKolekcija(string clause)
+        public Shared.ValletorLagerPoljaKolekcija GetLagerPoljaKolekcija(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetLagerPoljaKolekcija(clause);
-                Shared.KupindoLagerPoljaKolekcija p = new Shared.KupindoLagerPoljaKolekcija();
+                Shared.ValletorLagerPoljaKolekcija p = new Shared.ValletorLagerPoljaKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoLagerPolja(dr, false));
+                    p.Add(new Shared.ValletorLagerPolja(dr, false));
                 }
                 return p;
             }
@@ -839,16 +839,16 @@ namespace DatabaseManager
             }
         }
 
-        public Shared.KupindoPodGrupaKolekcija GetPodGrupaKolekcija(string clause)
+        public Shared.ValletorPodGrupaKolekcija GetPodGrupaKolekcija(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetPodGrupaKolekcija(clause);
-                Shared.KupindoPodGrupaKolekcija p = new Shared.KupindoPodGrupaKolekcija();
+                Shared.ValletorPodGrupaKolekcija p = new Shared.ValletorPodGrupaKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoPodGrupa(dr, false));
+                    p.Add(new Shared.ValletorPodGrupa(dr, false));
                 }
                 return p;
             }
@@ -862,16 +862,16 @@ namespace DatabaseManager
             }
         }
 
-        public Shared.KupindoPoljeSemaKolekcija GetPoljeSemaKolekcija(string clause)
+        public Shared.ValletorPoljeSemaKolekcija GetPoljeSemaKolekcija(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetPoljeSemaKolekcija(clause);
-                Shared.KupindoPoljeSemaKolekcija p = new Shared.KupindoPoljeSemaKolekcija();
+                Shared.ValletorPoljeSemaKolekcija p = new Shared.ValletorPoljeSemaKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoPoljeSema(dr, false));
+                    p.Add(new Shared.ValletorPoljeSema(dr, false));
                 }
                 return p;
             }
@@ -885,16 +885,16 @@ namespace DatabaseManager
             }
         }
 
-        public Shared.KupindoPoljeSemaImaVrednostKolekcija GetPoljeSemaImaVrednostKolekcija(string clause)
+        public Shared.ValletorPoljeSemaImaVrednostKolekcija GetPoljeSemaImaVrednostKolekcija(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetPoljeSemaImaVrednostKolekcija(clause);
-                Shared.KupindoPoljeSemaImaVrednostKolekcija p = new Shared.KupindoPoljeSemaImaVrednostKolekcija();
+                Shared.ValletorPoljeSemaImaVrednostKolekcija p = new Shared.ValletorPoljeSemaImaVrednostKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoPoljeSemaImaVrednost(dr, false));
+                    p.Add(new Shared.ValletorPoljeSemaImaVrednost(dr, false));
                 }
                 return p;
             }
@@ -908,16 +908,16 @@ namespace DatabaseManager
             }
         }
 
-        public Shared.KupindoPoljeSemaIzabranoKolekcija GetPoljeSemaIzabranoKolekcija(string clause)
+        public Shared.ValletorPoljeSemaIzabranoKolekcija GetPoljeSemaIzabranoKolekcija(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetPoljeSemaIzabranoKolekcija(clause);
-                Shared.KupindoPoljeSemaIzabranoKolekcija p = new Shared.KupindoPoljeSemaIzabranoKolekcija();
+                Shared.ValletorPoljeSemaIzabranoKolekcija p = new Shared.ValletorPoljeSemaIzabranoKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoPoljeSemaIzabrano(dr, false));
+                    p.Add(new Shared.ValletorPoljeSemaIzabrano(dr, false));
                 }
                 return p;
             }
@@ -931,16 +931,16 @@ namespace DatabaseManager
             }
         }
 
-        public Shared.KupindoPoljeSemaVrednostKolekcija GetPoljeSemaVrednostKolekcija(string clause)
+        public Shared.ValletorPoljeSemaVrednostKolekcija GetPoljeSemaVrednostKolekcija(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetPoljeSemaVrednostKolekcija(clause);
-                Shared.KupindoPoljeSemaVrednostKolekcija p = new Shared.KupindoPoljeSemaVrednostKolekcija();
+                Shared.ValletorPoljeSemaVrednostKolekcija p = new Shared.ValletorPoljeSemaVrednostKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoPoljeSemaVrednost(dr, false));
+                    p.Add(new Shared.ValletorPoljeSemaVrednost(dr, false));
                 }
                 return p;
             }
@@ -954,16 +954,16 @@ namespace DatabaseManager
             }
         }
 
-        public Shared.KupindoPoljeVrstaKolekcija GetPoljeVrstaKolekcija(string clause)
+        public Shared.ValletorPoljeVrstaKolekcija GetPoljeVrstaKolekcija(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetPoljeVrstaKolekcija(clause);
-                Shared.KupindoPoljeVrstaKolekcija p = new Shared.KupindoPoljeVrstaKolekcija();
+                Shared.ValletorPoljeVrstaKolekcija p = new Shared.ValletorPoljeVrstaKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoPoljeVrsta(dr, false));
+                    p.Add(new Shared.ValletorPoljeVrsta(dr, false));
                 }
                 return p;
             }
@@ -981,16 +981,16 @@ namespace DatabaseManager
         /// The data object method is named GetSyncLocalKolekcija, with the words in a different
         /// order from this method.
         /// </summary>
-        public Shared.KupindoSyncKolekcijaLocal GetSyncKolekcijaLocal(string clause)
+        public Shared.ValletorSyncKolekcijaLocal GetSyncKolekcijaLocal(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetSyncLocalKolekcija(clause);
-                Shared.KupindoSyncKolekcijaLocal p = new Shared.KupindoSyncKolekcijaLocal();
+                Shared.ValletorSyncKolekcijaLocal p = new Shared.ValletorSyncKolekcijaLocal();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoSyncLocal(dr));
+                    p.Add(new Shared.ValletorSyncLocal(dr));
                 }
                 return p;
             }
@@ -1004,16 +1004,16 @@ namespace DatabaseManager
             }
         }
 
-        public Shared.KupindoPredmetKolekcija GetPredmetKolekcija(string clause)
+        public Shared.ValletorPredmetKolekcija GetPredmetKolekcija(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetPredmetKolekcija(clause);
-                Shared.KupindoPredmetKolekcija p = new Shared.KupindoPredmetKolekcija();
+                Shared.ValletorPredmetKolekcija p = new Shared.ValletorPredmetKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoPredmet(dr, false));
+                    p.Add(new Shared.ValletorPredmet(dr, false));
                 }
                 return p;
             }
@@ -1027,16 +1027,16 @@ namespace DatabaseManager
             }
         }
 
-        public Shared.KupindoPredmetKupljenKolekcija GetPredmetKupljenKolekcija(string clause)
+        public Shared.ValletorPredmetKupljenKolekcija GetPredmetKupljenKolekcija(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetPredmetKupljenKolekcija(clause);
-                Shared.KupindoPredmetKupljenKolekcija p = new Shared.KupindoPredmetKupljenKolekcija();
+                Shared.ValletorPredmetKupljenKolekcija p = new Shared.ValletorPredmetKupljenKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoPredmetKupljen(dr, false));
+                    p.Add(new Shared.ValletorPredmetKupljen(dr, false));
                 }
                 return p;
             }
@@ -1054,16 +1054,16 @@ namespace DatabaseManager
         /// Unlike the Valmera version lookup, this returns every matching row as a collection
         /// instead of keeping only the last one.
         /// </summary>
-        public Shared.KupindoVerzijaBazeKolekcija GetVerzijaBazeKolekcija(string clause)
+        public Shared.ValletorVerzijaBazeKolekcija GetVerzijaBazeKolekcija(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetVerzijaBazeKolekcija(clause);
-                Shared.KupindoVerzijaBazeKolekcija p = new Shared.KupindoVerzijaBazeKolekcija();
+                Shared.ValletorVerzijaBazeKolekcija p = new Shared.ValletorVerzijaBazeKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoVerzijaBaze(dr));
+                    p.Add(new Shared.ValletorVerzijaBaze(dr));
                 }
                 return p;
             }
@@ -1082,12 +1082,12 @@ namespace DatabaseManager
         /// fields, stock and stock fields. An empty list returns an empty collection, and no
         /// connection is ever opened.
         /// </summary>
-        public Shared.KupindoWebPackages GetWebPackages(List<string> uids)
+        public Shared.ValletorWebPackages GetWebPackages(List<string> uids)
         {
-            Shared.KupindoWebPackages kupindoWebPackages = new Shared.KupindoWebPackages();
-            Shared.KupindoWebPackage kupindoWebPackage;
-            Shared.KupindoPredmetKolekcija kupindoPredmetKolekcija = new Shared.KupindoPredmetKolekcija();
-            Shared.KupindoPredmet kupindoPredmet = new Shared.KupindoPredmet();
+            Shared.ValletorWebPackages kupindoWebPackages = new Shared.ValletorWebPackages();
+            Shared.ValletorWebPackage kupindoWebPackage;
+            Shared.ValletorPredmetKolekcija kupindoPredmetKolekcija = new Shared.ValletorPredmetKolekcija();
+            Shared.ValletorPredmet kupindoPredmet = new Shared.ValletorPredmet();
             try
             {
                 foreach (string s in uids)
@@ -1097,7 +1097,7 @@ namespace DatabaseManager
                     // literal, UID = '', rather than the text "null". For example, O'Brien becomes
                     // O''Brien.
                     string uid = s == null ? null : s.Replace("'", "''");
-                    kupindoWebPackage = new Shared.KupindoWebPackage();
+                    kupindoWebPackage = new Shared.ValletorWebPackage();
                     // The connection is opened once per uid, so all five package queries for that
                     // item run on the same connection before it is closed below.
                     dObject.Connect();
@@ -1111,13 +1111,13 @@ namespace DatabaseManager
                         return kupindoWebPackages;
                     // Index 0 is always present here because the Count check above has already
                     // returned on an empty result.
-                    kupindoWebPackage.KupindoPredmet = kupindoPredmetKolekcija[0];
+                    kupindoWebPackage.ValletorPredmet = kupindoPredmetKolekcija[0];
                     // Files, selected schema fields, stock rows and stock field rows are all
                     // matched on UIDPredmet, the item's uid, not on UID.
-                    kupindoWebPackage.KupindoFajlKolekcija = GetFajlKolekcijaForPackage("AND UIDPredmet = '" + uid + "'");
-                    kupindoWebPackage.KupindoPoljeSemaIzabranoKolekcija = GetPoljeSemaIzabranoKolekcijaForPackage("AND UIDPredmet = '" + uid + "'");
-                    kupindoWebPackage.KupindoLagerKolekcija = GetLagerKolekcijaForPackage("AND UIDPredmet = '" + uid + "'");
-                    kupindoWebPackage.KupindoLagerPoljaKolekcija = GetLagerPoljaKolekcijaForPackage("AND UIDPredmet = '" + uid + "'");
+                    kupindoWebPackage.ValletorFajlKolekcija = GetFajlKolekcijaForPackage("AND UIDPredmet = '" + uid + "'");
+                    kupindoWebPackage.ValletorPoljeSemaIzabranoKolekcija = GetPoljeSemaIzabranoKolekcijaForPackage("AND UIDPredmet = '" + uid + "'");
+                    kupindoWebPackage.ValletorLagerKolekcija = GetLagerKolekcijaForPackage("AND UIDPredmet = '" + uid + "'");
+                    kupindoWebPackage.ValletorLagerPoljaKolekcija = GetLagerPoljaKolekcijaForPackage("AND UIDPredmet = '" + uid + "'");
                     dObject.Disconnect();
                     kupindoWebPackages.Add(kupindoWebPackage);
                     // The package has already been added to the collection, so clearing the local
@@ -1142,16 +1142,16 @@ namespace DatabaseManager
         /// This is the variant used when assembling upload packages, and it has its own error code.
         /// It queries through GetPredmetKolekcijaForPackage, not the general item query.
         /// </summary>
-        public Shared.KupindoPredmetKolekcija GetPredmetKolekcijaForPackage(string clause)
+        public Shared.ValletorPredmetKolekcija GetPredmetKolekcijaForPackage(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetPredmetKolekcijaForPackage(clause);
-                Shared.KupindoPredmetKolekcija p = new Shared.KupindoPredmetKolekcija();
+                Shared.ValletorPredmetKolekcija p = new Shared.ValletorPredmetKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoPredmet(dr, false));
+                    p.Add(new Shared.ValletorPredmet(dr, false));
                 }
                 return p;
             }
@@ -1168,16 +1168,16 @@ namespace DatabaseManager
         /// <summary>
         /// Package variant of the file query, used by GetWebPackages with a UIDPredmet clause.
         /// </summary>
-        public Shared.KupindoFajlKolekcija GetFajlKolekcijaForPackage(string clause)
+        public Shared.ValletorFajlKolekcija GetFajlKolekcijaForPackage(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetFajlKolekcijaForPackage(clause);
-                Shared.KupindoFajlKolekcija p = new Shared.KupindoFajlKolekcija();
+                Shared.ValletorFajlKolekcija p = new Shared.ValletorFajlKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoFajl(dr, false));
+                    p.Add(new Shared.ValletorFajl(dr, false));
                 }
                 return p;
             }
@@ -1195,16 +1195,16 @@ namespace DatabaseManager
         /// Package variant of the selected-field query, used by GetWebPackages with a UIDPredmet
         /// clause.
         /// </summary>
-        public Shared.KupindoPoljeSemaIzabranoKolekcija GetPoljeSemaIzabranoKolekcijaForPackage(string clause)
+        public Shared.ValletorPoljeSemaIzabranoKolekcija GetPoljeSemaIzabranoKolekcijaForPackage(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetPoljeSemaIzabranoKolekcijaForPackage(clause);
-                Shared.KupindoPoljeSemaIzabranoKolekcija p = new Shared.KupindoPoljeSemaIzabranoKolekcija();
+                Shared.ValletorPoljeSemaIzabranoKolekcija p = new Shared.ValletorPoljeSemaIzabranoKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoPoljeSemaIzabrano(dr, false));
+                    p.Add(new Shared.ValletorPoljeSemaIzabrano(dr, false));
                 }
                 return p;
             }
@@ -1221,16 +1221,16 @@ namespace DatabaseManager
         /// <summary>
         /// Package variant of the stock query, used by GetWebPackages with a UIDPredmet clause.
         /// </summary>
-        public Shared.KupindoLagerKolekcija GetLagerKolekcijaForPackage(string clause)
+        public Shared.ValletorLagerKolekcija GetLagerKolekcijaForPackage(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetLagerKolekcijaForPackage(clause);
-                Shared.KupindoLagerKolekcija p = new Shared.KupindoLagerKolekcija();
+                Shared.ValletorLagerKolekcija p = new Shared.ValletorLagerKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoLager(dr, false));
+                    p.Add(new Shared.ValletorLager(dr, false));
                 }
                 return p;
             }
@@ -1248,16 +1248,16 @@ namespace DatabaseManager
         /// Package variant of the stock-field query, used by GetWebPackages with a UIDPredmet
         /// clause.
         /// </summary>
-        public Shared.KupindoLagerPoljaKolekcija GetLagerPoljaKolekcijaForPackage(string clause)
+        public Shared.ValletorLagerPoljaKolekcija GetLagerPoljaKolekcijaForPackage(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetLagerPoljaKolekcijaForPackage(clause);
-                Shared.KupindoLagerPoljaKolekcija p = new Shared.KupindoLagerPoljaKolekcija();
+                Shared.ValletorLagerPoljaKolekcija p = new Shared.ValletorLagerPoljaKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoLagerPolja(dr, false));
+                    p.Add(new Shared.ValletorLagerPolja(dr, false));
                 }
                 return p;
             }
@@ -1274,19 +1274,19 @@ namespace DatabaseManager
         /// <summary>
         /// Unlike most Kupindo rows, which are built with false, each price row is built with true.
         /// </summary>
-        public Shared.KupindoPrices GetKupindoPricesTable(string clause)
+        public Shared.ValletorPrices GetKupindoPricesTable(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
-                dt = dObject.GetKupindoCeneTable(clause);
-                Shared.KupindoPrices eT = new Shared.KupindoPrices();
+                dt = dObject.GetValletorCeneTable(clause);
+                Shared.ValletorPrices eT = new Shared.ValletorPrices();
 
                 foreach (DataRow dr in dt.Rows)
                 {
                     // The second argument is true here. This differs from the false passed for the
                     // other Kupindo row types in this class.
-                    eT.Add(new Shared.KupindoPrice(dr, true));
+                    eT.Add(new Shared.ValletorPrice(dr, true));
                 }
                 return eT;
             }
@@ -1306,7 +1306,7 @@ namespace DatabaseManager
         /// </summary>
         public DataTable GetKupindoNacinPlacanja(string clause)
         {
-            return dObject.GetKupindoNacinPlacanja("");
+            return dObject.GetValletorNacinPlacanja("");
         }
 
         /// <summary>
@@ -1315,7 +1315,7 @@ namespace DatabaseManager
         /// </summary>
         public DataTable GetKupindoNacinSlanja(string clause)
         {
-            return dObject.GetKupindoNacinSlanja("");
+            return dObject.GetValletorNacinSlanja("");
         }
 
         /// <summary>
@@ -1347,18 +1347,18 @@ namespace DatabaseManager
 
         /// <summary>
         /// Joins field schema values with the value-holding fields for the additional fields. Each
-        /// row is read as a KupindoPoljeSemaVrednost.
+        /// row is read as a ValletorPoljeSemaVrednost.
         /// </summary>
-        public Shared.KupindoPoljeSemaVrednostKolekcija GetKupindoPSVJoinPSIVDodatnaPolja(string clause)
+        public Shared.ValletorPoljeSemaVrednostKolekcija GetKupindoPSVJoinPSIVDodatnaPolja(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetKupindoPSVJoinPSIVDodatnaPolja(clause);
-                Shared.KupindoPoljeSemaVrednostKolekcija p = new Shared.KupindoPoljeSemaVrednostKolekcija();
+                Shared.ValletorPoljeSemaVrednostKolekcija p = new Shared.ValletorPoljeSemaVrednostKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoPoljeSemaVrednost(dr, false));
+                    p.Add(new Shared.ValletorPoljeSemaVrednost(dr, false));
                 }
                 return p;
             }
@@ -1376,16 +1376,16 @@ namespace DatabaseManager
         /// Same join and row type as the additional-fields variant, but limited to the stock
         /// fields.
         /// </summary>
-        public Shared.KupindoPoljeSemaVrednostKolekcija GetKupindoPSVJoinPSIVLagerPolja(string clause)
+        public Shared.ValletorPoljeSemaVrednostKolekcija GetKupindoPSVJoinPSIVLagerPolja(string clause)
         {
             try
             {
                 DataTable dt = new DataTable();
                 dt = dObject.GetKupindoPSVJoinPSIVLagerPolja(clause);
-                Shared.KupindoPoljeSemaVrednostKolekcija p = new Shared.KupindoPoljeSemaVrednostKolekcija();
+                Shared.ValletorPoljeSemaVrednostKolekcija p = new Shared.ValletorPoljeSemaVrednostKolekcija();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    p.Add(new Shared.KupindoPoljeSemaVrednost(dr, false));
+                    p.Add(new Shared.ValletorPoljeSemaVrednost(dr, false));
                 }
                 return p;
             }
@@ -1403,87 +1403,87 @@ namespace DatabaseManager
 
         #region INSERT DATA
 
-        public bool InsertConfigTableKolekcija(Shared.KupindoConfigTableKolekcija p)
+        public bool InsertConfigTableKolekcija(Shared.ValletorConfigTableKolekcija p)
         {
             return dObject.InsertConfigTableKolekcija(p);
         }
 
-        public bool InsertFajlKolekcija(Shared.KupindoFajlKolekcija p)
+        public bool InsertFajlKolekcija(Shared.ValletorFajlKolekcija p)
         {
             return dObject.InsertFajlKolekcija(p);
         }
 
-        public bool InsertFajlGrupaKolekcija(Shared.KupindoFajlGrupaKolekcija p)
+        public bool InsertFajlGrupaKolekcija(Shared.ValletorFajlGrupaKolekcija p)
         {
             return dObject.InsertFajlGrupaKolekcija(p);
         }
 
-        public bool InsertKatalogKolekcija(Shared.KupindoKatalogKolekcija p)
+        public bool InsertKatalogKolekcija(Shared.ValletorKatalogKolekcija p)
         {
             return dObject.InsertKatalogKolekcija(p);
         }
 
-        public bool InsertKatalogImaFajlKolekcija(Shared.KupindoKatalogImaFajlKolekcija p)
+        public bool InsertKatalogImaFajlKolekcija(Shared.ValletorKatalogImaFajlKolekcija p)
         {
             return dObject.InsertKatalogImaFajlKolekcija(p);
         }
 
-        public bool InsertKorisnikKolekcija(Shared.KupindoKorisnikKolekcija p)
+        public bool InsertKorisnikKolekcija(Shared.ValletorKorisnikKolekcija p)
         {
             return dObject.InsertKorisnikKolekcija(p);
         }
 
-        public bool InsertLagerKolekcija(Shared.KupindoLagerKolekcija p)
+        public bool InsertLagerKolekcija(Shared.ValletorLagerKolekcija p)
         {
             return dObject.InsertLagerKolekcija(p);
         }
 
-        public bool InsertLagerPoljaKolekcija(Shared.KupindoLagerPoljaKolekcija p)
+        public bool InsertLagerPoljaKolekcija(Shared.ValletorLagerPoljaKolekcija p)
         {
             return dObject.InsertLagerPoljaKolekcija(p);
         }
 
-        public bool InsertPodGrupaKolekcija(Shared.KupindoPodGrupaKolekcija p)
+        public bool InsertPodGrupaKolekcija(Shared.ValletorPodGrupaKolekcija p)
         {
             return dObject.InsertPodGrupaKolekcija(p);
         }
 
-        public bool InsertPoljeSemaKolekcija(Shared.KupindoPoljeSemaKolekcija p)
+        public bool InsertPoljeSemaKolekcija(Shared.ValletorPoljeSemaKolekcija p)
         {
             return dObject.InsertPoljeSemaKolekcija(p);
         }
 
-        public bool InsertPoljeSemaImaVrednostKolekcija(Shared.KupindoPoljeSemaImaVrednostKolekcija p)
+        public bool InsertPoljeSemaImaVrednostKolekcija(Shared.ValletorPoljeSemaImaVrednostKolekcija p)
         {
             return dObject.InsertPoljeSemaImaVrednostKolekcija(p);
         }
 
-        public bool InsertPoljeSemaIzabranoKolekcija(Shared.KupindoPoljeSemaIzabranoKolekcija p)
+        public bool InsertPoljeSemaIzabranoKolekcija(Shared.ValletorPoljeSemaIzabranoKolekcija p)
         {
             return dObject.InsertPoljeSemaIzabranoKolekcija(p);
         }
 
-        public bool InsertPoljeSemaVrednostKolekcija(Shared.KupindoPoljeSemaVrednostKolekcija p)
+        public bool InsertPoljeSemaVrednostKolekcija(Shared.ValletorPoljeSemaVrednostKolekcija p)
         {
             return dObject.InsertPoljeSemaVrednostKolekcija(p);
         }
 
-        public bool InsertPoljeVrstaKolekcija(Shared.KupindoPoljeVrstaKolekcija p)
+        public bool InsertPoljeVrstaKolekcija(Shared.ValletorPoljeVrstaKolekcija p)
         {
             return dObject.InsertPoljeVrstaKolekcija(p);
         }
 
-        public bool InsertPredmetKolekcija(Shared.KupindoPredmetKolekcija p)
+        public bool InsertPredmetKolekcija(Shared.ValletorPredmetKolekcija p)
         {
             return dObject.InsertPredmetKolekcija(p);
         }
 
-        public bool InsertPredmetKupljenKolekcija(Shared.KupindoPredmetKupljenKolekcija p)
+        public bool InsertPredmetKupljenKolekcija(Shared.ValletorPredmetKupljenKolekcija p)
         {
             return dObject.InsertPredmetKupljenKolekcija(p);
         }
 
-        public bool InsertVerzijaBazeKolekcija(Shared.KupindoVerzijaBazeKolekcija p)
+        public bool InsertVerzijaBazeKolekcija(Shared.ValletorVerzijaBazeKolekcija p)
         {
             return dObject.InsertVerzijaBazeKolekcija(p);
         }
@@ -1492,7 +1492,7 @@ namespace DatabaseManager
         /// Passes whole packages through in one call. The tables each package touches are decided
         /// by the data object.
         /// </summary>
-        public bool InsertWebPackages(Shared.KupindoWebPackages kwp)
+        public bool InsertWebPackages(Shared.ValletorWebPackages kwp)
         {
             return dObject.InsertWebPackages(kwp);
         }
@@ -1514,97 +1514,97 @@ namespace DatabaseManager
             return dObject.UpdateKupindoPredmetIsDirty();
         }
 
-        public bool UpdateConfigTableKolekcija(Shared.KupindoConfigTableKolekcija p)
+        public bool UpdateConfigTableKolekcija(Shared.ValletorConfigTableKolekcija p)
         {
             return dObject.UpdateConfigTableKolekcija(p);
         }
 
-        public bool UpdateFajlKolekcija(Shared.KupindoFajlKolekcija p)
+        public bool UpdateFajlKolekcija(Shared.ValletorFajlKolekcija p)
         {
             return dObject.UpdateFajlKolekcija(p);
         }
 
-        public bool UpdateFajlGrupaKolekcija(Shared.KupindoFajlGrupaKolekcija p)
+        public bool UpdateFajlGrupaKolekcija(Shared.ValletorFajlGrupaKolekcija p)
         {
             return dObject.UpdateFajlGrupaKolekcija(p);
         }
 
-        public bool UpdateKatalogKolekcija(Shared.KupindoKatalogKolekcija p)
+        public bool UpdateKatalogKolekcija(Shared.ValletorKatalogKolekcija p)
         {
             return dObject.UpdateKatalogKolekcija(p);
         }
 
-        public bool UpdateKatalogImaFajlKolekcija(Shared.KupindoKatalogImaFajlKolekcija p)
+        public bool UpdateKatalogImaFajlKolekcija(Shared.ValletorKatalogImaFajlKolekcija p)
         {
             return dObject.UpdateKatalogImaFajlKolekcija(p);
         }
 
-        public bool UpdateKorisnikKolekcija(Shared.KupindoKorisnikKolekcija p)
+        public bool UpdateKorisnikKolekcija(Shared.ValletorKorisnikKolekcija p)
         {
             return dObject.UpdateKorisnikKolekcija(p);
         }
 
-        public bool UpdateLagerKolekcija(Shared.KupindoLagerKolekcija p)
+        public bool UpdateLagerKolekcija(Shared.ValletorLagerKolekcija p)
         {
             return dObject.UpdateLagerKolekcija(p);
         }
 
-        public bool UpdateLagerPoljaKolekcija(Shared.KupindoLagerPoljaKolekcija p)
+        public bool UpdateLagerPoljaKolekcija(Shared.ValletorLagerPoljaKolekcija p)
         {
             return dObject.UpdateLagerPoljaKolekcija(p);
         }
 
-        public bool UpdatePodGrupaKolekcija(Shared.KupindoPodGrupaKolekcija p)
+        public bool UpdatePodGrupaKolekcija(Shared.ValletorPodGrupaKolekcija p)
         {
             return dObject.UpdatePodGrupaKolekcija(p);
         }
 
-        public bool UpdatePoljeSemaKolekcija(Shared.KupindoPoljeSemaKolekcija p)
+        public bool UpdatePoljeSemaKolekcija(Shared.ValletorPoljeSemaKolekcija p)
         {
             return dObject.UpdatePoljeSemaKolekcija(p);
         }
 
-        public bool UpdatePoljeSemaImaVrednostKolekcija(Shared.KupindoPoljeSemaImaVrednostKolekcija p)
+        public bool UpdatePoljeSemaImaVrednostKolekcija(Shared.ValletorPoljeSemaImaVrednostKolekcija p)
         {
             return dObject.UpdatePoljeSemaImaVrednostKolekcija(p);
         }
 
-        public bool UpdatePoljeSemaIzabranoKolekcija(Shared.KupindoPoljeSemaIzabranoKolekcija p)
+        public bool UpdatePoljeSemaIzabranoKolekcija(Shared.ValletorPoljeSemaIzabranoKolekcija p)
         {
             return dObject.UpdatePoljeSemaIzabranoKolekcija(p);
         }
 
-        public bool UpdatePoljeSemaVrednostKolekcija(Shared.KupindoPoljeSemaVrednostKolekcija p)
+        public bool UpdatePoljeSemaVrednostKolekcija(Shared.ValletorPoljeSemaVrednostKolekcija p)
         {
             return dObject.UpdatePoljeSemaVrednostKolekcija(p);
         }
 
-        public bool UpdatePoljeVrstaKolekcija(Shared.KupindoPoljeVrstaKolekcija p)
+        public bool UpdatePoljeVrstaKolekcija(Shared.ValletorPoljeVrstaKolekcija p)
         {
             return dObject.UpdatePoljeVrstaKolekcija(p);
         }
 
-        public bool UpdatePredmetKolekcija(Shared.KupindoPredmetKolekcija p)
+        public bool UpdatePredmetKolekcija(Shared.ValletorPredmetKolekcija p)
         {
             return dObject.UpdatePredmetKolekcija(p);
         }
 
-        public bool UpdatePredmetKupljenKolekcija(Shared.KupindoPredmetKupljenKolekcija p)
+        public bool UpdatePredmetKupljenKolekcija(Shared.ValletorPredmetKupljenKolekcija p)
         {
             return dObject.UpdatePredmetKupljenKolekcija(p);
         }
 
-        public bool UpdateVerzijaBazeKolekcija(Shared.KupindoVerzijaBazeKolekcija p)
+        public bool UpdateVerzijaBazeKolekcija(Shared.ValletorVerzijaBazeKolekcija p)
         {
             return dObject.UpdateVerzijaBazeKolekcija(p);
         }
 
-        public bool UpdateWebPackages(Shared.KupindoWebPackages kwp)
+        public bool UpdateWebPackages(Shared.ValletorWebPackages kwp)
         {
             return dObject.UpdateWebPackages(kwp);
         }
 
-        public bool UpdateKupindoCene(Shared.KupindoPrices lps)
+        public bool UpdateKupindoCene(Shared.ValletorPrices lps)
         {
             return dObject.UpdateKupindoCene(lps);
         }
@@ -1618,87 +1618,87 @@ namespace DatabaseManager
 
         #region Delete DATA
 
-        public bool DeleteFajlKolekcija(Shared.KupindoFajlKolekcija p)
+        public bool DeleteFajlKolekcija(Shared.ValletorFajlKolekcija p)
         {
             return dObject.DeleteFajlKolekcija(p);
         }
 
-        public bool DeleteFajlGrupaKolekcija(Shared.KupindoFajlGrupaKolekcija p)
+        public bool DeleteFajlGrupaKolekcija(Shared.ValletorFajlGrupaKolekcija p)
         {
             return dObject.DeleteFajlGrupaKolekcija(p);
         }
 
-        public bool DeleteKatalogKolekcija(Shared.KupindoKatalogKolekcija p)
+        public bool DeleteKatalogKolekcija(Shared.ValletorKatalogKolekcija p)
         {
             return dObject.DeleteKatalogKolekcija(p);
         }
 
-        public bool DeleteKatalogImaFajlKolekcija(Shared.KupindoKatalogImaFajlKolekcija p)
+        public bool DeleteKatalogImaFajlKolekcija(Shared.ValletorKatalogImaFajlKolekcija p)
         {
             return dObject.DeleteKatalogImaFajlKolekcija(p);
         }
 
-        public bool DeleteKorisnikKolekcija(Shared.KupindoKorisnikKolekcija p)
+        public bool DeleteKorisnikKolekcija(Shared.ValletorKorisnikKolekcija p)
         {
             return dObject.DeleteKorisnikKolekcija(p);
         }
 
-        public bool DeleteLagerKolekcija(Shared.KupindoLagerKolekcija p)
+        public bool DeleteLagerKolekcija(Shared.ValletorLagerKolekcija p)
         {
             return dObject.DeleteLagerKolekcija(p);
         }
 
-        public bool DeleteLagerPoljaKolekcija(Shared.KupindoLagerPoljaKolekcija p)
+        public bool DeleteLagerPoljaKolekcija(Shared.ValletorLagerPoljaKolekcija p)
         {
             return dObject.DeleteLagerPoljaKolekcija(p);
         }
 
-        public bool DeletePodGrupaKolekcija(Shared.KupindoPodGrupaKolekcija p)
+        public bool DeletePodGrupaKolekcija(Shared.ValletorPodGrupaKolekcija p)
         {
             return dObject.DeletePodGrupaKolekcija(p);
         }
 
-        public bool DeletePoljeSemaKolekcija(Shared.KupindoPoljeSemaKolekcija p)
+        public bool DeletePoljeSemaKolekcija(Shared.ValletorPoljeSemaKolekcija p)
         {
             return dObject.DeletePoljeSemaKolekcija(p);
         }
 
-        public bool DeletePoljeSemaImaVrednostKolekcija(Shared.KupindoPoljeSemaImaVrednostKolekcija p)
+        public bool DeletePoljeSemaImaVrednostKolekcija(Shared.ValletorPoljeSemaImaVrednostKolekcija p)
         {
             return dObject.DeletePoljeSemaImaVrednostKolekcija(p);
         }
 
-        public bool DeletePoljeSemaIzabranoKolekcija(Shared.KupindoPoljeSemaIzabranoKolekcija p)
+        public bool DeletePoljeSemaIzabranoKolekcija(Shared.ValletorPoljeSemaIzabranoKolekcija p)
         {
             return dObject.DeletePoljeSemaIzabranoKolekcija(p);
         }
 
-        public bool DeletePoljeSemaVrednostKolekcija(Shared.KupindoPoljeSemaVrednostKolekcija p)
+        public bool DeletePoljeSemaVrednostKolekcija(Shared.ValletorPoljeSemaVrednostKolekcija p)
         {
             return dObject.DeletePoljeSemaVrednostKolekcija(p);
         }
 
-        public bool DeletePoljeVrstaKolekcija(Shared.KupindoPoljeVrstaKolekcija p)
+        public bool DeletePoljeVrstaKolekcija(Shared.ValletorPoljeVrstaKolekcija p)
         {
             return dObject.DeletePoljeVrstaKolekcija(p);
         }
 
-        public bool DeletePredmetKolekcija(Shared.KupindoPredmetKolekcija p)
+        public bool DeletePredmetKolekcija(Shared.ValletorPredmetKolekcija p)
         {
             return dObject.DeletePredmetKolekcija(p);
         }
 
-        public bool DeletePredmetKupljenKolekcija(Shared.KupindoPredmetKupljenKolekcija p)
+        public bool DeletePredmetKupljenKolekcija(Shared.ValletorPredmetKupljenKolekcija p)
         {
             return dObject.DeletePredmetKupljenKolekcija(p);
         }
 
-        public bool DeleteVerzijaBazeKolekcija(Shared.KupindoVerzijaBazeKolekcija p)
+        public bool DeleteVerzijaBazeKolekcija(Shared.ValletorVerzijaBazeKolekcija p)
         {
             return dObject.DeleteVerzijaBazeKolekcija(p);
         }
 
-        public bool DeleteWebPackages(Shared.KupindoWebPackages kwp)
+        public bool DeleteWebPackages(Shared.ValletorWebPackages kwp)
         {
             return dObject.DeleteWebPackages(kwp);
         }
@@ -1750,7 +1750,7 @@ namespace DatabaseManager
                 Shared.Korisnici k = new Shared.Korisnici();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    k.Add(new Shared.Korisnik(dr));
+                    k.Add(new Shared.ValmeraKorisnik(dr));
                 }
                 return k;
             }
@@ -1773,7 +1773,7 @@ namespace DatabaseManager
                 Shared.Fajlovi f = new Shared.Fajlovi();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    f.Add(new Shared.Fajl(dr));
+                    f.Add(new Shared.ValmeraFajl(dr));
                 }
                 return f;
             }
@@ -1796,7 +1796,7 @@ namespace DatabaseManager
                 Shared.FajlGrupe fg = new Shared.FajlGrupe();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    fg.Add(new Shared.FajlGrupa(dr));
+                    fg.Add(new Shared.ValmeraFajlGrupa(dr));
                 }
                 return fg;
             }
@@ -1842,7 +1842,7 @@ namespace DatabaseManager
                 Shared.PredmetiDetails f = new Shared.PredmetiDetails();
                 foreach (DataRow dr in dt.Rows)
                 {
-                    f.Add(new Shared.PredmetDetails(dr));
+                    f.Add(new Shared.ValmeraPredmetDetails(dr));
                 }
                 return f;
             }

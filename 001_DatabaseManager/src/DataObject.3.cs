@@ -180,7 +180,7 @@ namespace DatabaseManager
         public DataTable GetConfigTableKolekcija(string clause)
         {
             DataTable table = new DataTable();
-            ValletorConfigTable ct = new ValletorConfigTable();
+            ConfigTable ct = new ConfigTable();
 
             try
             {

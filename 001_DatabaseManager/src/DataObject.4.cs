@@ -23,7 +23,7 @@ namespace DatabaseManager
 		/// </summary>
 		/// <param name="pi">"PoljeSemaIzabranoCollection" instance will be saved to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool InsertPoljeSemaIzabranoKolekcijaForPackage(KupindoPoljeSemaIzabranoKolekcija pi)
+		public bool InsertPoljeSemaIzabranoKolekcijaForPackage(ValletorPoljeSemaIzabranoKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -34,9 +34,9 @@ namespace DatabaseManager
 				//Use the Insert statement to insert each
 				//PoljeSemaIzabrano
 
-				KupindoPoljeSemaIzabrano di = null;
+				ValletorPoljeSemaIzabrano di = null;
 
-				foreach (KupindoPoljeSemaIzabrano itemLoopVariable in pi)
+				foreach (ValletorPoljeSemaIzabrano itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 					valuesString = "insert into PoljeSemaIzabrano (" + Helper.GetAllProperties(di) + ") Values ( " + Helper.GetInsertString(di) + " ) ";
@@ -62,7 +62,7 @@ namespace DatabaseManager
 		/// </summary>
 		/// <param name="pi">"LagerCollection" instance will be saved to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool InsertLagerKolekcijaForPackage(KupindoLagerKolekcija pi)
+		public bool InsertLagerKolekcijaForPackage(ValletorLagerKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -73,9 +73,9 @@ namespace DatabaseManager
 				//Use the Insert statement to insert each
 				//Lager
 
-				KupindoLager di = null;
+				ValletorLager di = null;
 
-				foreach (KupindoLager itemLoopVariable in pi)
+				foreach (ValletorLager itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 					valuesString = "insert into Lager (" + Helper.GetAllProperties(di) + ") Values ( " + Helper.GetInsertString(di) + " ) ";
@@ -101,7 +101,7 @@ namespace DatabaseManager
 		/// </summary>
 		/// <param name="pi">"LagerPoljaCollection" instance will be saved to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool InsertLagerPoljaKolekcijaForPackage(KupindoLagerPoljaKolekcija pi)
+		public bool InsertLagerPoljaKolekcijaForPackage(ValletorLagerPoljaKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -112,9 +112,9 @@ namespace DatabaseManager
 				//Use the Insert statement to insert each
 				//LagerPolja
 
-				KupindoLagerPolja di = null;
+				ValletorLagerPolja di = null;
 
-				foreach (KupindoLagerPolja itemLoopVariable in pi)
+				foreach (ValletorLagerPolja itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 					valuesString = "insert into LagerPolja (" + Helper.GetAllProperties(di) + ") Values ( " + Helper.GetInsertString(di) + " ) ";
@@ -216,11 +216,11 @@ namespace DatabaseManager
 		}
 
 		/// <summary>
-		/// Update a "KupindoConfigTable" class instance into the database.
+		/// Update a "ConfigTable" class instance into the database.
 		/// </summary>
-		/// <param name="pi">"KupindoConfigTable" instance will be update to the database.</param>
+		/// <param name="pi">"ConfigTable" instance will be update to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool UpdateConfigTableKolekcija(KupindoConfigTableKolekcija pi)
+		public bool UpdateConfigTableKolekcija(ValletorConfigTableKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -232,9 +232,9 @@ namespace DatabaseManager
 
 				//Use the Update statement to update each row in the collection.
 
-				KupindoConfigTable di = null;
+				ConfigTable di = null;
 
-				foreach (KupindoConfigTable itemLoopVariable in pi)
+				foreach (ConfigTable itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 
@@ -262,7 +262,7 @@ namespace DatabaseManager
 		/// </summary>
 		/// <param name="pi">"Fajl" instance will be update to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool UpdateFajlKolekcija(KupindoFajlKolekcija pi)
+		public bool UpdateFajlKolekcija(ValletorFajlKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -274,9 +274,9 @@ namespace DatabaseManager
 
 				//Use the Update statement to update each row in the collection.
 
-				KupindoFajl di = null;
+				ValletorFajl di = null;
 
-				foreach (KupindoFajl itemLoopVariable in pi)
+				foreach (ValletorFajl itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 					if (di.UID.Trim() != "")
@@ -307,7 +307,7 @@ namespace DatabaseManager
 		/// </summary>
 		/// <param name="pi">"FajlGrupa" instance will be update to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool UpdateFajlGrupaKolekcija(KupindoFajlGrupaKolekcija pi)
+		public bool UpdateFajlGrupaKolekcija(ValletorFajlGrupaKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -319,9 +319,9 @@ namespace DatabaseManager
 
 				//Use the Update statement to update each row in the collection.
 
-				KupindoFajlGrupa di = null;
+				ValletorFajlGrupa di = null;
 
-				foreach (KupindoFajlGrupa itemLoopVariable in pi)
+				foreach (ValletorFajlGrupa itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 					valuesString = "Update FajlGrupa Set " + Helper.GetUpdateString("ID", di) + " Where id = " + di.Id;
@@ -348,7 +348,7 @@ namespace DatabaseManager
 		/// </summary>
 		/// <param name="pi">"Katalog" instance will be update to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool UpdateKatalogKolekcija(KupindoKatalogKolekcija pi)
+		public bool UpdateKatalogKolekcija(ValletorKatalogKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -360,9 +360,9 @@ namespace DatabaseManager
 
 				//Use the Update statement to update each row in the collection.
 
-				KupindoKatalog di = null;
+				ValletorKatalog di = null;
 
-				foreach (KupindoKatalog itemLoopVariable in pi)
+				foreach (ValletorKatalog itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 					valuesString = "Update Katalog Set " + Helper.GetUpdateString("ID", di) + " Where id = " + di.Id;
@@ -389,7 +389,7 @@ namespace DatabaseManager
 		/// </summary>
 		/// <param name="pi">"KatalogImaFajl" instance will be update to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool UpdateKatalogImaFajlKolekcija(KupindoKatalogImaFajlKolekcija pi)
+		public bool UpdateKatalogImaFajlKolekcija(ValletorKatalogImaFajlKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -401,9 +401,9 @@ namespace DatabaseManager
 
 				//Use the Update statement to update each row in the collection.
 
-				KupindoKatalogImaFajl di = null;
+				ValletorKatalogImaFajl di = null;
 
-				foreach (KupindoKatalogImaFajl itemLoopVariable in pi)
+				foreach (ValletorKatalogImaFajl itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 					valuesString = "Update KatalogImaFajl Set " + Helper.GetUpdateString("ID", di) + " Where id = " + di.Id;
@@ -430,7 +430,7 @@ namespace DatabaseManager
 		/// </summary>
 		/// <param name="pi">"Korisnik" instance will be update to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool UpdateKorisnikKolekcija(KupindoKorisnikKolekcija pi)
+		public bool UpdateKorisnikKolekcija(ValletorKorisnikKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -442,9 +442,9 @@ namespace DatabaseManager
 
 				//Use the Update statement to update each row in the collection.
 
-				KupindoKorisnik di = null;
+				ValletorKorisnik di = null;
 
-				foreach (KupindoKorisnik itemLoopVariable in pi)
+				foreach (ValletorKorisnik itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 					valuesString = "Update Korisnik Set " + Helper.GetUpdateString("UID", di) + " Where uid = ?";
@@ -472,7 +472,7 @@ namespace DatabaseManager
 		/// </summary>
 		/// <param name="pi">"Lager" instance will be update to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool UpdateLagerKolekcija(KupindoLagerKolekcija pi)
+		public bool UpdateLagerKolekcija(ValletorLagerKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -484,9 +484,9 @@ namespace DatabaseManager
 
 				//Use the Update statement to update each row in the collection.
 
-				KupindoLager di = null;
+				ValletorLager di = null;
 
-				foreach (KupindoLager itemLoopVariable in pi)
+				foreach (ValletorLager itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 					valuesString = "Update Lager Set " + Helper.GetUpdateString("ID", di) + " Where id = " + di.ID;
@@ -513,7 +513,7 @@ namespace DatabaseManager
 		/// </summary>
 		/// <param name="pi">"LagerPolja" instance will be update to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool UpdateLagerPoljaKolekcija(KupindoLagerPoljaKolekcija pi)
+		public bool UpdateLagerPoljaKolekcija(ValletorLagerPoljaKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -525,9 +525,9 @@ namespace DatabaseManager
 
 				//Use the Update statement to update each row in the collection.
 
-				KupindoLagerPolja di = null;
+				ValletorLagerPolja di = null;
 
-				foreach (KupindoLagerPolja itemLoopVariable in pi)
+				foreach (ValletorLagerPolja itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 					valuesString = "Update LagerPolja Set " + Helper.GetUpdateString("ID", di) + " Where id = " + di.ID;
@@ -554,7 +554,7 @@ namespace DatabaseManager
 		/// </summary>
 		/// <param name="pi">"PodGrupa" instance will be update to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool UpdatePodGrupaKolekcija(KupindoPodGrupaKolekcija pi)
+		public bool UpdatePodGrupaKolekcija(ValletorPodGrupaKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -566,9 +566,9 @@ namespace DatabaseManager
 
 				//Use the Update statement to update each row in the collection.
 
-				KupindoPodGrupa di = null;
+				ValletorPodGrupa di = null;
 
-				foreach (KupindoPodGrupa itemLoopVariable in pi)
+				foreach (ValletorPodGrupa itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 					valuesString = "Update PodGrupa Set " + Helper.GetUpdateString("ID", di) + " Where id = " + di.Id;
@@ -595,7 +595,7 @@ namespace DatabaseManager
 		/// </summary>
 		/// <param name="pi">"PoljeSema" instance will be update to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool UpdatePoljeSemaKolekcija(KupindoPoljeSemaKolekcija pi)
+		public bool UpdatePoljeSemaKolekcija(ValletorPoljeSemaKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -607,9 +607,9 @@ namespace DatabaseManager
 
 				//Use the Update statement to update each row in the collection.
 
-				KupindoPoljeSema di = null;
+				ValletorPoljeSema di = null;
 
-				foreach (KupindoPoljeSema itemLoopVariable in pi)
+				foreach (ValletorPoljeSema itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 					valuesString = "Update PoljeSema Set " + Helper.GetUpdateString("ID", di) + " Where id = " + di.Id;
@@ -636,7 +636,7 @@ namespace DatabaseManager
 		/// </summary>
 		/// <param name="pi">"PoljeSemaImaVrednost" instance will be update to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool UpdatePoljeSemaImaVrednostKolekcija(KupindoPoljeSemaImaVrednostKolekcija pi)
+		public bool UpdatePoljeSemaImaVrednostKolekcija(ValletorPoljeSemaImaVrednostKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -648,9 +648,9 @@ namespace DatabaseManager
 
 				//Use the Update statement to update each row in the collection.
 
-				KupindoPoljeSemaImaVrednost di = null;
+				ValletorPoljeSemaImaVrednost di = null;
 
-				foreach (KupindoPoljeSemaImaVrednost itemLoopVariable in pi)
+				foreach (ValletorPoljeSemaImaVrednost itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 					valuesString = "Update PoljeSemaImaVrednost Set " + Helper.GetUpdateString("ID", di) + " Where id = " + di.Id;
@@ -677,7 +677,7 @@ namespace DatabaseManager
 		/// </summary>
 		/// <param name="pi">"PoljeSemaIzabrano" instance will be update to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool UpdatePoljeSemaIzabranoKolekcija(KupindoPoljeSemaIzabranoKolekcija pi)
+		public bool UpdatePoljeSemaIzabranoKolekcija(ValletorPoljeSemaIzabranoKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -689,9 +689,9 @@ namespace DatabaseManager
 
 				//Use the Update statement to update each row in the collection.
 
-				KupindoPoljeSemaIzabrano di = null;
+				ValletorPoljeSemaIzabrano di = null;
 
-				foreach (KupindoPoljeSemaIzabrano itemLoopVariable in pi)
+				foreach (ValletorPoljeSemaIzabrano itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 					valuesString = "Update PoljeSemaIzabrano Set " + Helper.GetUpdateString("UID", di) + " Where uid = ?";
@@ -719,7 +719,7 @@ namespace DatabaseManager
 		/// </summary>
 		/// <param name="pi">"PoljeSemaVrednost" instance will be update to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool UpdatePoljeSemaVrednostKolekcija(KupindoPoljeSemaVrednostKolekcija pi)
+		public bool UpdatePoljeSemaVrednostKolekcija(ValletorPoljeSemaVrednostKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -731,9 +731,9 @@ namespace DatabaseManager
 
 				//Use the Update statement to update each row in the collection.
 
-				KupindoPoljeSemaVrednost di = null;
+				ValletorPoljeSemaVrednost di = null;
 
-				foreach (KupindoPoljeSemaVrednost itemLoopVariable in pi)
+				foreach (ValletorPoljeSemaVrednost itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 					valuesString = "Update PoljeSemaVrednost Set " + Helper.GetUpdateString("ID", di) + " Where id = " + di.Id;
@@ -760,7 +760,7 @@ namespace DatabaseManager
 		/// </summary>
 		/// <param name="pi">"PoljeVrsta" instance will be update to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool UpdatePoljeVrstaKolekcija(KupindoPoljeVrstaKolekcija pi)
+		public bool UpdatePoljeVrstaKolekcija(ValletorPoljeVrstaKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -772,9 +772,9 @@ namespace DatabaseManager
 
 				//Use the Update statement to update each row in the collection.
 
-				KupindoPoljeVrsta di = null;
+				ValletorPoljeVrsta di = null;
 
-				foreach (KupindoPoljeVrsta itemLoopVariable in pi)
+				foreach (ValletorPoljeVrsta itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 					valuesString = "Update PoljeVrsta Set " + Helper.GetUpdateString("ID", di) + " Where id = " + di.Id;
@@ -801,7 +801,7 @@ namespace DatabaseManager
 		/// </summary>
 		/// <param name="pi">"Predmet" instance will be update to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool UpdatePredmetKolekcija(KupindoPredmetKolekcija pi)
+		public bool UpdatePredmetKolekcija(ValletorPredmetKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -813,9 +813,9 @@ namespace DatabaseManager
 
 				//Use the Update statement to update each row in the collection.
 
-				KupindoPredmet di = null;
+				ValletorPredmet di = null;
 
-				foreach (KupindoPredmet itemLoopVariable in pi)
+				foreach (ValletorPredmet itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 					if (di.UID.Trim() != "")
@@ -846,7 +846,7 @@ namespace DatabaseManager
 		/// </summary>
 		/// <param name="pi">"PredmetKupljen" instance will be update to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool UpdatePredmetKupljenKolekcija(KupindoPredmetKupljenKolekcija pi)
+		public bool UpdatePredmetKupljenKolekcija(ValletorPredmetKupljenKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -858,9 +858,9 @@ namespace DatabaseManager
 
 				//Use the Update statement to update each row in the collection.
 
-				KupindoPredmetKupljen di = null;
+				ValletorPredmetKupljen di = null;
 
-				foreach (KupindoPredmetKupljen itemLoopVariable in pi)
+				foreach (ValletorPredmetKupljen itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 					valuesString = "Update PredmetKupljen Set " + Helper.GetUpdateString("ID", di) + " Where id = " + di.Id;
@@ -887,7 +887,7 @@ namespace DatabaseManager
 		/// </summary>
 		/// <param name="pi">"VerzijaBaze" instance will be update to the database.</param>
 		/// <returns>True if no errors occurred.</returns>
-		public bool UpdateVerzijaBazeKolekcija(KupindoVerzijaBazeKolekcija pi)
+		public bool UpdateVerzijaBazeKolekcija(ValletorVerzijaBazeKolekcija pi)
 		{
 
 			string valuesString = "";
@@ -899,9 +899,9 @@ namespace DatabaseManager
 
 				//Use the Update statement to update each row in the collection.
 
-				KupindoVerzijaBaze di = null;
+				ValletorVerzijaBaze di = null;
 
-				foreach (KupindoVerzijaBaze itemLoopVariable in pi)
+				foreach (ValletorVerzijaBaze itemLoopVariable in pi)
 				{
 					di = itemLoopVariable;
 					valuesString = "Update VerzijaBaze Set id = '" + di.Id + "'";

@@ -16,37 +16,37 @@ namespace DatabaseManager
         /// run and closed only after every package is done. Returns true on success and otherwise
         /// throws.
         /// </summary>
-        public bool UpdateWebPackages(KupindoWebPackages kwp)
+        public bool UpdateWebPackages(ValletorWebPackages kwp)
         {
             // A single collection is reused for every package, so each pass holds exactly one
             // item.
-            KupindoPredmetKolekcija kpk = new KupindoPredmetKolekcija();
+            ValletorPredmetKolekcija kpk = new ValletorPredmetKolekcija();
             try
             {
                 Connect();
-                foreach (KupindoWebPackage kp in kwp)
+                foreach (ValletorWebPackage kp in kwp)
                 {
                     // The item is wrapped in a collection because the update method takes a
                     // collection. It must be cleared at the end of the pass, or later passes would
                     // update earlier items again.
-                    kpk.Add(kp.KupindoPredmet);
+                    kpk.Add(kp.ValletorPredmet);
                     UpdatePredmetKolekcijaForPackage(kpk);
 
                     // Each delete runs before its insert, so rows the item no longer has are
                     // removed and the new set does not pile up next to the old one.
-                    DeleteFajlKolekcijaForPackage(kp.KupindoPredmet.UID);
-                    InsertFajlKolekcijaForPackage(kp.KupindoFajlKolekcija);
+                    DeleteFajlKolekcijaForPackage(kp.ValletorPredmet.UID);
+                    InsertFajlKolekcijaForPackage(kp.ValletorFajlKolekcija);
 
-                    DeletePoljeSemaIzabranoKolekcijaForPackage(kp.KupindoPredmet.UID);
-                    InsertPoljeSemaIzabranoKolekcijaForPackage(kp.KupindoPoljeSemaIzabranoKolekcija);
+                    DeletePoljeSemaIzabranoKolekcijaForPackage(kp.ValletorPredmet.UID);
+                    InsertPoljeSemaIzabranoKolekcijaForPackage(kp.ValletorPoljeSemaIzabranoKolekcija);
 
                     // Stock rows are removed by both the item's UID and its numeric ID, so these
                     // tables are keyed to the item in both ways.
-                    DeleteLagerKolekcijaForPackage(kp.KupindoPredmet.UID, kp.KupindoPredmet.ID);
-                    InsertLagerKolekcijaForPackage(kp.KupindoLagerKolekcija);
+                    DeleteLagerKolekcijaForPackage(kp.ValletorPredmet.UID, kp.ValletorPredmet.ID);
+                    InsertLagerKolekcijaForPackage(kp.ValletorLagerKolekcija);
 
-                    DeleteLagerPoljaKolekcijaForPackage(kp.KupindoPredmet.UID, kp.KupindoPredmet.ID);
-                    InsertLagerPoljaKolekcijaForPackage(kp.KupindoLagerPoljaKolekcija);
+                    DeleteLagerPoljaKolekcijaForPackage(kp.ValletorPredmet.UID, kp.ValletorPredmet.ID);
+                    InsertLagerPoljaKolekcijaForPackage(kp.ValletorLagerPoljaKolekcija);
 
                     // Without this clear, the second package would update two items, the third
                     // three, and so on.
@@ -76,11 +76,11 @@ namespace DatabaseManager
         /// disconnects. The Set clause comes from the item's properties, with the UID column named
         /// as the key. The UID value itself is passed as the positional "?" parameter.
         /// </summary>
-        public bool UpdatePredmetKolekcijaForPackage(KupindoPredmetKolekcija pi)
+        public bool UpdatePredmetKolekcijaForPackage(ValletorPredmetKolekcija pi)
         {
             try
             {
-                foreach (KupindoPredmet ki in pi)
+                foreach (ValletorPredmet ki in pi)
                 {
                     // Items whose UID is blank or only spaces are skipped, since a WHERE on an
                     // empty UID would match nothing useful. A null UID would throw here instead.
@@ -111,11 +111,11 @@ namespace DatabaseManager
         /// Updates Fajl rows by UID using an already open connection and skips blank UIDs, in the
         /// same way as the Predmet update.
         /// </summary>
-        public bool UpdateFajlKolekcijaForPackage(KupindoFajlKolekcija pi)
+        public bool UpdateFajlKolekcijaForPackage(ValletorFajlKolekcija pi)
         {
             try
             {
-                foreach (KupindoFajl ki in pi)
+                foreach (ValletorFajl ki in pi)
                 {
                     if (ki.UID.Trim() != "")
                     {
@@ -141,11 +141,11 @@ namespace DatabaseManager
         /// Updates PoljeSemaIzabrano rows by UID using an already open connection. Unlike the
         /// Predmet and Fajl updates, blank UIDs are not skipped.
         /// </summary>
-        public bool UpdatePoljeSemaIzabranoKolekcijaForPackage(KupindoPoljeSemaIzabranoKolekcija pi)
+        public bool UpdatePoljeSemaIzabranoKolekcijaForPackage(ValletorPoljeSemaIzabranoKolekcija pi)
         {
             try
             {
-                foreach (KupindoPoljeSemaIzabrano ki in pi)
+                foreach (ValletorPoljeSemaIzabrano ki in pi)
                 {
                     string cmdString = "Update PoljeSemaIzabrano Set " + Helper.GetUpdateString("UID", ki) + " Where uid = ?";
                     OleDbCommand updateCommand = new OleDbCommand(cmdString, OleDbConn);
@@ -168,11 +168,11 @@ namespace DatabaseManager
         /// Updates Lager rows by UID using an already open connection. idPredmet is not used in the
         /// statement.
         /// </summary>
-        public bool UpdateLagerKolekcijaForPackage(KupindoLagerKolekcija pi, int idPredmet)
+        public bool UpdateLagerKolekcijaForPackage(ValletorLagerKolekcija pi, int idPredmet)
         {
             try
             {
-                foreach (KupindoLager ki in pi)
+                foreach (ValletorLager ki in pi)
                 {
                     string cmdString = "";
                     cmdString = "Update Lager Set " + Helper.GetUpdateString("UID", ki) + " Where uid = ?";
@@ -196,11 +196,11 @@ namespace DatabaseManager
         /// Updates LagerPolja rows by UID using an already open connection. idPredmet is not used
         /// in the statement.
         /// </summary>
-        public bool UpdateLagerPoljaKolekcijaForPackage(KupindoLagerPoljaKolekcija pi, int idPredmet)
+        public bool UpdateLagerPoljaKolekcijaForPackage(ValletorLagerPoljaKolekcija pi, int idPredmet)
         {
             try
             {
-                foreach (KupindoLagerPolja ki in pi)
+                foreach (ValletorLagerPolja ki in pi)
                 {
                     string cmdString = "";
                     cmdString = "Update LagerPolja Set " + Helper.GetUpdateString("UID", ki) + " Where uid = ?";
@@ -225,12 +225,12 @@ namespace DatabaseManager
         /// SQL text. Opens and closes its own connection, so it must not be called while another
         /// connection from this object is in use.
         /// </summary>
-        public bool UpdateKupindoCene(KupindoPrices kps)
+        public bool UpdateKupindoCene(ValletorPrices kps)
         {
             try
             {
                 Connect();
-                foreach (KupindoPrice kp in kps)
+                foreach (ValletorPrice kp in kps)
                 {
                     String cmdString = "Update Cena Set " + Helper.GetUpdateString("ID", kp) + " Where id = " + kp.Id;
                     OleDbCommand updateCommand = new OleDbCommand(cmdString, OleDbConn);
@@ -283,12 +283,12 @@ namespace DatabaseManager
         /// own connection and closes it after the loop. A failure partway leaves the rows before it
         /// already deleted, since no transaction is used.
         /// </summary>
-        public bool DeleteFajlKolekcija(KupindoFajlKolekcija pi)
+        public bool DeleteFajlKolekcija(ValletorFajlKolekcija pi)
         {
             try
             {
                 Connect();
-                foreach (KupindoFajl ki in pi)
+                foreach (ValletorFajl ki in pi)
                 {
                     string cmdString = "Delete From Fajl Where uid = ?";
                     OleDbCommand updateCommand = new OleDbCommand(cmdString, OleDbConn);
@@ -312,12 +312,12 @@ namespace DatabaseManager
         /// Deletes FajlGrupa rows by numeric Id. An empty collection still opens and closes the
         /// connection but runs no statement.
         /// </summary>
-        public bool DeleteFajlGrupaKolekcija(KupindoFajlGrupaKolekcija pi)
+        public bool DeleteFajlGrupaKolekcija(ValletorFajlGrupaKolekcija pi)
         {
             try
             {
                 Connect();
-                foreach (KupindoFajlGrupa ki in pi)
+                foreach (ValletorFajlGrupa ki in pi)
                 {
                     string cmdString = "Delete From FajlGrupa Where id = " + ki.Id;
                     OleDbCommand updateCommand = new OleDbCommand(cmdString, OleDbConn);
@@ -339,12 +339,12 @@ namespace DatabaseManager
         /// <summary>
         /// Deletes Katalog rows by numeric Id.
         /// </summary>
-        public bool DeleteKatalogKolekcija(KupindoKatalogKolekcija pi)
+        public bool DeleteKatalogKolekcija(ValletorKatalogKolekcija pi)
         {
             try
             {
                 Connect();
-                foreach (KupindoKatalog ki in pi)
+                foreach (ValletorKatalog ki in pi)
                 {
                     string cmdString = "Delete From Katalog Where id = " + ki.Id;
                     OleDbCommand updateCommand = new OleDbCommand(cmdString, OleDbConn);
@@ -366,12 +366,12 @@ namespace DatabaseManager
         /// <summary>
         /// Deletes KatalogImaFajl rows by numeric Id.
         /// </summary>
-        public bool DeleteKatalogImaFajlKolekcija(KupindoKatalogImaFajlKolekcija pi)
+        public bool DeleteKatalogImaFajlKolekcija(ValletorKatalogImaFajlKolekcija pi)
         {
             try
             {
                 Connect();
-                foreach (KupindoKatalogImaFajl ki in pi)
+                foreach (ValletorKatalogImaFajl ki in pi)
                 {
                     string cmdString = "Delete From KatalogImaFajl Where id = " + ki.Id;
                     OleDbCommand updateCommand = new OleDbCommand(cmdString, OleDbConn);
@@ -394,12 +394,12 @@ namespace DatabaseManager
         /// The condition 1 = 0 is never true, so this statement runs once per element but deletes
         /// no Korisnik rows.
         /// </summary>
-        public bool DeleteKorisnikKolekcija(KupindoKorisnikKolekcija pi)
+        public bool DeleteKorisnikKolekcija(ValletorKorisnikKolekcija pi)
         {
             try
             {
                 Connect();
-                foreach (KupindoKorisnik ki in pi)
+                foreach (ValletorKorisnik ki in pi)
                 {
                     string cmdString = "Delete From Korisnik Where 1 = 0";
                     OleDbCommand updateCommand = new OleDbCommand(cmdString, OleDbConn);
@@ -421,12 +421,12 @@ namespace DatabaseManager
         /// <summary>
         /// Deletes Lager rows by their own numeric ID, not by the item they belong to.
         /// </summary>
-        public bool DeleteLagerKolekcija(KupindoLagerKolekcija pi)
+        public bool DeleteLagerKolekcija(ValletorLagerKolekcija pi)
         {
             try
             {
                 Connect();
-                foreach (KupindoLager ki in pi)
+                foreach (ValletorLager ki in pi)
                 {
                     string cmdString = "Delete From Lager Where id = " + ki.ID;
                     OleDbCommand updateCommand = new OleDbCommand(cmdString, OleDbConn);
@@ -448,12 +448,12 @@ namespace DatabaseManager
         /// <summary>
         /// Deletes LagerPolja rows by their own numeric ID.
         /// </summary>
-        public bool DeleteLagerPoljaKolekcija(KupindoLagerPoljaKolekcija pi)
+        public bool DeleteLagerPoljaKolekcija(ValletorLagerPoljaKolekcija pi)
         {
             try
             {
                 Connect();
-                foreach (KupindoLagerPolja ki in pi)
+                foreach (ValletorLagerPolja ki in pi)
                 {
                     string cmdString = "Delete From LagerPolja Where id = " + ki.ID;
                     OleDbCommand updateCommand = new OleDbCommand(cmdString, OleDbConn);
@@ -475,12 +475,12 @@ namespace DatabaseManager
         /// <summary>
         /// Deletes PodGrupa rows by numeric Id.
         /// </summary>
-        public bool DeletePodGrupaKolekcija(KupindoPodGrupaKolekcija pi)
+        public bool DeletePodGrupaKolekcija(ValletorPodGrupaKolekcija pi)
         {
             try
             {
                 Connect();
-                foreach (KupindoPodGrupa ki in pi)
+                foreach (ValletorPodGrupa ki in pi)
                 {
                     string cmdString = "Delete From PodGrupa Where id = " + ki.Id;
                     OleDbCommand updateCommand = new OleDbCommand(cmdString, OleDbConn);
@@ -502,12 +502,12 @@ namespace DatabaseManager
         /// <summary>
         /// Deletes PoljeSema rows by numeric Id.
         /// </summary>
-        public bool DeletePoljeSemaKolekcija(KupindoPoljeSemaKolekcija pi)
+        public bool DeletePoljeSemaKolekcija(ValletorPoljeSemaKolekcija pi)
         {
             try
             {
                 Connect();
-                foreach (KupindoPoljeSema ki in pi)
+                foreach (ValletorPoljeSema ki in pi)
                 {
                     string cmdString = "Delete From PoljeSema Where id = " + ki.Id;
                     OleDbCommand updateCommand = new OleDbCommand(cmdString, OleDbConn);
@@ -529,12 +529,12 @@ namespace DatabaseManager
         /// <summary>
         /// Deletes PoljeSemaImaVrednost rows by numeric Id.
         /// </summary>
-        public bool DeletePoljeSemaImaVrednostKolekcija(KupindoPoljeSemaImaVrednostKolekcija pi)
+        public bool DeletePoljeSemaImaVrednostKolekcija(ValletorPoljeSemaImaVrednostKolekcija pi)
         {
             try
             {
                 Connect();
-                foreach (KupindoPoljeSemaImaVrednost ki in pi)
+                foreach (ValletorPoljeSemaImaVrednost ki in pi)
                 {
                     string cmdString = "Delete From PoljeSemaImaVrednost Where id = " + ki.Id;
                     OleDbCommand updateCommand = new OleDbCommand(cmdString, OleDbConn);
@@ -557,12 +557,12 @@ namespace DatabaseManager
         /// Deletes PoljeSemaIzabrano rows by UID with a positional parameter. This is separate from
         /// the per-package delete, which goes by the item's UID.
         /// </summary>
-        public bool DeletePoljeSemaIzabranoKolekcija(KupindoPoljeSemaIzabranoKolekcija pi)
+        public bool DeletePoljeSemaIzabranoKolekcija(ValletorPoljeSemaIzabranoKolekcija pi)
         {
             try
             {
                 Connect();
-                foreach (KupindoPoljeSemaIzabrano ki in pi)
+                foreach (ValletorPoljeSemaIzabrano ki in pi)
                 {
                     string cmdString = "Delete From PoljeSemaIzabrano Where uid = ?";
                     OleDbCommand updateCommand = new OleDbCommand(cmdString, OleDbConn);
@@ -585,12 +585,12 @@ namespace DatabaseManager
         /// <summary>
         /// Deletes PoljeSemaVrednost rows by numeric Id.
         /// </summary>
-        public bool DeletePoljeSemaVrednostKolekcija(KupindoPoljeSemaVrednostKolekcija pi)
+        public bool DeletePoljeSemaVrednostKolekcija(ValletorPoljeSemaVrednostKolekcija pi)
         {
             try
             {
                 Connect();
-                foreach (KupindoPoljeSemaVrednost ki in pi)
+                foreach (ValletorPoljeSemaVrednost ki in pi)
                 {
                     string cmdString = "Delete From PoljeSemaVrednost Where id = " + ki.Id;
                     OleDbCommand updateCommand = new OleDbCommand(cmdString, OleDbConn);
@@ -612,12 +612,12 @@ namespace DatabaseManager
         /// <summary>
         /// Deletes PoljeVrsta rows by numeric Id.
         /// </summary>
-        public bool DeletePoljeVrstaKolekcija(KupindoPoljeVrstaKolekcija pi)
+        public bool DeletePoljeVrstaKolekcija(ValletorPoljeVrstaKolekcija pi)
         {
             try
             {
                 Connect();
-                foreach (KupindoPoljeVrsta ki in pi)
+                foreach (ValletorPoljeVrsta ki in pi)
                 {
                     string cmdString = "Delete From PoljeVrsta Where id = " + ki.Id;
                     OleDbCommand updateCommand = new OleDbCommand(cmdString, OleDbConn);
@@ -640,12 +640,12 @@ namespace DatabaseManager
         /// Deletes Predmet rows by UID. The item's files, attributes and stock rows are not touched
         /// here.
         /// </summary>
-        public bool DeletePredmetKolekcija(KupindoPredmetKolekcija pi)
+        public bool DeletePredmetKolekcija(ValletorPredmetKolekcija pi)
         {
             try
             {
                 Connect();
-                foreach (KupindoPredmet ki in pi)
+                foreach (ValletorPredmet ki in pi)
                 {
                     string cmdString = "Delete From Predmet Where uid = ?";
                     OleDbCommand updateCommand = new OleDbCommand(cmdString, OleDbConn);
@@ -668,12 +668,12 @@ namespace DatabaseManager
         /// <summary>
         /// Deletes PredmetKupljen rows by numeric Id.
         /// </summary>
-        public bool DeletePredmetKupljenKolekcija(KupindoPredmetKupljenKolekcija pi)
+        public bool DeletePredmetKupljenKolekcija(ValletorPredmetKupljenKolekcija pi)
         {
             try
             {
                 Connect();
-                foreach (KupindoPredmetKupljen ki in pi)
+                foreach (ValletorPredmetKupljen ki in pi)
                 {
                     string cmdString = "Delete From PredmetKupljen Where id = " + ki.Id;
                     OleDbCommand updateCommand = new OleDbCommand(cmdString, OleDbConn);
@@ -695,12 +695,12 @@ namespace DatabaseManager
         /// <summary>
         /// Deletes VerzijaBaze rows by numeric Id.
         /// </summary>
-        public bool DeleteVerzijaBazeKolekcija(KupindoVerzijaBazeKolekcija pi)
+        public bool DeleteVerzijaBazeKolekcija(ValletorVerzijaBazeKolekcija pi)
         {
             try
             {
                 Connect();
-                foreach (KupindoVerzijaBaze ki in pi)
+                foreach (ValletorVerzijaBaze ki in pi)
                 {
                     string cmdString = "Delete From VerzijaBaze Where id = " + ki.Id;
                     OleDbCommand updateCommand = new OleDbCommand(cmdString, OleDbConn);

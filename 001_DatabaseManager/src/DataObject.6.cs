@@ -18,7 +18,7 @@ namespace DatabaseManager
 			{
 				Connect();
 
-				foreach(Fajl f in fi )
+				foreach(ValmeraFajl f in fi )
 				{
 					string dbsql = "Delete From Fajl Where Uid = ?";
 					OleDbCommand cm = new OleDbCommand(dbsql, OleDbConn);

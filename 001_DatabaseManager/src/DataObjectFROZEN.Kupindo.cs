@@ -7,27 +7,27 @@ namespace DatabaseManager
 {
     public partial class DataObject
     {
-        public bool DeleteWebPackages(KupindoWebPackages kwp)
+        public bool DeleteWebPackages(ValletorWebPackages kwp)
         {
-            KupindoPredmetKolekcija kp = new KupindoPredmetKolekcija();
+            ValletorPredmetKolekcija kp = new ValletorPredmetKolekcija();
             try
             {
                 Connect();
-                foreach (KupindoWebPackage pi in kwp)
+                foreach (ValletorWebPackage pi in kwp)
                 {
-                    kp.Add(pi.KupindoPredmet);
+                    kp.Add(pi.ValletorPredmet);
                     DeletePredmetKolekcijaForPackage(kp);
-                    DeleteFajlKolekcijaForPackage(pi.KupindoFajlKolekcija);
-                    DeletePoljeSemaIzabranoKolekcijaForPackage(pi.KupindoPoljeSemaIzabranoKolekcija);
-                    DeleteLagerKolekcijaForPackage(pi.KupindoLagerKolekcija, pi.KupindoPredmet.ID);
-                    DeleteLagerPoljaKolekcijaForPackage(pi.KupindoLagerPoljaKolekcija, pi.KupindoPredmet.ID);
+                    DeleteFajlKolekcijaForPackage(pi.ValletorFajlKolekcija);
+                    DeletePoljeSemaIzabranoKolekcijaForPackage(pi.ValletorPoljeSemaIzabranoKolekcija);
+                    DeleteLagerKolekcijaForPackage(pi.ValletorLagerKolekcija, pi.ValletorPredmet.ID);
+                    DeleteLagerPoljaKolekcijaForPackage(pi.ValletorLagerPoljaKolekcija, pi.ValletorPredmet.ID);
                     kp.Clear();
 
                     DataTable dt = new DataTable();
-                    dt = GetPredmetKupljenKolekcija(" AND IdPredmet = " + pi.KupindoPredmet.ID.ToString());
-                    KupindoPredmetKupljenKolekcija kpk = new KupindoPredmetKupljenKolekcija();
+                    dt = GetPredmetKupljenKolekcija(" AND IdPredmet = " + pi.ValletorPredmet.ID.ToString());
+                    ValletorPredmetKupljenKolekcija kpk = new ValletorPredmetKupljenKolekcija();
                     foreach (DataRow dr in dt.Rows)
-                        kpk.Add(new KupindoPredmetKupljen(dr, false));
+                        kpk.Add(new ValletorPredmetKupljen(dr, false));
 
                     DeletePredmetKupljenKolekcija(kpk);
                 }
@@ -43,11 +43,11 @@ namespace DatabaseManager
                 throw new ValmeraException("Error 0203: " + this.GetType().Name + ": " + ex.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
-        public bool DeletePredmetKolekcijaForPackage(KupindoPredmetKolekcija pi)
+        public bool DeletePredmetKolekcijaForPackage(ValletorPredmetKolekcija pi)
         {
             try
             {
-                foreach (KupindoPredmet s in pi)
+                foreach (ValletorPredmet s in pi)
                 {
                     string strForInsert = "Delete From Predmet Where uid = ?";
                     OleDbCommand cmdInsert = new OleDbCommand(strForInsert, OleDbConn);
@@ -66,11 +66,11 @@ namespace DatabaseManager
                 throw new ValmeraException("Error 0204: " + this.GetType().Name + ": " + ex.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
-        public bool DeleteFajlKolekcijaForPackage(KupindoFajlKolekcija pi)
+        public bool DeleteFajlKolekcijaForPackage(ValletorFajlKolekcija pi)
         {
             try
             {
-                foreach (KupindoFajl s in pi)
+                foreach (ValletorFajl s in pi)
                 {
                     string strForInsert = "Delete From Fajl Where uid = ?";
                     OleDbCommand cmdInsert = new OleDbCommand(strForInsert, OleDbConn);
@@ -89,11 +89,11 @@ namespace DatabaseManager
                 throw new ValmeraException("Error 0205: " + this.GetType().Name + ": " + ex.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
-        public bool DeletePoljeSemaIzabranoKolekcijaForPackage(KupindoPoljeSemaIzabranoKolekcija pi)
+        public bool DeletePoljeSemaIzabranoKolekcijaForPackage(ValletorPoljeSemaIzabranoKolekcija pi)
         {
             try
             {
-                foreach (KupindoPoljeSemaIzabrano s in pi)
+                foreach (ValletorPoljeSemaIzabrano s in pi)
                 {
                     string strForInsert = "Delete From PoljeSemaIzabrano Where uid = ?";
                     OleDbCommand cmdInsert = new OleDbCommand(strForInsert, OleDbConn);
@@ -112,11 +112,11 @@ namespace DatabaseManager
                 throw new ValmeraException("Error 0206: " + this.GetType().Name + ": " + ex.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
-        public bool DeleteLagerKolekcijaForPackage(KupindoLagerKolekcija pi, int idPredmet)
+        public bool DeleteLagerKolekcijaForPackage(ValletorLagerKolekcija pi, int idPredmet)
         {
             try
             {
-                foreach (KupindoLager s in pi)
+                foreach (ValletorLager s in pi)
                 {
                     string strForInsert = "";
                     if (idPredmet > 0)
@@ -141,11 +141,11 @@ namespace DatabaseManager
                 throw new ValmeraException("Error 0207: " + this.GetType().Name + ": " + ex.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
-        public bool DeleteLagerPoljaKolekcijaForPackage(KupindoLagerPoljaKolekcija pi, int idPredmet)
+        public bool DeleteLagerPoljaKolekcijaForPackage(ValletorLagerPoljaKolekcija pi, int idPredmet)
         {
             try
             {
-                foreach (KupindoLagerPolja s in pi)
+                foreach (ValletorLagerPolja s in pi)
                 {
                     string strForInsert = "";
                     if (idPredmet > 0)

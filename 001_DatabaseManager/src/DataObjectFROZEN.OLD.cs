@@ -36,7 +36,7 @@ namespace DatabaseManager
         public DataTable GetKorisniciOLD(string clause)
         {
             DataTable dt = new DataTable();
-            Korisnik kor = new Korisnik();
+            ValmeraKorisnik kor = new ValmeraKorisnik();
             try
             {
                 Connect();
@@ -61,7 +61,7 @@ namespace DatabaseManager
         public DataTable GetFajloviOLD(string clause)
         {
             DataTable dt = new DataTable();
-            Fajl fj = new Fajl();
+            ValmeraFajl fj = new ValmeraFajl();
             try
             {
                 Connect();
@@ -87,7 +87,7 @@ namespace DatabaseManager
         public DataTable GetFajlGrupeOLD(string clause)
         {
             DataTable dt = new DataTable();
-            FajlGrupa fg = new FajlGrupa();
+            ValmeraFajlGrupa fg = new ValmeraFajlGrupa();
             try
             {
                 Connect();
@@ -137,7 +137,7 @@ namespace DatabaseManager
         public DataTable GetPredmetiDetailsOLD(string clause)
         {
             DataTable dt = new DataTable();
-            PredmetDetails pr = new PredmetDetails();
+            ValmeraPredmetDetails pr = new ValmeraPredmetDetails();
             try
             {
                 string strForQuery = "";
@@ -187,7 +187,7 @@ namespace DatabaseManager
             {
                 Connect();
 
-                foreach (Korisnik s in ks)
+                foreach (ValmeraKorisnik s in ks)
                 {
                     string strForInsert = "insert into Korisnik (" + Helper.GetAllProperties(s) + ") Values ( " + Helper.GetInsertString(s) + " ) ";
                     OleDbCommand cmdInsert = new OleDbCommand(strForInsert, OleDbConn);
@@ -237,7 +237,7 @@ namespace DatabaseManager
             {
                 Connect();
 
-                foreach (Fajl s in fi)
+                foreach (ValmeraFajl s in fi)
                 {
                     string strForInsert = "insert into Fajl (" + Helper.GetAllProperties(s) + ") Values ( " + Helper.GetInsertString(s) + " ) ";
                     OleDbCommand cmdInsert = new OleDbCommand(strForInsert, OleDbConn);
@@ -310,7 +310,7 @@ namespace DatabaseManager
             {
                 Connect();
 
-                foreach (Korisnik s in ks)
+                foreach (ValmeraKorisnik s in ks)
                 {
                     string strForInsert = "Update Korisnik Set " + Helper.GetUpdateString("ID", s) + " Where 1 = 0 ";
                     OleDbCommand cmdInsert = new OleDbCommand(strForInsert, OleDbConn);
@@ -385,7 +385,7 @@ namespace DatabaseManager
             {
                 Connect();
 
-                foreach (Korisnik s in ks)
+                foreach (ValmeraKorisnik s in ks)
                 {
                     string strForInsert = "Delete From Korisnik Where 1=0 ";
                     OleDbCommand cmdInsert = new OleDbCommand(strForInsert, OleDbConn);

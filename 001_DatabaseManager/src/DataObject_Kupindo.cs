@@ -72,13 +72,13 @@ namespace DatabaseManager
 
         # region Insert logika
 
-        public bool InsertConfigTableKolekcija(KupindoConfigTableKolekcija pi)
+        public bool InsertConfigTableKolekcija(ValletorConfigTableKolekcija pi)
         {
             try
             {
                 Connect();
 
-                foreach (KupindoConfigTable cfg in pi)
+                foreach (ConfigTable cfg in pi)
                 {
                     string sql = "insert into ConfigTable (" + Helper.GetAllProperties(cfg) + ") Values ( " + Helper.GetInsertString(cfg) + " ) ";
                     OleDbCommand cmd = new OleDbCommand(sql, OleDbConn);
@@ -98,13 +98,13 @@ namespace DatabaseManager
             }
         }
 
-        public bool InsertFajlKolekcija(KupindoFajlKolekcija pi)
+        public bool InsertFajlKolekcija(ValletorFajlKolekcija pi)
         {
             try
             {
                 Connect();
 
-                foreach (KupindoFajl TP in pi)
+                foreach (ValletorFajl TP in pi)
                 {
                     if (TP.UID.Trim() != String.Empty)
                     {
@@ -127,13 +127,13 @@ namespace DatabaseManager
             }
         }
 
-        public bool InsertFajlGrupaKolekcija(KupindoFajlGrupaKolekcija pi)
+        public bool InsertFajlGrupaKolekcija(ValletorFajlGrupaKolekcija pi)
         {
             try
             {
                 Connect();
 
-                foreach (KupindoFajlGrupa TP in pi)
+                foreach (ValletorFajlGrupa TP in pi)
                 {
                     string sql = "insert into FajlGrupa (" + Helper.GetAllProperties(TP) + ") Values ( " + Helper.GetInsertString(TP) + " ) ";
 
@@ -154,13 +154,13 @@ namespace DatabaseManager
             }
         }
 
-        public bool InsertKatalogKolekcija(KupindoKatalogKolekcija pi)
+        public bool InsertKatalogKolekcija(ValletorKatalogKolekcija pi)
         {
             try
             {
                 Connect();
 
-                foreach (KupindoKatalog TP in pi)
+                foreach (ValletorKatalog TP in pi)
                 {
                     string sql = "insert into Katalog (" + Helper.GetAllProperties(TP) + ") Values ( " + Helper.GetInsertString(TP) + " ) ";
 
@@ -183,13 +183,13 @@ namespace DatabaseManager
             }
         }
 
-        public bool InsertKatalogImaFajlKolekcija(KupindoKatalogImaFajlKolekcija pi)
+        public bool InsertKatalogImaFajlKolekcija(ValletorKatalogImaFajlKolekcija pi)
         {
             try
             {
                 Connect();
 
-                foreach (KupindoKatalogImaFajl TP in pi)
+                foreach (ValletorKatalogImaFajl TP in pi)
                 {
                     string sql = "insert into KatalogImaFajl (" + Helper.GetAllProperties(TP) + ") Values ( " + Helper.GetInsertString(TP) + " ) ";
 
@@ -212,13 +212,13 @@ namespace DatabaseManager
             }
         }
 
-        public bool InsertKorisnikKolekcija(KupindoKorisnikKolekcija pi)
+        public bool InsertKorisnikKolekcija(ValletorKorisnikKolekcija pi)
         {
             try
             {
                 Connect();
 
-                foreach (KupindoKorisnik TP in pi)
+                foreach (ValletorKorisnik TP in pi)
                 {
                     string sql = "insert into Korisnik (" + Helper.GetAllProperties(TP) + ") Values ( " + Helper.GetInsertString(TP) + " ) ";
 
@@ -240,13 +240,13 @@ namespace DatabaseManager
             }
         }
 
-        public bool InsertLagerKolekcija(KupindoLagerKolekcija pi)
+        public bool InsertLagerKolekcija(ValletorLagerKolekcija pi)
         {
             try
             {
                 Connect();
 
-                foreach (KupindoLager TP in pi)
+                foreach (ValletorLager TP in pi)
                 {
                     string sql = "insert into Lager (" + Helper.GetAllProperties(TP) + ") Values ( " + Helper.GetInsertString(TP) + " ) ";
 
@@ -268,13 +268,13 @@ namespace DatabaseManager
             }
         }
 
-        public bool InsertLagerPoljaKolekcija(KupindoLagerPoljaKolekcija pi)
+        public bool InsertLagerPoljaKolekcija(ValletorLagerPoljaKolekcija pi)
         {
             try
             {
                 Connect();
 
-                foreach (KupindoLagerPolja TP in pi)
+                foreach (ValletorLagerPolja TP in pi)
                 {
                     string sql = "insert into LagerPolja (" + Helper.GetAllProperties(TP) + ") Values ( " + Helper.GetInsertString(TP) + " ) ";
 
@@ -296,13 +296,13 @@ namespace DatabaseManager
             }
         }
 
-        public bool InsertPodGrupaKolekcija(KupindoPodGrupaKolekcija pi)
+        public bool InsertPodGrupaKolekcija(ValletorPodGrupaKolekcija pi)
         {
             try
             {
                 Connect();
 
-                foreach (KupindoPodGrupa TP in pi)
+                foreach (ValletorPodGrupa TP in pi)
                 {
                     string sql = "insert into PodGrupa (" + Helper.GetAllProperties(TP) + ") Values ( " + Helper.GetInsertString(TP) + " ) ";
 
@@ -323,13 +323,13 @@ namespace DatabaseManager
             }
         }
 
-        public bool InsertPoljeSemaKolekcija(KupindoPoljeSemaKolekcija pi)
+        public bool InsertPoljeSemaKolekcija(ValletorPoljeSemaKolekcija pi)
         {
             try
             {
                 Connect();
 
-                foreach (KupindoPoljeSema TP in pi)
+                foreach (ValletorPoljeSema TP in pi)
                 {
                     string sql = "insert into PoljeSema (" + Helper.GetAllProperties(TP) + ") Values ( " + Helper.GetInsertString(TP) + " ) ";
 
@@ -350,13 +350,13 @@ namespace DatabaseManager
             }
         }
 
-        public bool InsertPoljeSemaImaVrednostKolekcija(KupindoPoljeSemaImaVrednostKolekcija pi)
+        public bool InsertPoljeSemaImaVrednostKolekcija(ValletorPoljeSemaImaVrednostKolekcija pi)
         {
             try
             {
                 Connect();
 
-                foreach (KupindoPoljeSemaImaVrednost TP in pi)
+                foreach (ValletorPoljeSemaImaVrednost TP in pi)
                 {
                     string sql = "insert into PoljeSemaImaVrednost (" + Helper.GetAllProperties(TP) + ") Values ( " + Helper.GetInsertString(TP) + " ) ";
 
@@ -377,13 +377,13 @@ namespace DatabaseManager
             }
         }
 
-        public bool InsertPoljeSemaIzabranoKolekcija(KupindoPoljeSemaIzabranoKolekcija pi)
+        public bool InsertPoljeSemaIzabranoKolekcija(ValletorPoljeSemaIzabranoKolekcija pi)
         {
             try
             {
                 Connect();
 
-                foreach (KupindoPoljeSemaIzabrano TP in pi)
+                foreach (ValletorPoljeSemaIzabrano TP in pi)
                 {
                     string sql = "insert into PoljeSemaIzabrano (" + Helper.GetAllProperties(TP) + ") Values ( " + Helper.GetInsertString(TP) + " ) ";
 
@@ -404,13 +404,13 @@ namespace DatabaseManager
             }
         }
 
-        public bool InsertPoljeSemaVrednostKolekcija(KupindoPoljeSemaVrednostKolekcija pi)
+        public bool InsertPoljeSemaVrednostKolekcija(ValletorPoljeSemaVrednostKolekcija pi)
         {
             try
             {
                 Connect();
 
-                foreach (KupindoPoljeSemaVrednost TP in pi)
+                foreach (ValletorPoljeSemaVrednost TP in pi)
                 {
                     string sql = "insert into PoljeSemaVrednost (" + Helper.GetAllProperties(TP) + ") Values ( " + Helper.GetInsertString(TP) + " ) ";
 
@@ -431,13 +431,13 @@ namespace DatabaseManager
             }
         }
 
-        public bool InsertPoljeVrstaKolekcija(KupindoPoljeVrstaKolekcija pi)
+        public bool InsertPoljeVrstaKolekcija(ValletorPoljeVrstaKolekcija pi)
         {
             try
             {
                 Connect();
 
-                foreach (KupindoPoljeVrsta TP in pi)
+                foreach (ValletorPoljeVrsta TP in pi)
                 {
                     string sql = "insert into PoljeVrsta (" + Helper.GetAllProperties(TP) + ") Values ( " + Helper.GetInsertString(TP) + " ) ";
 
@@ -458,13 +458,13 @@ namespace DatabaseManager
             }
         }
 
-        public bool InsertPredmetKolekcija(KupindoPredmetKolekcija pi)
+        public bool InsertPredmetKolekcija(ValletorPredmetKolekcija pi)
         {
             try
             {
                 Connect();
 
-                foreach (KupindoPredmet TP in pi)
+                foreach (ValletorPredmet TP in pi)
                 {
                     if (TP.UID.Trim() != String.Empty)
                     {
@@ -489,13 +489,13 @@ namespace DatabaseManager
             }
         }
 
-        public bool InsertPredmetKupljenKolekcija(KupindoPredmetKupljenKolekcija pi)
+        public bool InsertPredmetKupljenKolekcija(ValletorPredmetKupljenKolekcija pi)
         {
             try
             {
                 Connect();
 
-                foreach (KupindoPredmetKupljen TP in pi)
+                foreach (ValletorPredmetKupljen TP in pi)
                 {
                     string sql = "insert into PredmetKupljen (" + Helper.GetAllProperties(TP) + ") Values ( " + Helper.GetInsertString(TP) + " ) ";
 
@@ -517,13 +517,13 @@ namespace DatabaseManager
             }
         }
 
-        public bool InsertVerzijaBazeKolekcija(KupindoVerzijaBazeKolekcija pi)
+        public bool InsertVerzijaBazeKolekcija(ValletorVerzijaBazeKolekcija pi)
         {
             try
             {
                 Connect();
 
-                foreach (KupindoVerzijaBaze TP in pi)
+                foreach (ValletorVerzijaBaze TP in pi)
                 {
                     string sql = "insert into VerzijaBaze (" + Helper.GetAllProperties(TP) + ") Values ( " + Helper.GetInsertString(TP) + " ) ";
 
@@ -545,21 +545,21 @@ namespace DatabaseManager
         }
 
         # region WebPackage
-        public bool InsertWebPackages(KupindoWebPackages kwp)
+        public bool InsertWebPackages(ValletorWebPackages kwp)
         {
-            KupindoPredmetKolekcija kpkPackage = new KupindoPredmetKolekcija();
+            ValletorPredmetKolekcija kpkPackage = new ValletorPredmetKolekcija();
             try
             {
                 Connect();
 
-                foreach (KupindoWebPackage kwt in kwp)
+                foreach (ValletorWebPackage kwt in kwp)
                 {
-                    kpkPackage.Add(kwt.KupindoPredmet);
+                    kpkPackage.Add(kwt.ValletorPredmet);
                     InsertPredmetKolekcijaForPackage(kpkPackage);
-                    InsertFajlKolekcijaForPackage(kwt.KupindoFajlKolekcija);
-                    InsertPoljeSemaIzabranoKolekcijaForPackage(kwt.KupindoPoljeSemaIzabranoKolekcija);
-                    InsertLagerKolekcijaForPackage(kwt.KupindoLagerKolekcija);
-                    InsertLagerPoljaKolekcijaForPackage(kwt.KupindoLagerPoljaKolekcija);
+                    InsertFajlKolekcijaForPackage(kwt.ValletorFajlKolekcija);
+                    InsertPoljeSemaIzabranoKolekcijaForPackage(kwt.ValletorPoljeSemaIzabranoKolekcija);
+                    InsertLagerKolekcijaForPackage(kwt.ValletorLagerKolekcija);
+                    InsertLagerPoljaKolekcijaForPackage(kwt.ValletorLagerPoljaKolekcija);
                     kpkPackage.Clear();
                 }
 
@@ -578,11 +578,11 @@ namespace DatabaseManager
         }
 
 
-        public bool InsertPredmetKolekcijaForPackage(KupindoPredmetKolekcija pi)
+        public bool InsertPredmetKolekcijaForPackage(ValletorPredmetKolekcija pi)
         {
             try
             {
-                foreach (KupindoPredmet TP in pi)
+                foreach (ValletorPredmet TP in pi)
                 {
                     if (TP.UID.Trim() != String.Empty)
                     {
@@ -606,11 +606,11 @@ namespace DatabaseManager
             }
         }
 
-        public bool InsertFajlKolekcijaForPackage(KupindoFajlKolekcija pi)
+        public bool InsertFajlKolekcijaForPackage(ValletorFajlKolekcija pi)
         {
             try
             {
-                foreach (KupindoFajl TP in pi)
+                foreach (ValletorFajl TP in pi)
                 {
                     if (TP.UID.Trim() != String.Empty)
                     {

@@ -310,72 +310,72 @@ namespace DatabaseManager
         /// In the Kupindo section the public names carry a Kupindo prefix while the data-layer
         /// names mostly do not. Match them by the part after the prefix.
         /// </summary>
-        public KupindoConfigTableKolekcija GetKupindoConfigTableKolekcija(string clause)
+        public ValletorConfigTableKolekcija GetKupindoConfigTableKolekcija(string clause)
         {
             return _cObject.GetConfigTableKolekcija(clause);
         }
 
-        public KupindoFajlKolekcija GetKupindoFajlKolekcija(string clause)
+        public ValletorFajlKolekcija GetKupindoFajlKolekcija(string clause)
         {
             return _cObject.GetFajlKolekcija(clause);
         }
 
-        public KupindoFajlGrupaKolekcija GetKupindoFajlGrupaKolekcija(string clause)
+        public ValletorFajlGrupaKolekcija GetKupindoFajlGrupaKolekcija(string clause)
         {
             return _cObject.GetFajlGrupaKolekcija(clause);
         }
 
-        public KupindoKatalogKolekcija GetKupindoKatalogKolekcija(string clause)
+        public ValletorKatalogKolekcija GetKupindoKatalogKolekcija(string clause)
         {
             return _cObject.GetKatalogKolekcija(clause);
         }
 
-        public KupindoKatalogImaFajlKolekcija GetKupindoKatalogImaFajlKolekcija(string clause)
+        public ValletorKatalogImaFajlKolekcija GetKupindoKatalogImaFajlKolekcija(string clause)
         {
             return _cObject.GetKatalogImaFajlKolekcija(clause);
         }
 
-        public KupindoKorisnikKolekcija GetKupindoKorisnikKolekcija(string clause)
+        public ValletorKorisnikKolekcija GetKupindoKorisnikKolekcija(string clause)
         {
             return _cObject.GetKorisnikKolekcija(clause);
         }
 
-        public KupindoLagerKolekcija GetKupindoLagerKolekcija(string clause)
+        public ValletorLagerKolekcija GetKupindoLagerKolekcija(string clause)
         {
             return _cObject.GetLagerKolekcija(clause);
         }
 
-        public KupindoLagerPoljaKolekcija GetKupindoLagerPoljaKolekcija(string clause)
+        public ValletorLagerPoljaKolekcija GetKupindoLagerPoljaKolekcija(string clause)
         {
             return _cObject.GetLagerPoljaKolekcija(clause);
         }
 
-        public KupindoPodGrupaKolekcija GetKupindoPodGrupaKolekcija(string clause)
+        public ValletorPodGrupaKolekcija GetKupindoPodGrupaKolekcija(string clause)
         {
             return _cObject.GetPodGrupaKolekcija(clause);
         }
 
-        public KupindoPoljeSemaKolekcija GetKupindoPoljeSemaKolekcija(string clause)
+        public ValletorPoljeSemaKolekcija GetKupindoPoljeSemaKolekcija(string clause)
         {
             return _cObject.GetPoljeSemaKolekcija(clause);
         }
 
-        public KupindoPoljeSemaImaVrednostKolekcija GetKupindoPoljeSemaImaVrednostKolekcija(string clause)
+        public ValletorPoljeSemaImaVrednostKolekcija GetKupindoPoljeSemaImaVrednostKolekcija(string clause)
         {
             return _cObject.GetPoljeSemaImaVrednostKolekcija(clause);
         }
 
-        public KupindoPoljeSemaIzabranoKolekcija GetKupindoPoljeSemaIzabranoKolekcija(string clause)
+        public ValletorPoljeSemaIzabranoKolekcija GetKupindoPoljeSemaIzabranoKolekcija(string clause)
         {
             return _cObject.GetPoljeSemaIzabranoKolekcija(clause);
         }
 
-        public KupindoPoljeSemaVrednostKolekcija GetKupindoPoljeSemaVrednostKolekcija(string clause)
+        public ValletorPoljeSemaVrednostKolekcija GetKupindoPoljeSemaVrednostKolekcija(string clause)
         {
             return _cObject.GetPoljeSemaVrednostKolekcija(clause);
         }
 
-        public KupindoPoljeVrstaKolekcija GetKupindoPoljeVrstaKolekcija(string clause)
+        public ValletorPoljeVrstaKolekcija GetKupindoPoljeVrstaKolekcija(string clause)
         {
             return _cObject.GetPoljeVrstaKolekcija(clause);
         }
@@ -383,20 +383,20 @@ namespace DatabaseManager
         /// <summary>
         /// The public name drops the Kupindo prefix even though the return type keeps it.
         /// </summary>
-        public KupindoSyncKolekcijaLocal GetSyncKolekcijaLocal(string clause)
+        public ValletorSyncKolekcijaLocal GetSyncKolekcijaLocal(string clause)
         {
             return _cObject.GetSyncKolekcijaLocal(clause);
         }
-        public KupindoPredmetKolekcija GetKupindoPredmetKolekcija(string clause)
+        public ValletorPredmetKolekcija GetKupindoPredmetKolekcija(string clause)
         {
             return _cObject.GetPredmetKolekcija(clause);
         }
-        public KupindoPredmetKupljenKolekcija GetKupindoPredmetKupljenKolekcija(string clause)
+        public ValletorPredmetKupljenKolekcija GetKupindoPredmetKupljenKolekcija(string clause)
         {
             return _cObject.GetPredmetKupljenKolekcija(clause);
         }
 
-        public KupindoVerzijaBazeKolekcija GetKupindoVerzijaBazeKolekcija(string clause)
+        public ValletorVerzijaBazeKolekcija GetKupindoVerzijaBazeKolekcija(string clause)
         {
             return _cObject.GetVerzijaBazeKolekcija(clause);
         }
@@ -404,7 +404,7 @@ namespace DatabaseManager
         /// This is the only read here that takes a list of uids instead of a clause string. The
         /// list reaches the data layer as given, including when it is empty or null.
         /// </summary>
-        public KupindoWebPackages GetWebPackages(List<string> uids)
+        public ValletorWebPackages GetWebPackages(List<string> uids)
         {
             return _cObject.GetWebPackages(uids);
         }
@@ -413,16 +413,16 @@ namespace DatabaseManager
         /// The two PSV/PSIV join reads return the same collection type and differ only in which
         /// data-layer query they call.
         /// </summary>
-        public KupindoPoljeSemaVrednostKolekcija GetKupindoPSVJoinPSIVDodatnaPolja(string clause)
+        public ValletorPoljeSemaVrednostKolekcija GetKupindoPSVJoinPSIVDodatnaPolja(string clause)
         {
             return _cObject.GetKupindoPSVJoinPSIVDodatnaPolja(clause);
         }
-        public KupindoPoljeSemaVrednostKolekcija GetKupindoPSVJoinPSIVLagerPolja(string clause)
+        public ValletorPoljeSemaVrednostKolekcija GetKupindoPSVJoinPSIVLagerPolja(string clause)
         {
             return _cObject.GetKupindoPSVJoinPSIVLagerPolja(clause);
         }
         
-        public KupindoPrices GetKupindoPricesTable(string clause)
+        public ValletorPrices GetKupindoPricesTable(string clause)
         {
             return _cObject.GetKupindoPricesTable(clause);
         }
@@ -453,75 +453,75 @@ namespace DatabaseManager
         /// The Kupindo inserts take whole collections and pass them on as given. Any per-item
         /// behaviour is decided in CollectionObject.
         /// </summary>
-        public bool InsertKupindoConfigTableKolekcija(KupindoConfigTableKolekcija p)
+        public bool InsertKupindoConfigTableKolekcija(ValletorConfigTableKolekcija p)
         {
             return _cObject.InsertConfigTableKolekcija(p);
         }
-        public bool InsertKupindoFajlKolekcija(KupindoFajlKolekcija p)
+        public bool InsertKupindoFajlKolekcija(ValletorFajlKolekcija p)
         {
             return _cObject.InsertFajlKolekcija(p);
         }
-        public bool InsertKupindoFajlGrupaKolekcija(KupindoFajlGrupaKolekcija p)
+        public bool InsertKupindoFajlGrupaKolekcija(ValletorFajlGrupaKolekcija p)
         {
             return _cObject.InsertFajlGrupaKolekcija(p);
         }
-        public bool InsertKupindoKatalogKolekcija(KupindoKatalogKolekcija p)
+        public bool InsertKupindoKatalogKolekcija(ValletorKatalogKolekcija p)
         {
             return _cObject.InsertKatalogKolekcija(p);
         }
-        public bool InsertKupindoKatalogImaFajlKolekcija(KupindoKatalogImaFajlKolekcija p)
+        public bool InsertKupindoKatalogImaFajlKolekcija(ValletorKatalogImaFajlKolekcija p)
         {
             return _cObject.InsertKatalogImaFajlKolekcija(p);
         }
-        public bool InsertKupindoKorisnikKolekcija(KupindoKorisnikKolekcija p)
+        public bool InsertKupindoKorisnikKolekcija(ValletorKorisnikKolekcija p)
         {
             return _cObject.InsertKorisnikKolekcija(p);
         }
-        public bool InsertKupindoLagerKolekcija(KupindoLagerKolekcija p)
+        public bool InsertKupindoLagerKolekcija(ValletorLagerKolekcija p)
         {
             return _cObject.InsertLagerKolekcija(p);
         }
-        public bool InsertKupindoLagerPoljaKolekcija(KupindoLagerPoljaKolekcija p)
+        public bool InsertKupindoLagerPoljaKolekcija(ValletorLagerPoljaKolekcija p)
         {
             return _cObject.InsertLagerPoljaKolekcija(p);
         }
-        public bool InsertKupindoPodGrupaKolekcija(KupindoPodGrupaKolekcija p)
+        public bool InsertKupindoPodGrupaKolekcija(ValletorPodGrupaKolekcija p)
         {
             return _cObject.InsertPodGrupaKolekcija(p);
         }
-        public bool InsertKupindoPoljeSemaKolekcija(KupindoPoljeSemaKolekcija p)
+        public bool InsertKupindoPoljeSemaKolekcija(ValletorPoljeSemaKolekcija p)
         {
             return _cObject.InsertPoljeSemaKolekcija(p);
         }
-        public bool InsertKupindoPoljeSemaImaVrednostKolekcija(KupindoPoljeSemaImaVrednostKolekcija p)
+        public bool InsertKupindoPoljeSemaImaVrednostKolekcija(ValletorPoljeSemaImaVrednostKolekcija p)
         {
             return _cObject.InsertPoljeSemaImaVrednostKolekcija(p);
         }
-        public bool InsertKupindoPoljeSemaIzabranoKolekcija(KupindoPoljeSemaIzabranoKolekcija p)
+        public bool InsertKupindoPoljeSemaIzabranoKolekcija(ValletorPoljeSemaIzabranoKolekcija p)
         {
             return _cObject.InsertPoljeSemaIzabranoKolekcija(p);
         }
-        public bool InsertKupindoPoljeSemaVrednostKolekcija(KupindoPoljeSemaVrednostKolekcija p)
+        public bool InsertKupindoPoljeSemaVrednostKolekcija(ValletorPoljeSemaVrednostKolekcija p)
         {
             return _cObject.InsertPoljeSemaVrednostKolekcija(p);
         }
-        public bool InsertKupindoPoljeVrstaKolekcija(KupindoPoljeVrstaKolekcija p)
+        public bool InsertKupindoPoljeVrstaKolekcija(ValletorPoljeVrstaKolekcija p)
         {
             return _cObject.InsertPoljeVrstaKolekcija(p);
         }
-        public bool InsertKupindoPredmetKolekcija(KupindoPredmetKolekcija p)
+        public bool InsertKupindoPredmetKolekcija(ValletorPredmetKolekcija p)
         {
             return _cObject.InsertPredmetKolekcija(p);
         }
-        public bool InsertKupindoPredmetKupljenKolekcija(KupindoPredmetKupljenKolekcija p)
+        public bool InsertKupindoPredmetKupljenKolekcija(ValletorPredmetKupljenKolekcija p)
         {
             return _cObject.InsertPredmetKupljenKolekcija(p);
         }
-        public bool InsertKupindoVerzijaBazeKolekcija(KupindoVerzijaBazeKolekcija p)
+        public bool InsertKupindoVerzijaBazeKolekcija(ValletorVerzijaBazeKolekcija p)
         {
             return _cObject.InsertVerzijaBazeKolekcija(p);
         }
-        public bool InsertWebPackages(KupindoWebPackages kwp)
+        public bool InsertWebPackages(ValletorWebPackages kwp)
         {
             return _cObject.InsertWebPackages(kwp);
         }
@@ -539,79 +539,79 @@ namespace DatabaseManager
             return _cObject.UpdateKupindoPredmetIsDirty();
         }
 
-        public bool UpdateKupindoConfigTableKolekcija(KupindoConfigTableKolekcija p)
+        public bool UpdateKupindoConfigTableKolekcija(ValletorConfigTableKolekcija p)
         {
             return _cObject.UpdateConfigTableKolekcija(p);
         }
-        public bool UpdateKupindoFajlKolekcija(KupindoFajlKolekcija p)
+        public bool UpdateKupindoFajlKolekcija(ValletorFajlKolekcija p)
         {
             return _cObject.UpdateFajlKolekcija(p);
         }
-        public bool UpdateKupindoFajlGrupaKolekcija(KupindoFajlGrupaKolekcija p)
+        public bool UpdateKupindoFajlGrupaKolekcija(ValletorFajlGrupaKolekcija p)
         {
             return _cObject.UpdateFajlGrupaKolekcija(p);
         }
-        public bool UpdateKupindoKatalogKolekcija(KupindoKatalogKolekcija p)
+        public bool UpdateKupindoKatalogKolekcija(ValletorKatalogKolekcija p)
         {
             return _cObject.UpdateKatalogKolekcija(p);
         }
-        public bool UpdateKupindoKatalogImaFajlKolekcija(KupindoKatalogImaFajlKolekcija p)
+        public bool UpdateKupindoKatalogImaFajlKolekcija(ValletorKatalogImaFajlKolekcija p)
         {
             return _cObject.UpdateKatalogImaFajlKolekcija(p);
         }
-        public bool UpdateKupindoKorisnikKolekcija(KupindoKorisnikKolekcija p)
+        public bool UpdateKupindoKorisnikKolekcija(ValletorKorisnikKolekcija p)
         {
             return _cObject.UpdateKorisnikKolekcija(p);
         }
-        public bool UpdateKupindoLagerKolekcija(KupindoLagerKolekcija p)
+        public bool UpdateKupindoLagerKolekcija(ValletorLagerKolekcija p)
         {
             return _cObject.UpdateLagerKolekcija(p);
         }
-        public bool UpdateKupindoLagerPoljaKolekcija(KupindoLagerPoljaKolekcija p)
+        public bool UpdateKupindoLagerPoljaKolekcija(ValletorLagerPoljaKolekcija p)
         {
             return _cObject.UpdateLagerPoljaKolekcija(p);
         }
-        public bool UpdateKupindoPodGrupaKolekcija(KupindoPodGrupaKolekcija p)
+        public bool UpdateKupindoPodGrupaKolekcija(ValletorPodGrupaKolekcija p)
         {
             return _cObject.UpdatePodGrupaKolekcija(p);
         }
-        public bool UpdateKupindoPoljeSemaKolekcija(KupindoPoljeSemaKolekcija p)
+        public bool UpdateKupindoPoljeSemaKolekcija(ValletorPoljeSemaKolekcija p)
         {
             return _cObject.UpdatePoljeSemaKolekcija(p);
         }
-        public bool UpdateKupindoPoljeSemaImaVrednostKolekcija(KupindoPoljeSemaImaVrednostKolekcija p)
+        public bool UpdateKupindoPoljeSemaImaVrednostKolekcija(ValletorPoljeSemaImaVrednostKolekcija p)
         {
             return _cObject.UpdatePoljeSemaImaVrednostKolekcija(p);
         }
-        public bool UpdateKupindoPoljeSemaIzabranoKolekcija(KupindoPoljeSemaIzabranoKolekcija p)
+        public bool UpdateKupindoPoljeSemaIzabranoKolekcija(ValletorPoljeSemaIzabranoKolekcija p)
         {
             return _cObject.UpdatePoljeSemaIzabranoKolekcija(p);
         }
-        public bool UpdateKupindoPoljeSemaVrednostKolekcija(KupindoPoljeSemaVrednostKolekcija p)
+        public bool UpdateKupindoPoljeSemaVrednostKolekcija(ValletorPoljeSemaVrednostKolekcija p)
         {
             return _cObject.UpdatePoljeSemaVrednostKolekcija(p);
         }
-        public bool UpdateKupindoPoljeVrstaKolekcija(KupindoPoljeVrstaKolekcija p)
+        public bool UpdateKupindoPoljeVrstaKolekcija(ValletorPoljeVrstaKolekcija p)
         {
             return _cObject.UpdatePoljeVrstaKolekcija(p);
         }
-        public bool UpdateKupindoPredmetKolekcija(KupindoPredmetKolekcija p)
+        public bool UpdateKupindoPredmetKolekcija(ValletorPredmetKolekcija p)
         {
             return _cObject.UpdatePredmetKolekcija(p);
         }
-        public bool UpdateKupindoPredmetKupljenKolekcija(KupindoPredmetKupljenKolekcija p)
+        public bool UpdateKupindoPredmetKupljenKolekcija(ValletorPredmetKupljenKolekcija p)
         {
             return _cObject.UpdatePredmetKupljenKolekcija(p);
         }
-        public bool UpdateKupindoVerzijaBazeKolekcija(KupindoVerzijaBazeKolekcija p)
+        public bool UpdateKupindoVerzijaBazeKolekcija(ValletorVerzijaBazeKolekcija p)
         {
             return _cObject.UpdateVerzijaBazeKolekcija(p);
         }
-        public bool UpdateWebPackages(KupindoWebPackages kwp)
+        public bool UpdateWebPackages(ValletorWebPackages kwp)
         {
             return _cObject.UpdateWebPackages(kwp);
         }
-        public bool UpdateKupindoCene(KupindoPrices lps)
+        public bool UpdateKupindoCene(ValletorPrices lps)
         {
             return _cObject.UpdateKupindoCene(lps);
         }
@@ -623,71 +623,71 @@ namespace DatabaseManager
             return _cObject.UpdateOcenaKolekcija(lps);
         }
         
-        public bool DeleteKupindoFajlKolekcija(KupindoFajlKolekcija p)
+        public bool DeleteKupindoFajlKolekcija(ValletorFajlKolekcija p)
         {
             return _cObject.DeleteFajlKolekcija(p);
         }
-        public bool DeleteKupindoFajlGrupaKolekcija(KupindoFajlGrupaKolekcija p)
+        public bool DeleteKupindoFajlGrupaKolekcija(ValletorFajlGrupaKolekcija p)
         {
             return _cObject.DeleteFajlGrupaKolekcija(p);
         }
-        public bool DeleteKupindoKatalogKolekcija(KupindoKatalogKolekcija p)
+        public bool DeleteKupindoKatalogKolekcija(ValletorKatalogKolekcija p)
         {
             return _cObject.DeleteKatalogKolekcija(p);
         }
-        public bool DeleteKupindoKatalogImaFajlKolekcija(KupindoKatalogImaFajlKolekcija p)
+        public bool DeleteKupindoKatalogImaFajlKolekcija(ValletorKatalogImaFajlKolekcija p)
         {
             return _cObject.DeleteKatalogImaFajlKolekcija(p);
         }
-        public bool DeleteKupindoKorisnikKolekcija(KupindoKorisnikKolekcija p)
+        public bool DeleteKupindoKorisnikKolekcija(ValletorKorisnikKolekcija p)
         {
             return _cObject.DeleteKorisnikKolekcija(p);
         }
-        public bool DeleteKupindoLagerKolekcija(KupindoLagerKolekcija p)
+        public bool DeleteKupindoLagerKolekcija(ValletorLagerKolekcija p)
         {
             return _cObject.DeleteLagerKolekcija(p);
         }
-        public bool DeleteKupindoLagerPoljaKolekcija(KupindoLagerPoljaKolekcija p)
+        public bool DeleteKupindoLagerPoljaKolekcija(ValletorLagerPoljaKolekcija p)
         {
             return _cObject.DeleteLagerPoljaKolekcija(p);
         }
-        public bool DeleteKupindoPodGrupaKolekcija(KupindoPodGrupaKolekcija p)
+        public bool DeleteKupindoPodGrupaKolekcija(ValletorPodGrupaKolekcija p)
         {
             return _cObject.DeletePodGrupaKolekcija(p);
         }
-        public bool DeleteKupindoPoljeSemaKolekcija(KupindoPoljeSemaKolekcija p)
+        public bool DeleteKupindoPoljeSemaKolekcija(ValletorPoljeSemaKolekcija p)
         {
             return _cObject.DeletePoljeSemaKolekcija(p);
         }
-        public bool DeleteKupindoPoljeSemaImaVrednostKolekcija(KupindoPoljeSemaImaVrednostKolekcija p)
+        public bool DeleteKupindoPoljeSemaImaVrednostKolekcija(ValletorPoljeSemaImaVrednostKolekcija p)
         {
             return _cObject.DeletePoljeSemaImaVrednostKolekcija(p);
         }
-        public bool DeleteKupindoPoljeSemaIzabranoKolekcija(KupindoPoljeSemaIzabranoKolekcija p)
+        public bool DeleteKupindoPoljeSemaIzabranoKolekcija(ValletorPoljeSemaIzabranoKolekcija p)
         {
             return _cObject.DeletePoljeSemaIzabranoKolekcija(p);
         }
-        public bool DeleteKupindoPoljeSemaVrednostKolekcija(KupindoPoljeSemaVrednostKolekcija p)
+        public bool DeleteKupindoPoljeSemaVrednostKolekcija(ValletorPoljeSemaVrednostKolekcija p)
         {
             return _cObject.DeletePoljeSemaVrednostKolekcija(p);
         }
-        public bool DeleteKupindoPoljeVrstaKolekcija(KupindoPoljeVrstaKolekcija p)
+        public bool DeleteKupindoPoljeVrstaKolekcija(ValletorPoljeVrstaKolekcija p)
         {
             return _cObject.DeletePoljeVrstaKolekcija(p);
         }
-        public bool DeleteKupindoPredmetKolekcija(KupindoPredmetKolekcija p)
+        public bool DeleteKupindoPredmetKolekcija(ValletorPredmetKolekcija p)
         {
             return _cObject.DeletePredmetKolekcija(p);
         }
-        public bool DeleteKupindoPredmetKupljenKolekcija(KupindoPredmetKupljenKolekcija p)
+        public bool DeleteKupindoPredmetKupljenKolekcija(ValletorPredmetKupljenKolekcija p)
         {
             return _cObject.DeletePredmetKupljenKolekcija(p);
         }
-        public bool DeleteKupindoVerzijaBazeKolekcija(KupindoVerzijaBazeKolekcija p)
+        public bool DeleteKupindoVerzijaBazeKolekcija(ValletorVerzijaBazeKolekcija p)
         {
             return _cObject.DeleteVerzijaBazeKolekcija(p);
         }
-        public bool DeleteWebPackages(KupindoWebPackages kwp)
+        public bool DeleteWebPackages(ValletorWebPackages kwp)
         {
             return _cObject.DeleteWebPackages(kwp);
         }

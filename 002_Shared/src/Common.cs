@@ -604,11 +604,11 @@ namespace Shared
     #endregion
 
     #region Korisnici
-    public class Korisnici : Collection<Korisnik>
+    public class Korisnici : Collection<ValmeraKorisnik>
     {
         public string GetTypeCollectionObject()
         {
-            Korisnik korisnik = new Korisnik();
+            ValmeraKorisnik korisnik = new ValmeraKorisnik();
             return korisnik.GetType().Name;
         }
     }
@@ -690,11 +690,11 @@ namespace Shared
     #endregion
 
     #region ValletorConfigTable Kolekcija
-    public class ValletorConfigTableKolekcija : Collection<ValletorConfigTable>
+    public class ValletorConfigTableKolekcija : Collection<ConfigTable>
     {
         public string GetTypeCollectionObject()
         {
-            ValletorConfigTable kct = new ValletorConfigTable();
+            ConfigTable kct = new ConfigTable();
             return kct.GetType().Name;
         }
     }

@@ -3,9 +3,9 @@ using System.Collections.ObjectModel;
 namespace Shared
 {
     /// <summary>
-    /// Typed collection of FajlGrupa with no members added.
+    /// Typed collection of ValmeraFajlGrupa with no members added.
     /// </summary>
-    public class FajlGrupe : Collection<FajlGrupa>
+    public class FajlGrupe : Collection<ValmeraFajlGrupa>
     {
 
 

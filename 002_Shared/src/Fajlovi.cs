@@ -3,13 +3,13 @@ using System.Collections.ObjectModel;
 
 namespace Shared
 {
-    public class Fajlovi : Collection<Fajl>
+    public class Fajlovi : Collection<ValmeraFajl>
     {
         public string GetTypeCollectionObject()
         {
-            // Returns "Fajl". It builds a throwaway instance, so Fajl needs a parameterless
-            // constructor.
-            Fajl Object = new Fajl();
+            // Returns "ValmeraFajl". It builds a throwaway instance, so ValmeraFajl needs a
+            // parameterless constructor.
+            ValmeraFajl Object = new ValmeraFajl();
             return Object.GetType().Name;
         }
     }

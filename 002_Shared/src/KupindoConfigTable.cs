@@ -7,16 +7,16 @@ namespace Shared
     /// <summary>
     /// Holds only the last sync time, read from a single config row.
     /// </summary>
-    public class KupindoConfigTable
+    public class ConfigTable
     {
         DateTime lastSync;
 
-        public KupindoConfigTable()
+        public ConfigTable()
         {
 
         }
 
-        public KupindoConfigTable(DataRow row)
+        public ConfigTable(DataRow row)
         {
             try
             {

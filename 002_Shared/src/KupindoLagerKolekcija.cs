@@ -3,13 +3,13 @@ using System.Collections.ObjectModel;
 
 namespace Shared
 {
-    public class KupindoLagerKolekcija : Collection<KupindoLager>
+    public class ValletorLagerKolekcija : Collection<ValletorLager>
     {
         public string GetTypeCollectionObject()
         {
-            // Returns "KupindoLager". It builds a throwaway instance, so KupindoLager needs a
+            // Returns "ValletorLager". It builds a throwaway instance, so ValletorLager needs a
             // parameterless constructor.
-            KupindoLager Object = new KupindoLager();
+            ValletorLager Object = new ValletorLager();
             return Object.GetType().Name;
         }
     }

@@ -8,7 +8,7 @@ namespace Shared
     /// Row linking the ids below, with an active flag and a timestamp. The column names are
     /// capitalised.
     /// </summary>
-    public class KupindoPoljeSemaImaVrednost
+    public class ValletorPoljeSemaImaVrednost
     {
         int id;
         int idPoljeSemaVrednost;
@@ -17,7 +17,7 @@ namespace Shared
         DateTime timeStampField;
         bool jeAktivan;
 
-        public KupindoPoljeSemaImaVrednost()
+        public ValletorPoljeSemaImaVrednost()
         {
 
         }
@@ -26,7 +26,7 @@ namespace Shared
         /// isServer selects the timestamp column: "TimeStamp" in server rows and "TimeStampField"
         /// otherwise. The raw value passes through Common.SetMinDate before Convert.ToDateTime.
         /// </summary>
-        public KupindoPoljeSemaImaVrednost(DataRow row, bool isServer)
+        public ValletorPoljeSemaImaVrednost(DataRow row, bool isServer)
         {
             try
             {

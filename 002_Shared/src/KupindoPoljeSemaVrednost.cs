@@ -8,7 +8,7 @@ namespace Shared
     /// Same shape as ValmeraPoljeSemaVrednost, plus JeAktivan and the two IdKatalog ids. The
     /// columns here are capitalised, and the uid column is "UID".
     /// </summary>
-    public class KupindoPoljeSemaVrednost
+    public class ValletorPoljeSemaVrednost
     {
         int id;
         string naziv;
@@ -23,7 +23,7 @@ namespace Shared
         
         DateTime timeStampField;
 
-        public KupindoPoljeSemaVrednost()
+        public ValletorPoljeSemaVrednost()
         {
 
         }
@@ -32,7 +32,7 @@ namespace Shared
         /// isServer only chooses the timestamp column: "TimeStamp" for server rows and
         /// "TimeStampField" otherwise. Every other column name is the same in both cases.
         /// </summary>
-        public KupindoPoljeSemaVrednost(DataRow row, bool isServer)
+        public ValletorPoljeSemaVrednost(DataRow row, bool isServer)
         {
             try
             {

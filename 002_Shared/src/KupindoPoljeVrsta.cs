@@ -7,14 +7,14 @@ namespace Shared
     /// <summary>
     /// Maps ID, Naziv, Opis and a timestamp from one row. The column names are capitalised.
     /// </summary>
-    public class KupindoPoljeVrsta
+    public class ValletorPoljeVrsta
     {
         int id;
         string naziv;
         string opis;
         DateTime timeStampField;
 
-        public KupindoPoljeVrsta()
+        public ValletorPoljeVrsta()
         {
 
         }
@@ -24,7 +24,7 @@ namespace Shared
         /// otherwise. The value passes through Common.SetMinDate first. Failures surface as code
         /// 0054.
         /// </summary>
-        public KupindoPoljeVrsta(DataRow row, bool isServer)
+        public ValletorPoljeVrsta(DataRow row, bool isServer)
         {
             try
             {

@@ -11,14 +11,14 @@ namespace Shared
     /// int, date or string is accepted as is. Nothing here keeps start dates before end dates, or
     /// keeps a flag in step with its period or with related identifiers.
     /// </summary>
-    public class KupindoPredmetCheck
+    public class ValletorPredmetCheck
     {
         /// <summary>
         /// Leaves every field at its type default: ints 0, flags false, dates DateTime.MinValue and
         /// strings null. Code that reads text fields must allow for null on such an instance, while
         /// a row-loaded instance always has at least an empty string.
         /// </summary>
-        public KupindoPredmetCheck()
+        public ValletorPredmetCheck()
         {
 
         }
@@ -30,7 +30,7 @@ namespace Shared
         /// never receives a partly filled object. Every failure reaches the caller as a
         /// ValmeraException.
         /// </summary>
-        public KupindoPredmetCheck(DataRow row)
+        public ValletorPredmetCheck(DataRow row)
         {
             try
             {
@@ -172,7 +172,7 @@ namespace Shared
                 // date or flag column, or an unparsable value. The new message is "Error 0059: "
                 // plus the runtime type name, ": ", and the original message. The original
                 // exception is kept as the inner one. GetType is used, so an instance of a derived
-                // class shows that class's name instead of KupindoPredmetCheck.
+                // class shows that class's name instead of ValletorPredmetCheck.
                 throw new ValmeraException("Error 0059: " + this.GetType().Name + ": " + error.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, error);
             }
         }

@@ -7,7 +7,7 @@ namespace Shared
     /// One purchased item read from a single DataRow into typed fields. It also holds display
     /// strings for a grid and a Check flag for selecting rows, which the database does not supply.
     /// </summary>
-    public class KupindoPredmetKupljenCheck
+    public class ValletorPredmetKupljenCheck
     {
         #region Fields
     
@@ -96,11 +96,11 @@ namespace Shared
         /// numbers 0. The row constructor never leaves a string field null, so callers that rely on
         /// that only get it from rows.
         /// </summary>
-        public KupindoPredmetKupljenCheck()
+        public ValletorPredmetKupljenCheck()
         {
         }
 
-        public KupindoPredmetKupljenCheck(System.Data.DataRow row)
+        public ValletorPredmetKupljenCheck(System.Data.DataRow row)
         {
             try
             {

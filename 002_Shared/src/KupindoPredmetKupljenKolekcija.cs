@@ -1,10 +1,10 @@
 namespace Shared
 {
     /// <summary>
-    ///  Predstavlja kolekciju objekata tipa KupindoPredmetKupljen.
-    /// Osobine se naslećuju iz klase System.Collections.ObjectModel.Collection{KupindoPredmetKupljen} koja predstavlja generičku kolekciju objekata tipa KupindoPredmetKupljen. 
+    ///  Predstavlja kolekciju objekata tipa ValletorPredmetKupljen.
+    /// Osobine se naslećuju iz klase System.Collections.ObjectModel.Collection{ValletorPredmetKupljen} koja predstavlja generičku kolekciju objekata tipa ValletorPredmetKupljen. 
     /// </summary>
-    public class KupindoPredmetKupljenKolekcija : System.Collections.ObjectModel.Collection<KupindoPredmetKupljen>
+    public class ValletorPredmetKupljenKolekcija : System.Collections.ObjectModel.Collection<ValletorPredmetKupljen>
     {
         /// <summary>
         /// Dobavlja ime objekta klase
@@ -12,9 +12,9 @@ namespace Shared
         public string GetTypeCollectionObject()
         {
             // Creates a throwaway instance only to read its runtime type name, which gives
-            // "KupindoPredmetKupljen". That type therefore needs an accessible parameterless
+            // "ValletorPredmetKupljen". That type therefore needs an accessible parameterless
             // constructor.
-            KupindoPredmetKupljen item = new KupindoPredmetKupljen();
+            ValletorPredmetKupljen item = new ValletorPredmetKupljen();
 
             return item.GetType().Name;
         }

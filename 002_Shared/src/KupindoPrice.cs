@@ -4,7 +4,7 @@ using System.Reflection;
 
 namespace Shared
 {
-    public class KupindoPrice
+    public class ValletorPrice
     {
         int id;
         string naziv;
@@ -12,7 +12,7 @@ namespace Shared
         double cena;
 
 
-        public KupindoPrice()
+        public ValletorPrice()
         {
 
         }
@@ -20,7 +20,7 @@ namespace Shared
         /// <summary>
         /// Assigns the fields directly, without going through the properties.
         /// </summary>
-        public KupindoPrice(int i, string n, string o,double c)
+        public ValletorPrice(int i, string n, string o,double c)
         {
             id = i;
             naziv = n;
@@ -28,7 +28,7 @@ namespace Shared
             cena = c;
         }
 
-        public KupindoPrice(DataRow row, bool isServer)
+        public ValletorPrice(DataRow row, bool isServer)
         {
             try
             {

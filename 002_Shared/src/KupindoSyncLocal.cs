@@ -7,17 +7,17 @@ namespace Shared
     /// <summary>
     /// Local sync state, keyed by UID, with a dirty flag.
     /// </summary>
-    public class KupindoSyncLocal
+    public class ValletorSyncLocal
     {
         string uid;
         bool isDirty;
 
-        public KupindoSyncLocal()
+        public ValletorSyncLocal()
         {
 
         }
 
-        public KupindoSyncLocal(DataRow row)
+        public ValletorSyncLocal(DataRow row)
         {
             try
             {

@@ -7,13 +7,13 @@ namespace Shared
     /// <summary>
     /// Sync record from the server: an IdPredmet with its uid and timestamp.
     /// </summary>
-    public class KupindoSyncServer
+    public class ValletorSyncServer
     {
         int idPredmet;
         string uid;
         DateTime timeStampField;
 
-        public KupindoSyncServer()
+        public ValletorSyncServer()
         {
 
         }
@@ -22,7 +22,7 @@ namespace Shared
         /// Uid is read from the column UIDPredmet. isServer picks TimeStamp or TimeStampField, and
         /// that value passes through Common.SetMinDate. Failures surface as code 0039.
         /// </summary>
-        public KupindoSyncServer(DataRow row, bool isServer)
+        public ValletorSyncServer(DataRow row, bool isServer)
         {
             try
             {

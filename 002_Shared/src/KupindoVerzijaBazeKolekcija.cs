@@ -3,13 +3,13 @@ using System.Collections.ObjectModel;
 
 namespace Shared
 {
-    public class KupindoVerzijaBazeKolekcija : Collection<KupindoVerzijaBaze>
+    public class ValletorVerzijaBazeKolekcija : Collection<ValletorVerzijaBaze>
     {
         public string GetTypeCollectionObject()
         {
-            // Returns "KupindoVerzijaBaze". It builds a throwaway instance, so that type needs a
+            // Returns "ValletorVerzijaBaze". It builds a throwaway instance, so that type needs a
             // parameterless constructor.
-            KupindoVerzijaBaze Object = new KupindoVerzijaBaze();
+            ValletorVerzijaBaze Object = new ValletorVerzijaBaze();
             return Object.GetType().Name;
         }
     }

@@ -3,15 +3,15 @@ using System.Collections.ObjectModel;
 
 namespace Shared
 {
-    public class KupindoWebPackages : Collection<KupindoWebPackage>
+    public class ValletorWebPackages : Collection<ValletorWebPackage>
     {
         /// <summary>
-        /// Returns "KupindoWebPackage". It builds a throwaway instance, so that type needs a
+        /// Returns "ValletorWebPackage". It builds a throwaway instance, so that type needs a
         /// parameterless constructor.
         /// </summary>
         public string GetTypeCollectionObject()
         {
-            KupindoWebPackage Object = new KupindoWebPackage();
+            ValletorWebPackage Object = new ValletorWebPackage();
             return Object.GetType().Name;
         }
     }

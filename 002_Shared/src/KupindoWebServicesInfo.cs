@@ -3,9 +3,9 @@ using System.Collections.ObjectModel;
 namespace Shared
 {
     /// <summary>
-    /// Typed collection of KupindoWebServiceInfo with no members added.
+    /// Typed collection of WebServiceInfo with no members added.
     /// </summary>
-    public class KupindoWebServicesInfo: Collection<KupindoWebServiceInfo>
+    public class KupindoWebServicesInfo: Collection<WebServiceInfo>
     {
 
     }

@@ -38,6 +38,14 @@ namespace Shared
             }
         }
 
+        /// <summary>
+        /// For JSONFormat.GetR, which passes isServer; the columns read are the same either way.
+        /// </summary>
+        public MaxTableTimeStamp(DataRow row, bool isServer)
+            : this(row)
+        {
+        }
+
         #region Properties
         public string Tabela
         {

@@ -5,8 +5,8 @@ namespace Shared
 {
   /// <summary>
   /// Static conversions among imported spreadsheet rows, stored listings and the checkable forms
-  /// used in on-screen lists. They cover ValmeraPredmet auction listings, KupindoPredmet
-  /// fixed-price listings and KupindoPredmetKupljen purchased items. Every method is an overload of
+  /// used in on-screen lists. They cover ValmeraPredmet auction listings, ValletorPredmet
+  /// fixed-price listings and ValletorPredmetKupljen purchased items. Every method is an overload of
   /// Translate, chosen by the compile-time type of its argument. Each one builds a new object and
   /// only reads its input.
   /// </summary>
@@ -530,18 +530,18 @@ namespace Shared
 
     #endregion
 
-    #region public static KupindoPredmet Translate(XlsRowKupindo xlsRow)
+    #region public static ValletorPredmet Translate(XlsRowKupindo xlsRow)
 
     /// <summary>
     /// Builds a new fixed-price listing from one imported row. Subgroup, UID, name, price and
     /// description come from the row, and everything else is a default. There is no duration here,
     /// so the start and expiry dates are DateTime.MinValue.
     /// </summary>
-    public static KupindoPredmet Translate(XlsRowKupindo xlsRow)
+    public static ValletorPredmet Translate(XlsRowKupindo xlsRow)
     {
       try
       {
-        KupindoPredmet kupindoPredmet = new KupindoPredmet();
+        ValletorPredmet kupindoPredmet = new ValletorPredmet();
 
         kupindoPredmet.ID = -1;
         kupindoPredmet.IDKorisnikVlasnik = -1;
@@ -662,17 +662,17 @@ namespace Shared
 
     #endregion
 
-    #region public static KupindoPredmetKolekcija Translate(XlsRowsKupindo xlsRows)
+    #region public static ValletorPredmetKolekcija Translate(XlsRowsKupindo xlsRows)
 
     /// <summary>
     /// Input order is kept and an empty input gives an empty collection. The first failing row
     /// aborts the batch, and nothing converted so far is returned.
     /// </summary>
-    public static KupindoPredmetKolekcija Translate(XlsRowsKupindo xlsRows)
+    public static ValletorPredmetKolekcija Translate(XlsRowsKupindo xlsRows)
     {
       try
       {
-        KupindoPredmetKolekcija kupindoPredmetKolekcija = new KupindoPredmetKolekcija();
+        ValletorPredmetKolekcija kupindoPredmetKolekcija = new ValletorPredmetKolekcija();
         foreach (XlsRowKupindo xlsRow in xlsRows)
         {
           kupindoPredmetKolekcija.Add(Translate(xlsRow));
@@ -692,18 +692,18 @@ namespace Shared
 
     #endregion
 
-    #region public static KupindoPredmet Translate(KupindoPredmetCheck kupindoPredmetCheck)
+    #region public static ValletorPredmet Translate(ValletorPredmetCheck kupindoPredmetCheck)
 
     /// <summary>
     /// Property names differ in case between the two types, with ID on the stored form and Id on
     /// the check form, so each pair is mapped by hand. Renaming on one side must be matched here
     /// and in the reverse Translate.
     /// </summary>
-    public static KupindoPredmet Translate(KupindoPredmetCheck kupindoPredmetCheck)
+    public static ValletorPredmet Translate(ValletorPredmetCheck kupindoPredmetCheck)
     {
       try
       {
-        KupindoPredmet kupindoPredmet = new KupindoPredmet();
+        ValletorPredmet kupindoPredmet = new ValletorPredmet();
 
         #region Translated Properties
 
@@ -810,18 +810,18 @@ namespace Shared
 
     #endregion
 
-    #region public static KupindoPredmetKolekcija Translate(KupindoPredmetCheckKolekcija kupindoPredmetCheckKolekcija)
+    #region public static ValletorPredmetKolekcija Translate(ValletorPredmetCheckKolekcija kupindoPredmetCheckKolekcija)
 
     /// <summary>
     /// Same batch rules as the others: order is kept, an empty input gives an empty result, and the
     /// first failure aborts.
     /// </summary>
-    public static KupindoPredmetKolekcija Translate(KupindoPredmetCheckKolekcija kupindoPredmetCheckKolekcija)
+    public static ValletorPredmetKolekcija Translate(ValletorPredmetCheckKolekcija kupindoPredmetCheckKolekcija)
     {
       try
       {
-        KupindoPredmetKolekcija kupindoPredmetKolekcija = new KupindoPredmetKolekcija();
-        foreach (KupindoPredmetCheck kupindoPredmetCheck in kupindoPredmetCheckKolekcija)
+        ValletorPredmetKolekcija kupindoPredmetKolekcija = new ValletorPredmetKolekcija();
+        foreach (ValletorPredmetCheck kupindoPredmetCheck in kupindoPredmetCheckKolekcija)
         {
           kupindoPredmetKolekcija.Add(Translate(kupindoPredmetCheck));
         }
@@ -840,17 +840,17 @@ namespace Shared
 
     #endregion
 
-    #region public static KupindoPredmetCheck Translate(KupindoPredmet kupindoPredmet)
+    #region public static ValletorPredmetCheck Translate(ValletorPredmet kupindoPredmet)
 
     /// <summary>
     /// Reverse of the check-to-stored fixed-price Translate. No value is altered on the way, so a
     /// round trip returns the same property values.
     /// </summary>
-    public static KupindoPredmetCheck Translate(KupindoPredmet kupindoPredmet)
+    public static ValletorPredmetCheck Translate(ValletorPredmet kupindoPredmet)
     {
       try
       {
-        KupindoPredmetCheck kupindoPredmetCheck = new KupindoPredmetCheck();
+        ValletorPredmetCheck kupindoPredmetCheck = new ValletorPredmetCheck();
 
         #region Translated Properties
 
@@ -955,17 +955,17 @@ namespace Shared
 
     #endregion
 
-    #region public static KupindoPredmetCheckKolekcija Translate(KupindoPredmetKolekcija kupindoPredmetKolekcija)
+    #region public static ValletorPredmetCheckKolekcija Translate(ValletorPredmetKolekcija kupindoPredmetKolekcija)
 
     /// <summary>
     /// Uses code 0063, which the purchased-item conversions below share.
     /// </summary>
-    public static KupindoPredmetCheckKolekcija Translate(KupindoPredmetKolekcija kupindoPredmetKolekcija)
+    public static ValletorPredmetCheckKolekcija Translate(ValletorPredmetKolekcija kupindoPredmetKolekcija)
     {
       try
       {
-        KupindoPredmetCheckKolekcija kupindoPredmetCheckKolekcija = new KupindoPredmetCheckKolekcija();
-        foreach (KupindoPredmet kupindoPredmet in kupindoPredmetKolekcija)
+        ValletorPredmetCheckKolekcija kupindoPredmetCheckKolekcija = new ValletorPredmetCheckKolekcija();
+        foreach (ValletorPredmet kupindoPredmet in kupindoPredmetKolekcija)
         {
           kupindoPredmetCheckKolekcija.Add(Translate(kupindoPredmet));
         }
@@ -984,18 +984,18 @@ namespace Shared
 
     #endregion
 
-    #region public static KupindoPredmetKupljenCheck Translate(KupindoPredmetKupljen kupindoPredmetKupljen)
+    #region public static ValletorPredmetKupljenCheck Translate(ValletorPredmetKupljen kupindoPredmetKupljen)
 
     /// <summary>
     /// Converts a stored purchased item to its checkable list form. Most fields are copied, the
     /// Check flag is reset, and ParentNizNazivGrid and LagerGrid are rebuilt from copied values
     /// instead of being copied.
     /// </summary>
-    public static KupindoPredmetKupljenCheck Translate(KupindoPredmetKupljen kupindoPredmetKupljen)
+    public static ValletorPredmetKupljenCheck Translate(ValletorPredmetKupljen kupindoPredmetKupljen)
     {
       try
       {
-        KupindoPredmetKupljenCheck kupindoPredmetKupljenCheck = new KupindoPredmetKupljenCheck();
+        ValletorPredmetKupljenCheck kupindoPredmetKupljenCheck = new ValletorPredmetKupljenCheck();
 
         #region Translated Properties
 
@@ -1099,18 +1099,18 @@ namespace Shared
 
     #endregion
 
-    #region public static KupindoPredmetKupljenCheckKolekcija Translate(KupindoPredmetKupljenKolekcija kupindoPredmetKupljenKolekcija)
+    #region public static ValletorPredmetKupljenCheckKolekcija Translate(ValletorPredmetKupljenKolekcija kupindoPredmetKupljenKolekcija)
 
     /// <summary>
     /// Input order is kept and an empty input gives an empty collection. The first failing item
     /// aborts the batch, and its ValmeraException 0063 is passed through.
     /// </summary>
-    public static KupindoPredmetKupljenCheckKolekcija Translate(KupindoPredmetKupljenKolekcija kupindoPredmetKupljenKolekcija)
+    public static ValletorPredmetKupljenCheckKolekcija Translate(ValletorPredmetKupljenKolekcija kupindoPredmetKupljenKolekcija)
     {
       try
       {
-        KupindoPredmetKupljenCheckKolekcija kupindoPredmetKupljenCheckKolekcija = new KupindoPredmetKupljenCheckKolekcija();
-        foreach (KupindoPredmetKupljen kupindoPredmetKupljen in kupindoPredmetKupljenKolekcija)
+        ValletorPredmetKupljenCheckKolekcija kupindoPredmetKupljenCheckKolekcija = new ValletorPredmetKupljenCheckKolekcija();
+        foreach (ValletorPredmetKupljen kupindoPredmetKupljen in kupindoPredmetKupljenKolekcija)
         {
           kupindoPredmetKupljenCheckKolekcija.Add(Translate(kupindoPredmetKupljen));
         }
@@ -1129,17 +1129,17 @@ namespace Shared
 
     #endregion
 
-    #region public static KupindoPredmetKupljen Translate(KupindoPredmetKupljenCheck kupindoPredmetKupljenCheck)
+    #region public static ValletorPredmetKupljen Translate(ValletorPredmetKupljenCheck kupindoPredmetKupljenCheck)
 
     /// <summary>
     /// Converts a checkable purchased item back to its stored form. The Check flag is not carried
     /// over, and the two grid fields derived below ignore the check object's values.
     /// </summary>
-    public static KupindoPredmetKupljen Translate(KupindoPredmetKupljenCheck kupindoPredmetKupljenCheck)
+    public static ValletorPredmetKupljen Translate(ValletorPredmetKupljenCheck kupindoPredmetKupljenCheck)
     {
       try
       {
-        KupindoPredmetKupljen kupindoPredmetKupljen = new KupindoPredmetKupljen();
+        ValletorPredmetKupljen kupindoPredmetKupljen = new ValletorPredmetKupljen();
 
         #region Translated Properties
 
@@ -1236,18 +1236,18 @@ namespace Shared
 
     #endregion
 
-    #region public static KupindoPredmetKupljenKolekcija Translate(KupindoPredmetKupljenCheckKolekcija kupindoPredmetKupljenCheckKolekcija)
+    #region public static ValletorPredmetKupljenKolekcija Translate(ValletorPredmetKupljenCheckKolekcija kupindoPredmetKupljenCheckKolekcija)
 
     /// <summary>
     /// Same batch rules as the others: order is kept, an empty input gives an empty result, and the
     /// first failure aborts with its own code.
     /// </summary>
-    public static KupindoPredmetKupljenKolekcija Translate(KupindoPredmetKupljenCheckKolekcija kupindoPredmetKupljenCheckKolekcija)
+    public static ValletorPredmetKupljenKolekcija Translate(ValletorPredmetKupljenCheckKolekcija kupindoPredmetKupljenCheckKolekcija)
     {
       try
       {
-        KupindoPredmetKupljenKolekcija kupindoPredmetKupljenKolekcija = new KupindoPredmetKupljenKolekcija();
-        foreach (KupindoPredmetKupljenCheck kupindoPredmetKupljenCheck in kupindoPredmetKupljenCheckKolekcija)
+        ValletorPredmetKupljenKolekcija kupindoPredmetKupljenKolekcija = new ValletorPredmetKupljenKolekcija();
+        foreach (ValletorPredmetKupljenCheck kupindoPredmetKupljenCheck in kupindoPredmetKupljenCheckKolekcija)
         {
           kupindoPredmetKupljenKolekcija.Add(Translate(kupindoPredmetKupljenCheck));
         }

@@ -82,6 +82,14 @@ namespace Shared
             }
         }
 
+        /// <summary>
+        /// For JSONFormat.GetR, which passes isServer; the columns read are the same either way.
+        /// </summary>
+        public Ocena(DataRow row, bool isServer)
+            : this(row)
+        {
+        }
+
         #endregion
 
         #region Osobine

@@ -7,13 +7,13 @@ namespace Shared
     /// <summary>
     /// Maps three integer columns from one row.
     /// </summary>
-    public class PredmetDetails
+    public class ValmeraPredmetDetails
     {
         int id;
         int brojPoseta;
         int idPredmet;
 
-        public PredmetDetails()
+        public ValmeraPredmetDetails()
         {
 
         }
@@ -22,7 +22,7 @@ namespace Shared
         /// A missing column, DBNull or non-numeric string in any of the three columns is rethrown
         /// as ValmeraException code 0019.
         /// </summary>
-        public PredmetDetails(DataRow row)
+        public ValmeraPredmetDetails(DataRow row)
         {
             try
             {

@@ -100,6 +100,14 @@ namespace Shared
 
         }
 
+        /// <summary>
+        /// For JSONFormat.GetR, which passes isServer; the columns read are the same either way.
+        /// </summary>
+        public ValletorKatalog(DataRow row, bool isServer)
+            : this(row)
+        {
+        }
+
         #endregion Constructors
 
         #region Properties

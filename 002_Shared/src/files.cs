@@ -26,7 +26,7 @@ namespace Shared
         }
     }
 
-    public class PredmetiDetails : Collection<PredmetDetails>
+    public class PredmetiDetails : Collection<ValmeraPredmetDetails>
     {
     }
 

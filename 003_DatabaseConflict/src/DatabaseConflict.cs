@@ -388,18 +388,18 @@ namespace DatabaseConflict
     /// Compares stock quantity per combination of field values between local and server. After
     /// Compare, conflictFields keeps only the combinations whose quantities differ.
     /// </summary>
-    public class KupindoLagerPoljaResolve
+    public class ValletorLagerPoljaResolve
     {
-        private KupindoLagerPoljaKolekcija localitem;
-        private KupindoLagerPoljaKolekcija serveritem;
-        private KupindoLagerKolekcija localLager;
-        private KupindoLagerKolekcija serverLager;
+        private ValletorLagerPoljaKolekcija localitem;
+        private ValletorLagerPoljaKolekcija serveritem;
+        private ValletorLagerKolekcija localLager;
+        private ValletorLagerKolekcija serverLager;
         private List<List<int>> localLagerPolja = new List<List<int>>();
         private List<List<int>> serverLagerPolja = new List<List<int>>();
         private List<List<int>> allLagerPolja = new List<List<int>>();
         public ConflictFields conflictFields = new ConflictFields();
 
-        public KupindoLagerPoljaResolve(KupindoLagerPoljaKolekcija local, KupindoLagerPoljaKolekcija server, KupindoLagerKolekcija lLager, KupindoLagerKolekcija sLager)
+        public ValletorLagerPoljaResolve(ValletorLagerPoljaKolekcija local, ValletorLagerPoljaKolekcija server, ValletorLagerKolekcija lLager, ValletorLagerKolekcija sLager)
         {
             localitem = local;
             serveritem = server;
@@ -409,10 +409,10 @@ namespace DatabaseConflict
 
         public void Compare()
         {
-            foreach (KupindoLager l in localLager)
+            foreach (ValletorLager l in localLager)
             {
                 List<int> values = new List<int>();
-                foreach (KupindoLagerPolja p in localitem)
+                foreach (ValletorLagerPolja p in localitem)
                 {
                     if (l.UID == p.UIDLager)
                         values.Add(p.IDPoljeSemaVrednost);
@@ -420,10 +420,10 @@ namespace DatabaseConflict
                 localLagerPolja.Add(values);
             }
 
-            foreach (KupindoLager l in serverLager)
+            foreach (ValletorLager l in serverLager)
             {
                 List<int> values = new List<int>();
-                foreach (KupindoLagerPolja p in serveritem)
+                foreach (ValletorLagerPolja p in serveritem)
                 {
                     if (l.UID == p.UIDLager)
                         values.Add(p.IDPoljeSemaVrednost);
@@ -459,10 +459,10 @@ namespace DatabaseConflict
                 // field-value list. The last matching row on a side wins if several match.
                 cf.LokalnaVrednost = "0";
                 cf.ServerskaVrednost = "0";
-                foreach (KupindoLager local in localLager)
+                foreach (ValletorLager local in localLager)
                 {
                     List<int> values = new List<int>();
-                    foreach (KupindoLagerPolja p in localitem)
+                    foreach (ValletorLagerPolja p in localitem)
                     {
                         if (local.UID == p.UIDLager)
                             values.Add(p.IDPoljeSemaVrednost);
@@ -470,10 +470,10 @@ namespace DatabaseConflict
                     if (ListEquals(l, values))
                         cf.LokalnaVrednost = local.Kolicina.ToString();
                 }
-                foreach (KupindoLager local in serverLager)
+                foreach (ValletorLager local in serverLager)
                 {
                     List<int> values = new List<int>();
-                    foreach (KupindoLagerPolja p in serveritem)
+                    foreach (ValletorLagerPolja p in serveritem)
                     {
                         if (local.UID == p.UIDLager)
                             values.Add(p.IDPoljeSemaVrednost);
@@ -512,7 +512,7 @@ namespace DatabaseConflict
             {
                 // The query text is built by concatenation, which is only acceptable here because
                 // id is an int.
-                KupindoPoljeSemaVrednostKolekcija temp = mc.GetKupindoPoljeSemaVrednostKolekcija(" AND ID = " + id);
+                ValletorPoljeSemaVrednostKolekcija temp = mc.GetKupindoPoljeSemaVrednostKolekcija(" AND ID = " + id);
                 if (temp.Count == 1)
                     s += temp[0].Naziv + ", ";
             }

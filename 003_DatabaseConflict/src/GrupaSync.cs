@@ -57,11 +57,11 @@ namespace DatabaseConflict
 
                 FillListID();
 
-                globalMethodes.NewLocalCollection(localID, serverID, out newLocal);
+                globalMethodes.NewLocalCollection(localID, serverID, ref newLocal);
 
-                globalMethodes.NewServerCollection(localID, serverID, out newServer);
+                globalMethodes.NewServerCollection(localID, serverID, ref newServer);
 
-                globalMethodes.EditCollection(localID, serverID, out editcommon);
+                globalMethodes.EditCollection(localID, serverID, ref editcommon);
 
                 // Groups keep their order from localitem and serveritem, not the order of the Id
                 // lists.

@@ -16,29 +16,29 @@ namespace DatabaseConflict
     public class KupindoKatalogImaFajlSync
     {
         //Local
-        private readonly KupindoKatalogImaFajlKolekcija localitem;
+        private readonly ValletorKatalogImaFajlKolekcija localitem;
 
         //Server
-        private readonly KupindoKatalogImaFajlKolekcija serveritem;
+        private readonly ValletorKatalogImaFajlKolekcija serveritem;
 
         /// <summary>
         /// Both stay null until Compare runs; each Compare call then replaces them with fresh
         /// collections.
         /// </summary>
-        public KupindoKatalogImaFajlKolekcija deleteserver, newserver;
+        public ValletorKatalogImaFajlKolekcija deleteserver, newserver;
 
         /// <summary>
         /// Never cleared here, so every Compare call appends to what earlier calls added.
         /// </summary>
-        public KupindoKatalogImaFajlKolekcija edititem = new KupindoKatalogImaFajlKolekcija();
+        public ValletorKatalogImaFajlKolekcija edititem = new ValletorKatalogImaFajlKolekcija();
 
         private readonly Collection<int> localID = new Collection<int>();
         private readonly Collection<int> serverID = new Collection<int>();
 
         private readonly GlobalMethodes globalMethodes = new GlobalMethodes();
 
-        public KupindoKatalogImaFajlSync(KupindoKatalogImaFajlKolekcija local,
-                                          KupindoKatalogImaFajlKolekcija server)
+        public KupindoKatalogImaFajlSync(ValletorKatalogImaFajlKolekcija local,
+                                          ValletorKatalogImaFajlKolekcija server)
         {
             localitem = local;
             serveritem = server;
@@ -58,11 +58,11 @@ namespace DatabaseConflict
 
                 FillListID();
 
-                globalMethodes.NewLocalCollection(localID, serverID, out newLocal);
+                globalMethodes.NewLocalCollection(localID, serverID, ref newLocal);
 
-                globalMethodes.NewServerCollection(localID, serverID, out newServer);
+                globalMethodes.NewServerCollection(localID, serverID, ref newServer);
 
-                globalMethodes.EditCollection(localID, serverID, out editcommon);
+                globalMethodes.EditCollection(localID, serverID, ref editcommon);
 
                 // Records keep their order from localitem and serveritem, not the order of the Id
                 // lists.
@@ -94,12 +94,12 @@ namespace DatabaseConflict
             {
                 localID.Clear();
 
-                foreach (KupindoKatalogImaFajl item in localitem)
+                foreach (ValletorKatalogImaFajl item in localitem)
                     localID.Add(item.Id);
 
                 serverID.Clear();
 
-                foreach (KupindoKatalogImaFajl item in serveritem)
+                foreach (ValletorKatalogImaFajl item in serveritem)
                     serverID.Add(item.Id);
             }
             catch (ValmeraException ex)
@@ -117,14 +117,14 @@ namespace DatabaseConflict
         /// Keeps the records of p whose Id appears in list. The Contains scan makes the cost grow
         /// with both sizes.
         /// </summary>
-        private KupindoKatalogImaFajlKolekcija ListToCollection(KupindoKatalogImaFajlKolekcija p,
+        private ValletorKatalogImaFajlKolekcija ListToCollection(ValletorKatalogImaFajlKolekcija p,
                                                                  Collection<int> list)
         {
             try
             {
-                var temp = new KupindoKatalogImaFajlKolekcija();
+                var temp = new ValletorKatalogImaFajlKolekcija();
 
-                foreach (KupindoKatalogImaFajl item in p)
+                foreach (ValletorKatalogImaFajl item in p)
                 {
                     if (list.Contains(item.Id))
                         temp.Add(item);
@@ -146,14 +146,14 @@ namespace DatabaseConflict
         /// Returns every record of p with this Id. The result is empty when nothing matches and
         /// holds several when Ids repeat.
         /// </summary>
-        private KupindoKatalogImaFajlKolekcija ListToCollection(KupindoKatalogImaFajlKolekcija p,
+        private ValletorKatalogImaFajlKolekcija ListToCollection(ValletorKatalogImaFajlKolekcija p,
                                                                  int singlelist)
         {
             try
             {
-                var temp = new KupindoKatalogImaFajlKolekcija();
+                var temp = new ValletorKatalogImaFajlKolekcija();
 
-                foreach (KupindoKatalogImaFajl item in p)
+                foreach (ValletorKatalogImaFajl item in p)
                 {
                     if (singlelist == item.Id)
                         temp.Add(item);
@@ -194,7 +194,7 @@ namespace DatabaseConflict
             }
         }
 
-        private void CompareItem(KupindoKatalogImaFajl first, KupindoKatalogImaFajl second)
+        private void CompareItem(ValletorKatalogImaFajl first, ValletorKatalogImaFajl second)
         {
             try
             {

@@ -15,16 +15,16 @@ namespace DatabaseConflict
         /// Holds server catalogs that are newer than their local copy. It grows with every Compare
         /// call on the same instance.
         /// </summary>
-        public KupindoKatalogKolekcija edititem = new KupindoKatalogKolekcija();
-        private KupindoKatalogKolekcija localitem;
-        private KupindoKatalogKolekcija serveritem;
-        public KupindoKatalogKolekcija deleteserver;
-        public KupindoKatalogKolekcija newserver;
+        public ValletorKatalogKolekcija edititem = new ValletorKatalogKolekcija();
+        private ValletorKatalogKolekcija localitem;
+        private ValletorKatalogKolekcija serveritem;
+        public ValletorKatalogKolekcija deleteserver;
+        public ValletorKatalogKolekcija newserver;
         private Collection<int> localID = new Collection<int>();
         private Collection<int> serverID = new Collection<int>();
         private GlobalMethodes globalMethodes = new GlobalMethodes();
 
-        public KupindoKatalogSync(KupindoKatalogKolekcija local, KupindoKatalogKolekcija server)
+        public KupindoKatalogSync(ValletorKatalogKolekcija local, ValletorKatalogKolekcija server)
         {
             this.localitem = local;
             this.serveritem = server;
@@ -68,13 +68,13 @@ namespace DatabaseConflict
             try
             {
                 this.localID.Clear();
-                foreach (KupindoKatalog item in this.localitem)
+                foreach (ValletorKatalog item in this.localitem)
                 {
                     this.localID.Add(item.Id);
                 }
 
                 this.serverID.Clear();
-                foreach (KupindoKatalog item in this.serveritem)
+                foreach (ValletorKatalog item in this.serveritem)
                 {
                     this.serverID.Add(item.Id);
                 }
@@ -94,12 +94,12 @@ namespace DatabaseConflict
         /// Returns the records from p whose Id appears in list, keeping p's order. Records that
         /// share an Id are all kept.
         /// </summary>
-        private KupindoKatalogKolekcija ListToCollection(KupindoKatalogKolekcija p, Collection<int> list)
+        private ValletorKatalogKolekcija ListToCollection(ValletorKatalogKolekcija p, Collection<int> list)
         {
             try
             {
-                KupindoKatalogKolekcija col = new KupindoKatalogKolekcija();
-                foreach (KupindoKatalog item in p)
+                ValletorKatalogKolekcija col = new ValletorKatalogKolekcija();
+                foreach (ValletorKatalog item in p)
                 {
                     if (list.Contains(item.Id))
                     {
@@ -123,12 +123,12 @@ namespace DatabaseConflict
         /// <summary>
         /// Picks every record whose Id equals singlelist. The result is empty if none match.
         /// </summary>
-        private KupindoKatalogKolekcija ListToCollection(KupindoKatalogKolekcija p, int singlelist)
+        private ValletorKatalogKolekcija ListToCollection(ValletorKatalogKolekcija p, int singlelist)
         {
             try
             {
-                KupindoKatalogKolekcija col = new KupindoKatalogKolekcija();
-                foreach (KupindoKatalog item in p)
+                ValletorKatalogKolekcija col = new ValletorKatalogKolekcija();
+                foreach (ValletorKatalog item in p)
                 {
                     if (singlelist == item.Id)
                     {
@@ -172,7 +172,7 @@ namespace DatabaseConflict
             }
         }
 
-        private void CompareItem(KupindoKatalog first, KupindoKatalog second)
+        private void CompareItem(ValletorKatalog first, ValletorKatalog second)
         {
             try
             {

@@ -11,21 +11,21 @@ namespace DatabaseConflict
     /// </summary>
     public class KupindoPodGrupaSync
     {
-        KupindoPodGrupaKolekcija localitem;
-        KupindoPodGrupaKolekcija serveritem;
-        public KupindoPodGrupaKolekcija deleteserver;
-        public KupindoPodGrupaKolekcija newserver;
+        ValletorPodGrupaKolekcija localitem;
+        ValletorPodGrupaKolekcija serveritem;
+        public ValletorPodGrupaKolekcija deleteserver;
+        public ValletorPodGrupaKolekcija newserver;
         /// <summary>
         /// edititem is created once and never cleared, so calling Compare twice adds the same newer
         /// server entries again.
         /// </summary>
-        public KupindoPodGrupaKolekcija edititem = new KupindoPodGrupaKolekcija();
+        public ValletorPodGrupaKolekcija edititem = new ValletorPodGrupaKolekcija();
         Collection<int> localID = new Collection<int>();
         Collection<int> serverID = new Collection<int>();
 
         GlobalMethodes globalMethodes = new GlobalMethodes();
 
-        public KupindoPodGrupaSync(KupindoPodGrupaKolekcija local, KupindoPodGrupaKolekcija server)
+        public KupindoPodGrupaSync(ValletorPodGrupaKolekcija local, ValletorPodGrupaKolekcija server)
         {
             localitem = local;
             serveritem = server;
@@ -76,14 +76,14 @@ namespace DatabaseConflict
             {
                 localID.Clear();
                 /// local identifikatori
-                foreach (KupindoPodGrupa w in localitem)
+                foreach (ValletorPodGrupa w in localitem)
                 {
                     localID.Add(w.Id);
 
                 }
                 serverID.Clear();
                 /// server identifikatori
-                foreach (KupindoPodGrupa w in serveritem)
+                foreach (ValletorPodGrupa w in serveritem)
                 {
                     serverID.Add(w.Id);
 
@@ -100,12 +100,12 @@ namespace DatabaseConflict
                 throw new ValmeraException("Error 0085: " + GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
-        private KupindoPodGrupaKolekcija ListToCollection(KupindoPodGrupaKolekcija p, Collection<int> list)
+        private ValletorPodGrupaKolekcija ListToCollection(ValletorPodGrupaKolekcija p, Collection<int> list)
         {
             try
             {
-                KupindoPodGrupaKolekcija prt = new KupindoPodGrupaKolekcija();
-                foreach (KupindoPodGrupa w in p)
+                ValletorPodGrupaKolekcija prt = new ValletorPodGrupaKolekcija();
+                foreach (ValletorPodGrupa w in p)
                 {
                     // Collection.Contains is a linear scan, so for each entry this costs time
                     // proportional to the size of the Id list.
@@ -125,12 +125,12 @@ namespace DatabaseConflict
             }
 
         }
-        private KupindoPodGrupaKolekcija ListToCollection(KupindoPodGrupaKolekcija p, int singlelist)
+        private ValletorPodGrupaKolekcija ListToCollection(ValletorPodGrupaKolekcija p, int singlelist)
         {
             try
             {
-                KupindoPodGrupaKolekcija prt = new KupindoPodGrupaKolekcija();
-                foreach (KupindoPodGrupa w in p)
+                ValletorPodGrupaKolekcija prt = new ValletorPodGrupaKolekcija();
+                foreach (ValletorPodGrupa w in p)
                 {
                     if (singlelist == w.Id)
                         prt.Add(w);
@@ -172,7 +172,7 @@ namespace DatabaseConflict
                 throw new ValmeraException("Error 0088: " + GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
             }
         }
-        private void ComparePodgrupe(KupindoPodGrupa first, KupindoPodGrupa second)
+        private void ComparePodgrupe(ValletorPodGrupa first, ValletorPodGrupa second)
         {
             try
             {

@@ -16,19 +16,19 @@ namespace DatabaseConflict
         /// Server copies whose timestamp is newer than the local copy. Never cleared, so calling
         /// Compare twice on one instance adds the same records again.
         /// </summary>
-        public KupindoPoljeSemaKolekcija edititem = new KupindoPoljeSemaKolekcija();
-        private KupindoPoljeSemaKolekcija localitem;
-        private KupindoPoljeSemaKolekcija serveritem;
+        public ValletorPoljeSemaKolekcija edititem = new ValletorPoljeSemaKolekcija();
+        private ValletorPoljeSemaKolekcija localitem;
+        private ValletorPoljeSemaKolekcija serveritem;
         /// <summary>
         /// deleteserver and newserver stay null until Compare has run.
         /// </summary>
-        public KupindoPoljeSemaKolekcija deleteserver;
-        public KupindoPoljeSemaKolekcija newserver;
+        public ValletorPoljeSemaKolekcija deleteserver;
+        public ValletorPoljeSemaKolekcija newserver;
         private Collection<int> localID = new Collection<int>();
         private Collection<int> serverID = new Collection<int>();
         private GlobalMethodes globalMethodes = new GlobalMethodes();
 
-        public KupindoPoljeSemaSync(KupindoPoljeSemaKolekcija local, KupindoPoljeSemaKolekcija server)
+        public KupindoPoljeSemaSync(ValletorPoljeSemaKolekcija local, ValletorPoljeSemaKolekcija server)
         {
             this.localitem = local;
             this.serveritem = server;
@@ -77,13 +77,13 @@ namespace DatabaseConflict
             try
             {
                 this.localID.Clear();
-                foreach (KupindoPoljeSema item in this.localitem)
+                foreach (ValletorPoljeSema item in this.localitem)
                 {
                     this.localID.Add(item.Id);
                 }
 
                 this.serverID.Clear();
-                foreach (KupindoPoljeSema item in this.serveritem)
+                foreach (ValletorPoljeSema item in this.serveritem)
                 {
                     this.serverID.Add(item.Id);
                 }
@@ -103,12 +103,12 @@ namespace DatabaseConflict
         /// Keeps the records of p whose Id is in list, in p's order. If p holds two records with
         /// the same Id, both are kept. An empty list gives an empty collection.
         /// </summary>
-        private KupindoPoljeSemaKolekcija ListToCollection(KupindoPoljeSemaKolekcija p, Collection<int> list)
+        private ValletorPoljeSemaKolekcija ListToCollection(ValletorPoljeSemaKolekcija p, Collection<int> list)
         {
             try
             {
-                KupindoPoljeSemaKolekcija col = new KupindoPoljeSemaKolekcija();
-                foreach (KupindoPoljeSema item in p)
+                ValletorPoljeSemaKolekcija col = new ValletorPoljeSemaKolekcija();
+                foreach (ValletorPoljeSema item in p)
                 {
                     if (list.Contains(item.Id))
                     {
@@ -133,12 +133,12 @@ namespace DatabaseConflict
         /// Returns every record of p with the given Id. The result is empty when none match, and
         /// callers that index [0] then fail.
         /// </summary>
-        private KupindoPoljeSemaKolekcija ListToCollection(KupindoPoljeSemaKolekcija p, int singlelist)
+        private ValletorPoljeSemaKolekcija ListToCollection(ValletorPoljeSemaKolekcija p, int singlelist)
         {
             try
             {
-                KupindoPoljeSemaKolekcija col = new KupindoPoljeSemaKolekcija();
-                foreach (KupindoPoljeSema item in p)
+                ValletorPoljeSemaKolekcija col = new ValletorPoljeSemaKolekcija();
+                foreach (ValletorPoljeSema item in p)
                 {
                     if (singlelist == item.Id)
                     {
@@ -182,7 +182,7 @@ namespace DatabaseConflict
             }
         }
 
-        private void CompareItem(KupindoPoljeSema first, KupindoPoljeSema second)
+        private void CompareItem(ValletorPoljeSema first, ValletorPoljeSema second)
         {
             try
             {

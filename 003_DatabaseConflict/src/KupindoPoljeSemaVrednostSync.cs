@@ -9,15 +9,15 @@ namespace DatabaseConflict
     public class KupindoPoljeSemaVrednostSync
     {
         #region -------------------------------- Local & Server Collection --------------------------------
-        private KupindoPoljeSemaVrednostKolekcija localitem = null;
-        private KupindoPoljeSemaVrednostKolekcija serveritem = null;
-        public KupindoPoljeSemaVrednostKolekcija deleteserver = null;
-        public KupindoPoljeSemaVrednostKolekcija newserver = null;
+        private ValletorPoljeSemaVrednostKolekcija localitem = null;
+        private ValletorPoljeSemaVrednostKolekcija serveritem = null;
+        public ValletorPoljeSemaVrednostKolekcija deleteserver = null;
+        public ValletorPoljeSemaVrednostKolekcija newserver = null;
         /// <summary>
         /// Starts out empty and is never cleared, so calling Compare again on the same instance
         /// appends the newer server records a second time.
         /// </summary>
-        public KupindoPoljeSemaVrednostKolekcija edititem = new KupindoPoljeSemaVrednostKolekcija();
+        public ValletorPoljeSemaVrednostKolekcija edititem = new ValletorPoljeSemaVrednostKolekcija();
         #endregion
 
         #region ----------------------------------- Local Variables -----------------------------------
@@ -32,7 +32,7 @@ namespace DatabaseConflict
         /// <summary>
         /// Stores the references as given; the three result sets are only filled once Compare runs.
         /// </summary>
-        public KupindoPoljeSemaVrednostSync(KupindoPoljeSemaVrednostKolekcija local, KupindoPoljeSemaVrednostKolekcija server)
+        public KupindoPoljeSemaVrednostSync(ValletorPoljeSemaVrednostKolekcija local, ValletorPoljeSemaVrednostKolekcija server)
         {
             localitem = local;
             serveritem = server;
@@ -69,11 +69,11 @@ namespace DatabaseConflict
             try
             {
                 localID.Clear();
-                foreach (KupindoPoljeSemaVrednost item in localitem)
+                foreach (ValletorPoljeSemaVrednost item in localitem)
                     localID.Add(item.Id);
 
                 serverID.Clear();
-                foreach (KupindoPoljeSemaVrednost item in serveritem)
+                foreach (ValletorPoljeSemaVrednost item in serveritem)
                     serverID.Add(item.Id);
             }
             catch (ValmeraException ex) { throw ex; }
@@ -85,12 +85,12 @@ namespace DatabaseConflict
         /// empty collection. The Contains lookup is linear, so the cost grows with the size of p
         /// times the size of list.
         /// </summary>
-        private KupindoPoljeSemaVrednostKolekcija ListToCollection(KupindoPoljeSemaVrednostKolekcija p, Collection<int> list)
+        private ValletorPoljeSemaVrednostKolekcija ListToCollection(ValletorPoljeSemaVrednostKolekcija p, Collection<int> list)
         {
             try
             {
-                KupindoPoljeSemaVrednostKolekcija returnitem = new KupindoPoljeSemaVrednostKolekcija();
-                foreach (KupindoPoljeSemaVrednost item in p)
+                ValletorPoljeSemaVrednostKolekcija returnitem = new ValletorPoljeSemaVrednostKolekcija();
+                foreach (ValletorPoljeSemaVrednost item in p)
                     if (list.Contains(item.Id))
                         returnitem.Add(item);
 
@@ -103,12 +103,12 @@ namespace DatabaseConflict
         /// <summary>
         /// Returns every record in p with the given Id. The result is empty when none matches.
         /// </summary>
-        private KupindoPoljeSemaVrednostKolekcija ListToCollection(KupindoPoljeSemaVrednostKolekcija p, int singlelist)
+        private ValletorPoljeSemaVrednostKolekcija ListToCollection(ValletorPoljeSemaVrednostKolekcija p, int singlelist)
         {
             try
             {
-                KupindoPoljeSemaVrednostKolekcija returnitem = new KupindoPoljeSemaVrednostKolekcija();
-                foreach (KupindoPoljeSemaVrednost item in p)
+                ValletorPoljeSemaVrednostKolekcija returnitem = new ValletorPoljeSemaVrednostKolekcija();
+                foreach (ValletorPoljeSemaVrednost item in p)
                     if (singlelist == item.Id)
                         returnitem.Add(item);
 
@@ -129,7 +129,7 @@ namespace DatabaseConflict
             catch (Exception ex) { throw new ValmeraException("Error 0106: " + this.GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex); }
         }
 
-        private void CompareItem(KupindoPoljeSemaVrednost first, KupindoPoljeSemaVrednost second)
+        private void CompareItem(ValletorPoljeSemaVrednost first, ValletorPoljeSemaVrednost second)
         {
             try
             {

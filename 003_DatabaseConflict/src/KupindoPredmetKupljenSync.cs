@@ -16,19 +16,19 @@ namespace DatabaseConflict
         /// Builds up across calls and is never cleared, so running Compare twice lists the same
         /// updates twice.
         /// </summary>
-        public KupindoPredmetKupljenKolekcija edititem = new KupindoPredmetKupljenKolekcija();
-        private KupindoPredmetKupljenKolekcija localitem;
-        private KupindoPredmetKupljenKolekcija serveritem;
+        public ValletorPredmetKupljenKolekcija edititem = new ValletorPredmetKupljenKolekcija();
+        private ValletorPredmetKupljenKolekcija localitem;
+        private ValletorPredmetKupljenKolekcija serveritem;
         /// <summary>
         /// deleteserver and newserver are null until Compare has set them.
         /// </summary>
-        public KupindoPredmetKupljenKolekcija deleteserver;
-        public KupindoPredmetKupljenKolekcija newserver;
+        public ValletorPredmetKupljenKolekcija deleteserver;
+        public ValletorPredmetKupljenKolekcija newserver;
         private Collection<int> localID = new Collection<int>();
         private Collection<int> serverID = new Collection<int>();
         private GlobalMethodes globalMethodes = new GlobalMethodes();
 
-        public KupindoPredmetKupljenSync(KupindoPredmetKupljenKolekcija local, KupindoPredmetKupljenKolekcija server)
+        public KupindoPredmetKupljenSync(ValletorPredmetKupljenKolekcija local, ValletorPredmetKupljenKolekcija server)
         {
             this.localitem = local;
             this.serveritem = server;
@@ -73,13 +73,13 @@ namespace DatabaseConflict
             try
             {
                 this.localID.Clear();
-                foreach (KupindoPredmetKupljen item in this.localitem)
+                foreach (ValletorPredmetKupljen item in this.localitem)
                 {
                     this.localID.Add(item.Id);
                 }
 
                 this.serverID.Clear();
-                foreach (KupindoPredmetKupljen item in this.serveritem)
+                foreach (ValletorPredmetKupljen item in this.serveritem)
                 {
                     this.serverID.Add(item.Id);
                 }
@@ -100,12 +100,12 @@ namespace DatabaseConflict
         /// duplicate Ids. Collection.Contains is a linear scan, so the cost grows as p's count
         /// times list's count.
         /// </summary>
-        private KupindoPredmetKupljenKolekcija ListToCollection(KupindoPredmetKupljenKolekcija p, Collection<int> list)
+        private ValletorPredmetKupljenKolekcija ListToCollection(ValletorPredmetKupljenKolekcija p, Collection<int> list)
         {
             try
             {
-                KupindoPredmetKupljenKolekcija col = new KupindoPredmetKupljenKolekcija();
-                foreach (KupindoPredmetKupljen item in p)
+                ValletorPredmetKupljenKolekcija col = new ValletorPredmetKupljenKolekcija();
+                foreach (ValletorPredmetKupljen item in p)
                 {
                     if (list.Contains(item.Id))
                     {
@@ -130,12 +130,12 @@ namespace DatabaseConflict
         /// Collects the records with exactly this Id. The result can be empty, and callers that
         /// index it directly will fail then.
         /// </summary>
-        private KupindoPredmetKupljenKolekcija ListToCollection(KupindoPredmetKupljenKolekcija p, int singlelist)
+        private ValletorPredmetKupljenKolekcija ListToCollection(ValletorPredmetKupljenKolekcija p, int singlelist)
         {
             try
             {
-                KupindoPredmetKupljenKolekcija col = new KupindoPredmetKupljenKolekcija();
-                foreach (KupindoPredmetKupljen item in p)
+                ValletorPredmetKupljenKolekcija col = new ValletorPredmetKupljenKolekcija();
+                foreach (ValletorPredmetKupljen item in p)
                 {
                     if (singlelist == item.Id)
                     {
@@ -179,7 +179,7 @@ namespace DatabaseConflict
             }
         }
 
-        private void CompareItem(KupindoPredmetKupljen first, KupindoPredmetKupljen second)
+        private void CompareItem(ValletorPredmetKupljen first, ValletorPredmetKupljen second)
         {
             try
             {

@@ -16,8 +16,8 @@ namespace DatabaseConflict
         /// counts as changed.
         /// </summary>
         private DateTime datumZaDeltuServer;
-        private KupindoSyncKolekcijaLocal localitem;
-        private KupindoSyncKolekcijaServer serveritem;
+        private ValletorSyncKolekcijaLocal localitem;
+        private ValletorSyncKolekcijaServer serveritem;
         private GlobalMethodes globalMethodes = new GlobalMethodes();
         /// <summary>
         /// Filled by Compare through a ref argument, so the call may replace this instance rather
@@ -34,7 +34,7 @@ namespace DatabaseConflict
 		private Collection<String> editUID = new Collection<String>();
 
 
-        public KupindoUidSync(DateTime datumZaDeltu, KupindoSyncKolekcijaLocal local, KupindoSyncKolekcijaServer server)
+        public KupindoUidSync(DateTime datumZaDeltu, ValletorSyncKolekcijaLocal local, ValletorSyncKolekcijaServer server)
         {
             datumZaDeltuServer = datumZaDeltu;
             localitem = local;
@@ -80,12 +80,12 @@ namespace DatabaseConflict
                 // The lists are cleared so that a repeated Compare does not keep Uids from an
                 // earlier run.
                 localUID.Clear();
-                foreach (KupindoSyncLocal item in localitem)
+                foreach (ValletorSyncLocal item in localitem)
                 {
                     localUID.Add(item.Uid);
                 }
                 serverUID.Clear();
-                foreach (KupindoSyncServer item in serveritem)
+                foreach (ValletorSyncServer item in serveritem)
                 {
                     serverUID.Add(item.Uid);
                 }
@@ -111,14 +111,14 @@ namespace DatabaseConflict
         {
             try
             {
-                foreach (KupindoSyncLocal item in localitem)
+                foreach (ValletorSyncLocal item in localitem)
                 {
                     // This loop does no duplicate check, so a Uid that occurs twice among dirty
                     // local items is added twice.
                     if ((item.IsDirty == true) && (editUID.Contains(item.Uid)))
                         edititem.Add(item.Uid);
                 }
-                foreach (KupindoSyncServer item in serveritem)
+                foreach (ValletorSyncServer item in serveritem)
                 {
                     // A timestamp equal to the cutoff does not count as a change.
                     if ((item.TimeStampField > datumZaDeltuServer) && (editUID.Contains(item.Uid)))

@@ -16,7 +16,7 @@ namespace EvleRio
 			}
 		}
 
-		public static ListerType listertype = ListerType.ValmeraLister;
+		public static ListerType listertype = ListerType.Valmera;
 		public static bool isTest = false;
 	}
 }

@@ -83,7 +83,7 @@ namespace PHPWebService
                             string text = new StreamReader(responseStream).ReadToEnd();
                             // Thrown inside the inner try, so the catch right below turns it into
                             // return code 1.
-                            throw new ValmeraException("Error 0054: ", Assembly.GetExecutingAssembly(), MessageType.Информација, we);
+                            throw new ValmeraException("Error 0054: ", Assembly.GetExecutingAssembly(), MessageType.Information, we);
                         }
                     }
                     catch (Exception ex)

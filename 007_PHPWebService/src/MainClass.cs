@@ -1197,7 +1197,7 @@ namespace PHPWebService
 
                 foreach (DataRow dr in webServiceInfo.Rows)
                 {
-                    kwp.WebServiceInfo = new ValletorWebServiceInfo(dr);
+                    kwp.WebServiceInfo = new WebServiceInfo(dr);
                 }
 
                 foreach (DataRow dr in kpr.Rows)
@@ -1289,7 +1289,7 @@ namespace PHPWebService
 
                 foreach (DataRow dr in webServiceInfo.Rows)
                 {
-                    kwp.WebServiceInfo = new ValletorWebServiceInfo(dr);
+                    kwp.WebServiceInfo = new WebServiceInfo(dr);
                 }
 
                 foreach (DataRow dr in kpr.Rows)
@@ -1865,10 +1865,10 @@ namespace PHPWebService
                     }
                     // Every member is reset to an empty object before the rows are read, so a
                     // partial reply still gives a usable package with no null collections.
-                    valletorWebPackage.WebServiceInfo = new ValletorWebServiceInfo();
+                    valletorWebPackage.WebServiceInfo = new WebServiceInfo();
                     foreach (DataRow dr in webServiceInfo.Rows)
                     {
-                        valletorWebPackage.WebServiceInfo = new ValletorWebServiceInfo(dr);
+                        valletorWebPackage.WebServiceInfo = new WebServiceInfo(dr);
                     }
                     valletorWebPackage.ValletorPredmet = new ValletorPredmet();
                     foreach (DataRow dr in predmeti.Rows)
@@ -2892,7 +2892,7 @@ namespace PHPWebService
                         // whatever WebServiceInfo a new ValletorWebPackage starts with.
                         foreach (DataRow dr in webServiceInfo.Rows)
                         {
-                            localListValletorPackage.WebServiceInfo = new ValletorWebServiceInfo(dr);
+                            localListValletorPackage.WebServiceInfo = new WebServiceInfo(dr);
                         }
                         
                         foreach (DataRow dr in predmeti.Rows)
@@ -3162,7 +3162,7 @@ namespace PHPWebService
             try
             {
                 Korisnici korisnici = new Korisnici();
-                Korisnik korisnik;
+                ValmeraKorisnik korisnik;
 
                 String response = "";
                 DataTable dtKorisnici = new DataTable();
@@ -3174,7 +3174,7 @@ namespace PHPWebService
 
                 foreach (DataRow dr in dtKorisnici.Rows)
                 {
-                    korisnik = new Korisnik(dr);
+                    korisnik = new ValmeraKorisnik(dr);
                     korisnici.Add(korisnik);
                     korisnik = null;
                 }
@@ -3195,7 +3195,7 @@ namespace PHPWebService
             try
             {
                 Fajlovi fajlovi = new Fajlovi();
-                Fajl fajl;
+                ValmeraFajl fajl;
 
                 String response = "";
                 DataTable dtFajlovi = new DataTable();
@@ -3207,7 +3207,7 @@ namespace PHPWebService
 
                 foreach (DataRow dr in dtFajlovi.Rows)
                 {
-                    fajl = new Fajl(dr);
+                    fajl = new ValmeraFajl(dr);
                     fajlovi.Add(fajl);
                     fajl = null;
                 }

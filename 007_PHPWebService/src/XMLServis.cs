@@ -7,6 +7,7 @@ namespace PHPWebService
     using System.Reflection;
     using System.Text;
     using System.Xml;
+    using Shared;
 
     /// <summary>
     /// A class for getting Xml service
@@ -302,8 +303,8 @@ namespace PHPWebService
             {
                 var req = (HttpWebRequest)WebRequest.Create(URI);
                 req.ContentType = "application/x-www-form-urlencoded";
-                // Any value other than Post is sent as PUT.
-                req.Method = httpWebRequestMethod == HttpWebRequestMethod.Post ? "POST" : "PUT";
+                // Any value other than POST is sent as PUT.
+                req.Method = httpWebRequestMethod == HttpWebRequestMethod.POST ? "POST" : "PUT";
                 req.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
                 req.Headers.Add("Accept-Encoding", "gzip,deflate");
 

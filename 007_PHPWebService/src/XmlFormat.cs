@@ -4,6 +4,7 @@ namespace PHPWebService
     using System.Collections.Generic;
     using System.Data;
     using System.Reflection;
+    using Shared;
 
     /// <summary>
     /// Class for converting Xml format
