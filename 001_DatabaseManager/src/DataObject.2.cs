@@ -494,6 +494,10 @@ namespace DatabaseManager
                 throw new ValmeraException("Error 0046: " + this.GetType().Name + ": " + e.Message, System.Reflection.Assembly.GetExecutingAssembly(), MessageType.Error, e);
             }
         }
+        /// <summary>
+        /// Runs one DELETE per item over a single open connection; returns true or throws, never
+        /// false.
+        /// </summary>
         public bool DeleteValmeraFajlovi(Shared.ValmeraFajlKolekcija fi)
         {
             try
@@ -503,6 +507,8 @@ namespace DatabaseManager
                 {
                     string updateQuery = "Delete From Fajl Where Uid = ?";
                     OleDbCommand olecom = new OleDbCommand(updateQuery, OleDbConn);
+                    // OLE DB binds parameters by position, not by name, so the "?" name here is
+                    // only a placeholder.
                     olecom.Parameters.AddWithValue("?", fajl.Uid ?? "");
                     olecom.ExecuteNonQuery();
                 }
@@ -511,6 +517,7 @@ namespace DatabaseManager
             }
             catch (ValmeraException le)
             {
+                // Rethrown as is, so application errors are not wrapped a second time.
                 throw le;
             }
             catch (Exception e)
@@ -569,6 +576,7 @@ namespace DatabaseManager
             try
             {
                 Connect();
+                // No WHERE clause, so every row in the table is removed.
                 string updateQuery = "Delete From VerzijaBaze ";
                 OleDbCommand olecom = new OleDbCommand(updateQuery, OleDbConn);
                 olecom.ExecuteNonQuery();

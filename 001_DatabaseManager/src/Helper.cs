@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Reflection;
 using System.Xml.Serialization;
 using Shared;
@@ -58,7 +59,9 @@ namespace DatabaseManager
                     }
                     else
                     {
-                        columnString = columnString + info.GetValue(obj, null) + ",";
+                        // Numbers are written as SQL reads them, with '.' before the fraction, in
+                        // every culture.
+                        columnString = columnString + Convert.ToString(info.GetValue(obj, null), CultureInfo.InvariantCulture) + ",";
                     }
                 }
                 columnString = columnString.Remove(columnString.Length - 1);
@@ -104,7 +107,7 @@ namespace DatabaseManager
                     }
                     else
                     {
-                        updateString = updateString + info.Name + " = " + info.GetValue(obj, null) + ",";
+                        updateString = updateString + info.Name + " = " + Convert.ToString(info.GetValue(obj, null), CultureInfo.InvariantCulture) + ",";
                     }
                 }
                 updateString = updateString.Remove(updateString.Length - 1);

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.IO;
+using Mono.Data.Sqlite;
 
 namespace Shared
 {
@@ -13,6 +15,36 @@ namespace Shared
         public GlobalMethodes()
         {
 
+        }
+
+        /// <summary>
+        /// Compacts the database file src (an SQLite file under its .mdb name): it is written
+        /// compacted to dst, which then takes the place of src. Returns false when that fails.
+        /// </summary>
+        public bool CompactAccessDB(string src, string dst)
+        {
+            try
+            {
+                src = src.Replace('\\', Path.DirectorySeparatorChar);
+                dst = dst.Replace('\\', Path.DirectorySeparatorChar);
+                if (!File.Exists(src)) return false;
+                File.Delete(dst);
+                using (SqliteConnection connection = new SqliteConnection("Data Source=" + src))
+                {
+                    connection.Open();
+                    SqliteCommand command = connection.CreateCommand();
+                    command.CommandText = "VACUUM INTO @dst";
+                    command.Parameters.Add(new SqliteParameter("@dst", dst));
+                    command.ExecuteNonQuery();
+                }
+                File.Delete(src);
+                File.Move(dst, src);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace EvleRio
 {
     public class LoginForm:ILoginForm
     {
-        private MainClass loginMainclass;
+        private ValmeraLogin.MainClass loginMainclass;
         private ILogin iLogin;
         /// <summary>
         /// Konektuje se na server i vraca da li je konektovan ili ne
@@ -24,11 +24,11 @@ namespace EvleRio
                 SessionSettings.password = password;
 
                 ValmeraKorisnikKolekcija lKolekcija= new ValmeraKorisnikKolekcija();
-                SessionSettings.managment.dbmanager.SetMDB(MDBType.LocalLostNet);
+                SessionSettings.managment.dbmanager.SetMDB(MDBType.MasterValmera);
                 lKolekcija = SessionSettings.managment.GetValmeraKorisnikKolekcija("");
 
                 iLogin=new LoginProject();
-                loginMainclass = new MainClass(username, password, Constants.listertype, Constants.isTest, lKolekcija, iLogin);
+                loginMainclass = new ValmeraLogin.MainClass(username, password, Constants.listertype, Constants.isTest, lKolekcija, iLogin);
 
                 if(loginMainclass.ConnectValmera(ref SessionSettings.firstTime, ref SessionSettings.isChangePassword))
                 {
@@ -175,16 +175,16 @@ namespace EvleRio
         public bool BeginSync()
         {            
             FileSystem fileSys = new FileSystem();            
-            fileSys.CopyFile(SessionSettings.workFolder + Common.LocalDBPath[MDBType.LocalLostNet], SessionSettings.workFolder + Common.LocalDBPath[MDBType.LocalLostNetPrevious]);
-            SessionSettings.managment.dbmanager.SetMDB(MDBType.LocalLostNet);
+            fileSys.CopyFile(SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera], SessionSettings.workFolder + Common.LocalDBPath[MDBType.ReplicaValmera]);
+            SessionSettings.managment.dbmanager.SetMDB(MDBType.MasterValmera);
             return true;
         }
 
         public bool RollbackSync()
         {            
             FileSystem fileSys = new FileSystem();           
-            fileSys.CopyFile(SessionSettings.workFolder  + Common.LocalDBPath[MDBType.LocalLostNetPrevious], SessionSettings.workFolder + Common.LocalDBPath[MDBType.LocalLostNet]);
-            SessionSettings.managment.dbmanager.SetMDB(MDBType.LocalLostNet);
+            fileSys.CopyFile(SessionSettings.workFolder  + Common.LocalDBPath[MDBType.ReplicaValmera], SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera]);
+            SessionSettings.managment.dbmanager.SetMDB(MDBType.MasterValmera);
             return true;
         }
 

@@ -142,8 +142,8 @@ namespace EvleRio
                     int dbCount = 0;
                     foreach (string file in Directory.GetFiles(folderPath))
                     {
-                        if (Path.GetFileName(file) == Common.LocalDBPath[MDBType.LOCALDBPATH]
-                            || Path.GetFileName(file) == Common.LocalDBPath[MDBType.LOCALUPDATEDBPATH])
+                        if (Path.GetFileName(file) == Common.LocalDBPath[MDBType.MasterValmera]
+                            || Path.GetFileName(file) == Common.LocalDBPath[MDBType.ReplicaValmera])
                             dbCount++;
                     }
                     //Picture sub folders as number
@@ -166,8 +166,8 @@ namespace EvleRio
                 // on a clean first start.
                 if (!fs.CreateFolder(folderPath)) return false;
                 //Create database -> Local, Local update
-                if (!fs.CopyFile(Common.LocalDBPath[MDBType.IMAGEDBPATH], folderPath + Common.LocalDBPath[MDBType.LOCALDBPATH])) return false;  //Image database
-                if (!fs.CopyFile(Common.LocalDBPath[MDBType.IMAGEDBPATH], folderPath + Common.LocalDBPath[MDBType.LOCALUPDATEDBPATH])) return false; //Queries database
+                if (!fs.CopyFile(Common.LocalDBPath[MDBType.TemplateValmera], folderPath + Common.LocalDBPath[MDBType.MasterValmera])) return false;  //Image database
+                if (!fs.CopyFile(Common.LocalDBPath[MDBType.TemplateValmera], folderPath + Common.LocalDBPath[MDBType.ReplicaValmera])) return false; //Queries database
                 //Create picture forler and sub folders as number
                 if (!fs.CreateFolder(SessionSettings.pictureFolder)) return false;
                 if (!fs.CreateFolder(SessionSettings.newPictureFolder)) return false;
@@ -305,7 +305,7 @@ namespace EvleRio
         {
             // This login form instance is only assigned here and replaces the one created in
             // Login.
-            this.iLoginForm = new ValmeraLogin.LoginForm();
+            this.iLoginForm = new EvleRio.LoginForm();
             QuadaVo.MainForm frm = new QuadaVo.MainForm(SessionSettings.firstTime);
             if (frm.firstSyncSuccess) frm.ShowDialog();
         }
@@ -315,7 +315,7 @@ namespace EvleRio
         /// </summary>
         private void Login()
         {
-            this.iLoginForm = new ValmeraLogin.LoginForm();
+            this.iLoginForm = new EvleRio.LoginForm();
             QuadaVo.LoginForm frmLogin = new QuadaVo.LoginForm(this.iLoginForm);
             frmLogin.ShowDialog();
         }

@@ -572,7 +572,7 @@ namespace EvleRio
         public bool CompactAccessDB()
         {
             GlobalMethodes gm = new GlobalMethodes();
-            return gm.CompactAccessDB(SessionSettings.workFolder + Common.LocalDBPath[MDBType.Local], SessionSettings.workFolder + "CompactAccessDB.mdb");
+            return gm.CompactAccessDB(SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera], SessionSettings.workFolder + "CompactAccessDB.mdb");
         }
 
         public int Nesto()
@@ -586,8 +586,8 @@ namespace EvleRio
             // can restore it. Every mutating method below calls this first; a write made without
             // it has no backup to return to.
             Shared.FileSystem fsHelper = new Shared.FileSystem();
-            fsHelper.CopyFile(SessionSettings.workFolder + Common.LocalDBPath[MDBType.Local], SessionSettings.workFolder + Common.LocalDBPath[MDBType.Temp]);
-            SessionSettings.managment.dbmanager.SetMDB(MDBType.Local);
+            fsHelper.CopyFile(SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera], SessionSettings.workFolder + Common.LocalDBPath[MDBType.ReplicaValmera]);
+            SessionSettings.managment.dbmanager.SetMDB(MDBType.MasterValmera);
             return true;
             
         }
@@ -598,8 +598,8 @@ namespace EvleRio
             // so later queries read the restored copy. Valid only after BeginSync has made the
             // snapshot.
             Shared.FileSystem fsHelper = new Shared.FileSystem();
-            fsHelper.CopyFile(SessionSettings.workFolder + Common.LocalDBPath[MDBType.Temp], SessionSettings.workFolder + Common.LocalDBPath[MDBType.Local]);
-            SessionSettings.managment.dbmanager.SetMDB(MDBType.Local);
+            fsHelper.CopyFile(SessionSettings.workFolder + Common.LocalDBPath[MDBType.ReplicaValmera], SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera]);
+            SessionSettings.managment.dbmanager.SetMDB(MDBType.MasterValmera);
             return true;
         }
 

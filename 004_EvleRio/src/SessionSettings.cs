@@ -126,7 +126,8 @@ namespace EvleRio
                 }
             }
             url = "http://" + prefix + "." + sufix + ".example/";
-            return url;
+            // The program's App.config may name the web service's address; without it the address above stands.
+            return System.Configuration.ConfigurationManager.AppSettings["ServerName"] ?? url;
         }
         /// <summary>
         /// Get Post template

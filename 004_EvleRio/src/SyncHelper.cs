@@ -105,8 +105,8 @@ namespace EvleRio
         /// the main file so later queries use it.
         /// </summary>
         public bool BeginSync() {
-            fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.MAIN]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.BACKUP]));
-            SessionSettings.managment.dbmanager.SetMDB(MDBType.MAIN);
+            fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.ReplicaValmera]));
+            SessionSettings.managment.dbmanager.SetMDB(MDBType.MasterValmera);
             return true;
         }
 
@@ -115,8 +115,8 @@ namespace EvleRio
         /// written since BeginSync is lost.
         /// </summary>
         public bool RollbackSync() {
-            fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.BACKUP]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.MAIN]));
-            SessionSettings.managment.dbmanager.SetMDB(MDBType.MAIN);
+            fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.ReplicaValmera]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera]));
+            SessionSettings.managment.dbmanager.SetMDB(MDBType.MasterValmera);
             return true;
         }
 
@@ -127,9 +127,9 @@ namespace EvleRio
         /// </summary>
         public void FirstSynchronization() {
             try {
-                fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.MAIN]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.BACKUP]));
-                fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.TEMP]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.MAIN]));
-                SessionSettings.managment.dbmanager.SetMDB(MDBType.MAIN);
+                fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.ReplicaValmera]));
+                fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.TemplateValmera]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera]));
+                SessionSettings.managment.dbmanager.SetMDB(MDBType.MasterValmera);
                 // Server data must be loaded before FillLocalDatabase, which inserts the server
                 // collections as they are.
                 FillServerCollection();
@@ -146,9 +146,9 @@ namespace EvleRio
         /// </summary>
         public void PartialSynchronization() {
             try {
-                fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.MAIN]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.BACKUP]));
-                fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.TEMP]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.MAIN]));
-                SessionSettings.managment.dbmanager.SetMDB(MDBType.MAIN);
+                fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.ReplicaValmera]));
+                fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.TemplateValmera]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera]));
+                SessionSettings.managment.dbmanager.SetMDB(MDBType.MasterValmera);
                 FillServerCollection();
                 FillLocalCollection();
                 ResolveOneDirection();
@@ -159,9 +159,9 @@ namespace EvleRio
 
         public void FullSynchronization() {
             try {
-                fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.MAIN]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.BACKUP]));
-                fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.TEMP]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.MAIN]));
-                SessionSettings.managment.dbmanager.SetMDB(MDBType.MAIN);
+                fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.ReplicaValmera]));
+                fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.TemplateValmera]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera]));
+                SessionSettings.managment.dbmanager.SetMDB(MDBType.MasterValmera);
                 FillServerCollection();
                 FillLocalCollection();
                 ResolveOneDirection();
@@ -176,9 +176,9 @@ namespace EvleRio
         /// </summary>
         public void Sync() {
             try {
-                fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.MAIN]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.BACKUP]));
-                fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.TEMP]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.MAIN]));
-                SessionSettings.managment.dbmanager.SetMDB(MDBType.MAIN);
+                fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.ReplicaValmera]));
+                fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.TemplateValmera]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera]));
+                SessionSettings.managment.dbmanager.SetMDB(MDBType.MasterValmera);
                 FillServerCollection();
                 // On the first run the local database is filled straight from the server. Later
                 // runs only load the local rows for comparison.
@@ -453,7 +453,7 @@ namespace EvleRio
                 if (noviPredmeti > 0)
                     MessageBox.Show("Cena za pokretanje aukcija biće obračunata po aktuelnom cenovniku na sajtu.", "Valmera Lister", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                if (syncType == SyncType.Full) {
+                if (syncType == SyncType.Scheduled) {
                     // Child rows are inserted only for items that are new from the server.
                     // Children of existing items are handled per item below.
                     SessionSettings.managment.dbmanager.InsertValmeraPredmeti(pc.newserver);

@@ -17,6 +17,7 @@ using System.Drawing.Drawing2D;
 
 namespace QuadaVo {
   public partial class AuctionsForm : XtraForm {
+    enum AuctionType { Started, NotStarted, Sold, NotSold, Cancelled, Stopped, Warning, FromExcel, Archived }
     public  int              mod;
     public  ValmeraKorisnik  korisnik;
     public  ValmeraPredmet     auction = new ValmeraPredmet();

@@ -47,7 +47,7 @@ namespace QuadaVo
                     this.treeListCategory.Selection.Clear();
                     for (int i = 0; i < pg.Count; i++)
                     {
-                        TreeListNode node = treeListCategory.GetNodeByVisibleIndex(i);
+                        DevExpress.XtraTreeList.Nodes.TreeListNode node = treeListCategory.GetNodeByVisibleIndex(i);
                         ValmeraPodGrupa selectedNode = this.treeListCategory.GetDataRecordByNode(node) as ValmeraPodGrupa;
                         if (selectedNode != null)
                             if (selectedNode.JeObjavljen)

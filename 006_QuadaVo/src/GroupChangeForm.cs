@@ -10,6 +10,7 @@ namespace QuadaVo
 {
     public partial class GroupChangeForm : XtraForm
     {
+        enum AuctionType { Aktivna, Planirana, Prodata, Neprodata, Ponistena, Nepoznata, NeobjavljenaPodGrupa, FromExcel, Arhivirana }
         ValmeraPredmetKolekcija valmeraPredmetKolekcija = new ValmeraPredmetKolekcija();
         ValmeraPredmetCheckKolekcija valmeraPredmetCheckKolekcija = new ValmeraPredmetCheckKolekcija();
         ValmeraPredmetKolekcija valmeraPredmetKolekcijaEdit = new ValmeraPredmetKolekcija();

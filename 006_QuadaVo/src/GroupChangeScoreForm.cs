@@ -14,7 +14,7 @@ namespace QuadaVo
         ValmeraPredmetKolekcija valmeraPredmetKolekcija = new ValmeraPredmetKolekcija();
         ValmeraPredmetCheckKolekcija valmeraPredmetCheckKolekcija = new ValmeraPredmetCheckKolekcija();
         ValmeraPredmetKolekcija valmeraPredmetKolekcijaEdit = new ValmeraPredmetKolekcija();
-        IMainForm iMainForm = new MainForm();
+        IMainForm iMainForm = new EvleRio.MainForm();
         public Ocene ocene = new Ocene();
         private bool OnCheckAll = true;
         enum AuctionType

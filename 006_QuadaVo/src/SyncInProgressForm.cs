@@ -13,6 +13,11 @@ namespace QuadaVo
     // za resavanje konflikata
     public class SyncInProgressForm : DevExpress.XtraEditors.XtraForm
     {
+        enum AuctionType { OnSaleActive, OnSaleFuture, SoldAndSold, SoldAndUnsold, SoldAndUnsoldCancelled, NonSoldAndUnsold, TestAndWithSubgroup, ImportFromExcel, Arhive }
+        /// <summary>
+        /// The choices ResolveConflictForm writes into its result: 1 takes the server's version, 2 sends the local one.
+        /// </summary>
+        enum ResolveConflictType { UseWebLocal = 1, UseClientLocal = 2 }
         private IMainForm       iMainForm;
         private ISynchronizationForm iSynchronizationForm;
 

@@ -10,6 +10,7 @@ namespace QuadaVo
 {
     public partial class UserControlAdditionalFields : DevExpress.XtraEditors.XtraUserControl
     {
+        enum AdditionalFieldsType { String, SingleSelection, MultiSelection, Title }
         #region "GLOBAL VARIABLE"
         private IUserControls iUserControls;
         private ValmeraPoljeSema PoljeSema;

@@ -21,7 +21,8 @@ namespace PHPWebService
 
         /// <summary>
         /// Picks the picture download host. A test run uses the test host, and any other run uses
-        /// the static host.
+        /// the static host; the "PictureHost" setting of the program's config, where it is given,
+        /// stands over both.
         /// </summary>
         public MainClass(String ServicePath, String WorkFolder, bool isTest)
         {
@@ -32,6 +33,7 @@ namespace PHPWebService
                 picturePathDownload = "http://test-a.example/";
             else
                 picturePathDownload = "http://static-a.example/";
+            picturePathDownload = System.Configuration.ConfigurationManager.AppSettings["PictureHost"] ?? picturePathDownload;
         }
         /// <summary>
         /// For Ruby and Delphi listers the host is chosen by type and by isTest. For any other

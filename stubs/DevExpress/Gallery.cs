@@ -59,6 +59,7 @@ namespace DevExpress.XtraBars.Ribbon
         private GalleryControl galleryControl;
         private readonly ToolTip hints = new ToolTip();
         private readonly List<PictureBox> pictures = new List<PictureBox>();
+        private Font captionFont;
 
         public GalleryControlClient()
         {
@@ -93,7 +94,9 @@ namespace DevExpress.XtraBars.Ribbon
                 Label caption = new Label();
                 caption.AutoSize = true;
                 caption.Text = group.Caption;
-                caption.Font = new Font(Font, FontStyle.Bold);
+                if (captionFont == null)
+                    captionFont = new Font(Font, FontStyle.Bold);
+                caption.Font = captionFont;
                 Controls.Add(caption);
                 SetFlowBreak(caption, true);
                 Control last = null;

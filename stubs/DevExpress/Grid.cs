@@ -7,6 +7,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -43,9 +44,10 @@ namespace DevExpress.XtraGrid
             grid.MultiSelect = false;
             grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             grid.RowHeadersWidth = 24;
+            grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             grid.CellValueNeeded += Grid_CellValueNeeded;
             grid.CellValuePushed += Grid_CellValuePushed;
-            grid.CurrentCellDirtyStateChanged += Grid_CurrentCellDirtyStateChanged;
+            grid.CellContentClick += Grid_CellContentClick;
             grid.CurrentCellChanged += Grid_CurrentCellChanged;
             grid.Click += Grid_Click;
             Controls.Add(grid);
@@ -89,7 +91,7 @@ namespace DevExpress.XtraGrid
                 grid.RowCount = list.Count;
             grid.Invalidate();
             updating = false;
-            SetFocusedRow(Math.Min(focusedRow, list.Count - 1));
+            SetFocusedRow(KeptRow());
         }
 
         void ISupportInitialize.BeginInit() { }
@@ -118,7 +120,16 @@ namespace DevExpress.XtraGrid
         {
             foreach (DataGridViewColumn shown in grid.Columns)
                 if (shown.Tag == column)
-                    shown.DefaultCellStyle.BackColor = column.AppearanceCell.BackColor;
+                    ShowCellColour(shown, column);
+        }
+
+        // The cell colour stays on the focused row as well, so that it can be seen there too.
+        private static void ShowCellColour(DataGridViewColumn shown, GridColumn column)
+        {
+            Color colour = column.AppearanceCell.BackColor;
+            shown.DefaultCellStyle.BackColor = colour;
+            shown.DefaultCellStyle.SelectionBackColor = colour;
+            shown.DefaultCellStyle.SelectionForeColor = colour.IsEmpty ? Color.Empty : SystemColors.ControlText;
         }
 
         /// <summary>
@@ -149,22 +160,21 @@ namespace DevExpress.XtraGrid
                         : new DataGridViewTextBoxColumn();
                     gridColumn.Tag = column;
                     gridColumn.HeaderText = string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption;
+                    // The columns share the grid's width in proportion to their widths.
                     if (column.Width > 0)
-                        gridColumn.Width = column.Width;
+                        gridColumn.FillWeight = column.Width;
                     gridColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
                     gridColumn.ReadOnly = property == null || property.IsReadOnly || !view.OptionsBehavior.Editable || !column.OptionsColumn.AllowEdit;
                     if (property != null)
                         gridColumn.ValueType = property.PropertyType;
                     gridColumn.DefaultCellStyle.Format = column.DisplayFormat.FormatString;
-                    gridColumn.DefaultCellStyle.BackColor = column.AppearanceCell.BackColor;
                     grid.Columns.Add(gridColumn);
+                    ShowCellColour(gridColumn, column);
                 }
             }
             if (grid.Columns.Count > 0)
                 grid.RowCount = list.Count;
-            int row = newData ? 0 : Math.Max(0, Math.Min(focusedRow, list.Count - 1));
-            if (list.Count == 0)
-                row = -1;
+            int row = newData && list.Count > 0 ? 0 : KeptRow();
             if (row >= 0 && grid.Columns.Count > 0)
                 grid.CurrentCell = grid.Rows[row].Cells[0];
             grid.Invalidate();
@@ -172,6 +182,12 @@ namespace DevExpress.XtraGrid
             if (newData)
                 focusedRow = -1;
             SetFocusedRow(row);
+        }
+
+        // The focused row as far as the rows reach, or the first row if none was focused.
+        private int KeptRow()
+        {
+            return list.Count == 0 ? -1 : Math.Max(0, Math.Min(focusedRow, list.Count - 1));
         }
 
         private void SetFocusedRow(int row)
@@ -210,10 +226,10 @@ namespace DevExpress.XtraGrid
         }
 
         // A tick in a check box column is written to the row as soon as it is made.
-        private void Grid_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        private void Grid_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (grid.IsCurrentCellDirty && grid.CurrentCell is DataGridViewCheckBoxCell)
-                grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            if (e.RowIndex >= 0 && grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+                grid.EndEdit();
         }
 
         private void Grid_CurrentCellChanged(object sender, EventArgs e)
