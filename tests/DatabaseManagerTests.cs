@@ -157,16 +157,16 @@ namespace Tests
 			Assert.True(db.InsertValmeraPredmeti(predmeti));
 			predmeti.RemoveAt(0);
 			Assert.True(db.DeleteValmeraPredmeti(predmeti));
-			string local = folder + "\\" + Common.LocalDBPath[MDBType.MasterValmera];
-			long size = new FileInfo(Path.Combine(folder, Common.LocalDBPath[MDBType.MasterValmera])).Length;
+			string local = Path.Combine(folder, Common.LocalDBPath[MDBType.MasterValmera]);
+			long size = new FileInfo(local).Length;
 
 			// As MainForm.CompactAccessDB.
-			Assert.True(new GlobalMethodes().CompactAccessDB(local, folder + "\\" + "CompactAccessDB.mdb"));
+			Assert.True(new GlobalMethodes().CompactAccessDB(folder + "\\" + Common.LocalDBPath[MDBType.MasterValmera], folder + "\\CompactAccessDB.mdb"));
 
-			Assert.True(new FileInfo(Path.Combine(folder, Common.LocalDBPath[MDBType.MasterValmera])).Length < size / 4);
+			Assert.True(new FileInfo(local).Length < size / 4);
 			Assert.False(File.Exists(Path.Combine(folder, "CompactAccessDB.mdb")));
 			Assert.Equal(new[] { "P1" }, db.GetValmeraPredmeti("").Select(x => x.Uid));
-			Assert.False(new GlobalMethodes().CompactAccessDB(folder + "\\" + "Nema.mdb", folder + "\\" + "CompactAccessDB.mdb"));
+			Assert.False(new GlobalMethodes().CompactAccessDB(folder + "\\Nema.mdb", folder + "\\CompactAccessDB.mdb"));
 		}
 
 		[Theory]

@@ -1,24 +1,264 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
-using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+using Shared;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Tests
 {
-	public class PHPWebServiceTests
+	/// <summary>
+	/// The web service stand-in (stubs/WebService/server.py) on a free port with its own temporary
+	/// data folder; Dispose stops it and removes the folder.
+	/// </summary>
+	public class WebServiceStandIn : IDisposable
 	{
-		ITestOutputHelper o;
-		public PHPWebServiceTests(ITestOutputHelper o) { this.o = o; }
-		[Fact]
-		public void Probe()
+		public string Server;
+		public string Folder = Path.Combine(Path.GetTempPath(), "webservice-" + Guid.NewGuid().ToString("N"));
+		Process process;
+
+		public WebServiceStandIn()
 		{
-			string f = Path.GetTempFileName();
-			File.WriteAllText(f, "<?xml version=\"1.0\"?><configuration><appSettings><add key=\"PictureHost\" value=\"http://x/\"/></appSettings></configuration>");
-			AppDomain.CurrentDomain.SetData("APP_CONFIG_FILE", f);
-			o.WriteLine("cfg " + AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
-			var m = new PHPWebService.MainClass("a", "b", false);
-			o.WriteLine("val " + typeof(PHPWebService.MainClass).GetField("picturePathDownload", BindingFlags.NonPublic|BindingFlags.Instance).GetValue(m));
+			string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/WebService/server.py");
+			ProcessStartInfo start = new ProcessStartInfo("python3", "\"" + script + "\" --port 0 --data \"" + Path.Combine(Folder, "data") + "\"");
+			start.UseShellExecute = false;
+			start.RedirectStandardOutput = true;
+			start.RedirectStandardError = true;
+			process = Process.Start(start);
+			process.BeginErrorReadLine();
+			// "WebService stand-in ready on http://127.0.0.1:<port>/ (data in ...)"
+			string ready = process.StandardOutput.ReadLine();
+			if (ready == null || !ready.StartsWith("WebService stand-in ready on "))
+				throw new Exception("The web service stand-in did not start: " + ready);
+			Server = ready.Split(' ')[4];
+		}
+
+		public void Dispose()
+		{
+			process.Kill();
+			process.WaitForExit();
+			Directory.Delete(Folder, true);
+		}
+	}
+
+	public class PHPWebServiceTests : IDisposable
+	{
+		WebServiceStandIn standIn = new WebServiceStandIn();
+		PHPWebService.MainClass service;
+		string work, pictures, newPictures, template;
+
+		/// <summary>
+		/// The client as 004 Managment builds it, signed in as the seed user: the id from the login
+		/// call (004 LoginProject.GetIDKorisnik), the LoginString as 005 LoginHelper.GetLoginString
+		/// computes it, joined as 004 SessionSettings.GetPostTemplate does.
+		/// </summary>
+		public PHPWebServiceTests()
+		{
+			work = Path.Combine(standIn.Folder, "ValmeraLister") + "/";
+			pictures = work + "Slike/";
+			newPictures = pictures + "Nove/";
+			Directory.CreateDirectory(newPictures);
+			service = new PHPWebService.MainClass(standIn.Server, work, false);
+			int id = service.GetIdValmeraUser("Username=prodavac&MD5Password=" + Md5("lozinka1"));
+			template = "IDKorisnik=" + id + "&LoginString=" + Md5("prodavac" + Md5("lozinka1") + "<LOGIN_SALT_PLACEHOLDER>");
+		}
+
+		public void Dispose()
+		{
+			standIn.Dispose();
+		}
+
+		static string Md5(string text)
+		{
+			return BitConverter.ToString(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(text))).Replace("-", "").ToLower();
+		}
+
+		/// <summary>A new local listing with one picture and one chosen field value, as 004 SyncHelper.SetNewValmeraPackage sends it.</summary>
+		static ValmeraWebPackage NewPackage(int idPodGrupa)
+		{
+			ValmeraWebPackage package = new ValmeraWebPackage();
+			package.WebServiceInfo = new WebServiceInfo();
+			package.ValmeraPredmet = new ValmeraPredmet { Id = -1, Uid = Guid.NewGuid().ToString(), Naziv = "Lenovo ThinkPad T480", Opis = "Ispravan, baterija nova.", IdPodGrupa = idPodGrupa, PocetnaCena = 25000 };
+			package.ValmeraFajlKolekcija.Add(new ValmeraFajl { Id = -1, Uid = Guid.NewGuid().ToString(), UidPredmet = package.ValmeraPredmet.Uid, IdFajlGrupa = 1, Naziv = "prednja.jpg", JeGlavni = true });
+			package.ValmeraPoljeSemaIzabranoKolekcija.Add(new ValmeraPoljeSemaIzabrano { Id = -1, Uid = Guid.NewGuid().ToString(), UidPredmet = package.ValmeraPredmet.Uid, IdPoljeSemaVrednost = 2, JeAktivan = true });
+			return package;
+		}
+
+		ValmeraWebPackages Upload(ValmeraWebPackage package)
+		{
+			ValmeraWebPackages packages = new ValmeraWebPackages { package };
+			service.SetValmeraPackage(template, ref packages);
+			return packages;
+		}
+
+		[Fact]
+		public void LoginGivesTheIdZeroWhenWrongAndMinusTwoAfterThreeFailures()
+		{
+			Assert.Equal(1, service.GetIdValmeraUser("Username=prodavac&MD5Password=" + Md5("lozinka1")));
+			Assert.Equal(0, service.GetIdValmeraUser("Username=prodavac&MD5Password=" + Md5("pogresna")));
+			service.GetIdValmeraUser("Username=prodavac&MD5Password=" + Md5("pogresna"));
+			service.GetIdValmeraUser("Username=prodavac&MD5Password=" + Md5("pogresna"));
+			Assert.Equal(-2, service.GetIdValmeraUser("Username=prodavac&MD5Password=" + Md5("lozinka1")));
+		}
+
+		[Fact]
+		public void UsersRecordIsTheSignedInUser()
+		{
+			ValmeraKorisnik korisnik = Assert.Single(service.GetValmeraKorisnici(template));
+			Assert.Equal(1, korisnik.Id);
+			Assert.Equal("prodavac", korisnik.UserName);
+			Assert.Equal(Md5("lozinka1"), korisnik.UserPasswordMD5);
+		}
+
+		/// <summary>What the first synchronisation downloads (004 SyncHelper.FillServerCollection, ResolveOneDirection).</summary>
+		[Fact]
+		public void ListingsAndLookupTablesDownload()
+		{
+			Assert.Empty(service.GetValmeraPredmeti(template));
+			Assert.Empty(service.GetValmeraFajlovi(template));
+			Assert.Empty(service.GetValmeraPoljeSemaIzabrano(template));
+			ValmeraGrupaKolekcija grupe = service.GetValmeraGrupe(template);
+			ValmeraPodGrupaKolekcija podGrupe = service.GetValmeraPodGrupe(template);
+			Assert.NotEmpty(grupe);
+			Assert.Contains(podGrupe, pg => pg.IdGrupa == grupe[0].Id);
+			Assert.NotEmpty(service.GetValmeraPoljeVrste(template));
+			Assert.NotEmpty(service.GetValmeraPoljeSeme(template));
+			Assert.NotEmpty(service.GetValmeraPoljeSemaImaVrednosti(template));
+			Assert.NotEmpty(service.GetValmeraPoljeSemaVrednosti(template));
+			// SyncHelper reads the max timestamps by position: [1] PodGrupa ... [5] PoljeSemaImaVrednost
+			MaxTableTimeStamps maxTimes = service.GetMaxTimeStamp(template);
+			Assert.Equal("PodGrupa", maxTimes[1].Tabela);
+			Assert.Equal("PoljeSemaImaVrednost", maxTimes[5].Tabela);
+			ValmeraPrices cene = service.GetValmeraPrices(template);
+			Assert.Equal(13, cene.Count);
+			Assert.Equal(Common.CeneOpis[2], cene[1].Opis);
+		}
+
+		[Fact]
+		public void UploadedPackageComesBackWithNewIdsAndIsReadBack()
+		{
+			ValmeraWebPackage sent = NewPackage(301);
+			ValmeraWebPackages packages = Upload(sent);
+
+			ValmeraWebPackage back = Assert.Single(packages);
+			Assert.True(back.WebServiceInfo.IsSuccess);
+			Assert.True(back.ValmeraPredmet.Id > 0);
+			Assert.Equal(sent.ValmeraPredmet.Uid, back.ValmeraPredmet.Uid);
+			Assert.True(back.ValmeraFajlKolekcija[0].Id > 0);
+			Assert.Equal(sent.ValmeraFajlKolekcija[0].Uid, back.ValmeraFajlKolekcija[0].Uid);
+			Assert.Equal(back.ValmeraPredmet.Id, back.ValmeraFajlKolekcija[0].IdPredmet);
+			Assert.Equal(back.ValmeraPredmet.Id, back.ValmeraPoljeSemaIzabranoKolekcija[0].IdPredmet);
+
+			ValmeraPredmet predmet = Assert.Single(service.GetValmeraPredmeti(template));
+			Assert.Equal(back.ValmeraPredmet.Id, predmet.Id);
+			Assert.Equal("Lenovo ThinkPad T480", predmet.Naziv);
+			Assert.Equal(back.ValmeraFajlKolekcija[0].Id, Assert.Single(service.GetValmeraFajlovi(template)).Id);
+			Assert.Equal(2, Assert.Single(service.GetValmeraPoljeSemaIzabrano(template)).IdPoljeSemaVrednost);
+		}
+
+		[Fact]
+		public void PictureUploadedIsDownloadedFromThePictureHost()
+		{
+			ValmeraWebPackage back = Upload(NewPackage(301))[0];
+			ValmeraFajl fajl = back.ValmeraFajlKolekcija[0];
+			byte[] slika = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 0xFF, 0xD9 };
+			Directory.CreateDirectory(pictures + fajl.Id % 100);
+			File.WriteAllBytes(service.GetFilePath(fajl, pictures, newPictures), slika);
+			Assert.Equal(0, service.UploadValmeraFile(back.ValmeraFajlKolekcija, template, pictures, newPictures));
+			File.Delete(service.GetFilePath(fajl, pictures, newPictures));
+
+			// Downloaded by a client built where the config names the stand-in as the picture host;
+			// a picture the site does not have is counted, not thrown.
+			string config = Path.Combine(standIn.Folder, "Tests.dll.config");
+			File.WriteAllText(config, "<?xml version=\"1.0\"?><configuration><appSettings><add key=\"PictureHost\" value=\"" + standIn.Server + "slike/\" /></appSettings></configuration>");
+			AppDomainSetup setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config };
+			AppDomain domain = AppDomain.CreateDomain("PictureHost", null, setup);
+			domain.SetData("args", new object[] { standIn.Server, work, pictures, fajl.Id, fajl.Id + 1 });
+			domain.DoCallBack(DownloadPictures);
+			Assert.Equal(1, (int)domain.GetData("failed"));
+			AppDomain.Unload(domain);
+			Assert.Equal(slika, File.ReadAllBytes(Path.Combine(pictures, (fajl.Id % 100).ToString(), fajl.Id + ".jpg")));
+		}
+
+		static void DownloadPictures()
+		{
+			object[] args = (object[])AppDomain.CurrentDomain.GetData("args");
+			PHPWebService.MainClass service = new PHPWebService.MainClass((string)args[0], (string)args[1], false);
+			ValmeraFajlKolekcija fajlovi = new ValmeraFajlKolekcija { new ValmeraFajl { Id = (int)args[3] }, new ValmeraFajl { Id = (int)args[4] } };
+			AppDomain.CurrentDomain.SetData("failed", service.DownloadValmeraFile(fajlovi, (string)args[2]));
+		}
+
+		[Fact]
+		public void RatingGivenIsReadBackAndOnlyNewerOnesAfterIt()
+		{
+			ValmeraPredmet predmet = Upload(NewPackage(301))[0].ValmeraPredmet;
+			Dictionary<int, string> problemi = new Dictionary<int, string>();
+			Ocene ocene = new Ocene { new Ocena { Id = -1, IdPredmet = predmet.Id, OcenaValue = 1, Komentar = "Brzo plaćeno, preporuka. ", IdKorisnik = 2 } };
+			service.SetOcene(template, ocene, ref problemi);
+
+			Assert.Empty(problemi);
+			Ocena ocena = Assert.Single(service.GetOcene(template));
+			Assert.Equal(predmet.Id, ocena.IdPredmet);
+			Assert.Equal(1, ocena.IdKorisnikOcenio);
+			Assert.Equal(2, ocena.IdKorisnik);
+			Assert.Equal("Brzo plaćeno, preporuka.", ocena.Komentar);
+			Assert.Equal(1, ocena.VrstaPortal);
+			Assert.Empty(service.GetOcene(template + "&IDOcena=" + ocena.Id));
+		}
+
+		/// <summary>006 SyncInProgressForm.CheckServerVersion refuses to synchronise unless the
+		/// site's Verzija is the program's version, the highest that Common.UpgradeScript names.</summary>
+		[Fact]
+		public void ServersVersionIsTheProgramsVersion()
+		{
+			ValmeraListerConfig verzija = Assert.Single(service.GetValmeraListerConfig(template), c => c.Item == "Verzija");
+			Version v = new Version(verzija.ItemValue);
+			Assert.Equal(System.Linq.Enumerable.Max(Common.UpgradeScript.Keys), v.Major * 1000 + v.Minor * 100 + v.Build * 10 + v.Revision);
+		}
+
+		[Fact]
+		public void RefusedLoginStringGivesTheServersMessageAsAnError()
+		{
+			string refused = "IDKorisnik=1&LoginString=" + Md5("prodavac" + Md5("pogresna") + "<LOGIN_SALT_PLACEHOLDER>");
+			Assert.StartsWith("Error 0053: XMLServis: ", Assert.Throws<ValmeraException>(() => service.GetValmeraPredmeti(refused)).Message);
+			Assert.StartsWith("Error 0053: XMLServis: ", Assert.Throws<ValmeraException>(() => service.GetOcene(refused)).Message);
+		}
+
+		/// <summary>The package goes up as a DataSet, whatever order the serializer writes the root's
+		/// namespaces in (Mono writes xmlns:xsd first; the site answers a malformed package with 400).</summary>
+		[Fact]
+		public void PackageRootBecomesTheDataSetInEitherNamespaceOrder()
+		{
+			string xml = "<?xml version=\"1.0\" encoding=\"utf-16\"?>\n<ValmeraWebPackage xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\">\n  <ValmeraFajlKolekcija />\n</ValmeraWebPackage>";
+			Assert.Equal("<?xml version=\"1.0\"?>\n<NewDataSet><WebPackage>\n  <ValmeraFajlKolekcija />\n</WebPackage></NewDataSet>", PHPWebService.XMLFormat.XmlPrepareForServer(ref xml, "ValmeraWebPackage", "utf-16"));
+		}
+
+		/// <summary>004 SyncHelper keeps a listing the site refuses as not synchronised: the reply says
+		/// isSuccess 0 with the site's message.</summary>
+		[Fact]
+		public void PackageTheSiteRefusesComesBackUnsuccessfulWithItsMessage()
+		{
+			ValmeraWebPackage back = Assert.Single(Upload(NewPackage(999)));
+			Assert.False(back.WebServiceInfo.IsSuccess);
+			Assert.NotEqual("", back.WebServiceInfo.Message);
+			Assert.Empty(service.GetValmeraPredmeti(template));
+		}
+
+		/// <summary>A rating the site refuses is recorded against its listing, and the rest go on.</summary>
+		[Fact]
+		public void RatingTheSiteRefusesIsRecordedAgainstItsListing()
+		{
+			ValmeraPredmet predmet = Upload(NewPackage(301))[0].ValmeraPredmet;
+			Dictionary<int, string> problemi = new Dictionary<int, string>();
+			Ocene ocene = new Ocene {
+				new Ocena { Id = -1, IdPredmet = predmet.Id + 1, OcenaValue = 1, Komentar = "", IdKorisnik = 2 },
+				new Ocena { Id = -1, IdPredmet = predmet.Id, OcenaValue = -1, Komentar = "Nije platio.", IdKorisnik = 2 } };
+			service.SetOcene(template, ocene, ref problemi);
+
+			Assert.Equal(new[] { predmet.Id + 1 }, problemi.Keys);
+			Assert.Equal(predmet.Id, Assert.Single(service.GetOcene(template)).IdPredmet);
 		}
 	}
 }
