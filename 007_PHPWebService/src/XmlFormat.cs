@@ -67,9 +67,9 @@ namespace PHPWebService
                 // The element inside the DataSet root loses every "Valmera" substring. For
                 // example, "ValmeraOrder" becomes "Order" and is wrapped as <NewDataSet><Order>.
                 _instance = instance.Replace("Valmera", "");
-                // The opening tag is replaced only when both namespace attributes appear in
-                // exactly this order and quoting.
-                returnValue = returnValue.Replace("<" + instance + @" xmlns:xsi=""http://www.w3.org/2001/XMLSchema-instance"" xmlns:xsd=""http://www.w3.org/2001/XMLSchema"">", "<NewDataSet><" + _instance + ">");
+                // The opening tag is replaced whatever namespace attributes the serializer writes
+                // on it and in whatever order (Mono writes xmlns:xsd before xmlns:xsi).
+                returnValue = System.Text.RegularExpressions.Regex.Replace(returnValue, "<" + instance + @"( xmlns:\w+=""[^""]*"")*>", "<NewDataSet><" + _instance + ">");
                 returnValue = returnValue.Replace("</" + instance + ">", "</" + _instance + "></NewDataSet>");
                 xml = returnValue;
 
