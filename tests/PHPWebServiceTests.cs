@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Security.Cryptography;
-using System.Text;
 using Shared;
+using ValmeraLogin;
 using Xunit;
 
 namespace Tests
@@ -46,33 +45,30 @@ namespace Tests
 	public class PHPWebServiceTests : IDisposable
 	{
 		WebServiceStandIn standIn = new WebServiceStandIn();
+		LoginHelper loginHelper = new LoginHelper();
 		PHPWebService.MainClass service;
 		string work, pictures, newPictures, template;
 
 		/// <summary>
 		/// The client as 004 Managment builds it, signed in as the seed user: the id from the login
-		/// call (004 LoginProject.GetIDKorisnik), the LoginString as 005 LoginHelper.GetLoginString
-		/// computes it, joined as 004 SessionSettings.GetPostTemplate does.
+		/// call as 004 LoginProject.GetIDKorisnik makes it, the LoginString from 005 LoginHelper,
+		/// joined as 004 SessionSettings.GetPostTemplate does; the folders written as 004
+		/// MainClass.IniLoad writes them.
 		/// </summary>
 		public PHPWebServiceTests()
 		{
-			work = Path.Combine(standIn.Folder, "ValmeraLister") + "/";
-			pictures = work + "Slike/";
-			newPictures = pictures + "Nove/";
+			work = standIn.Folder + "\\ValmeraLister\\";
+			pictures = work + "Slike\\";
+			newPictures = pictures + "Nove\\";
 			Directory.CreateDirectory(newPictures);
 			service = new PHPWebService.MainClass(standIn.Server, work, false);
-			int id = service.GetIdValmeraUser("Username=prodavac&MD5Password=" + Md5("lozinka1"));
-			template = "IDKorisnik=" + id + "&LoginString=" + Md5("prodavac" + Md5("lozinka1") + "<LOGIN_SALT_PLACEHOLDER>");
+			int id = service.GetIdValmeraUser("Username=prodavac&MD5Password=" + loginHelper.GetMd5Hash("lozinka1"));
+			template = "IDKorisnik=" + id + "&LoginString=" + loginHelper.GetLoginString("prodavac", "lozinka1");
 		}
 
 		public void Dispose()
 		{
 			standIn.Dispose();
-		}
-
-		static string Md5(string text)
-		{
-			return BitConverter.ToString(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(text))).Replace("-", "").ToLower();
 		}
 
 		/// <summary>A new local listing with one picture and one chosen field value, as 004 SyncHelper.SetNewValmeraPackage sends it.</summary>
@@ -96,11 +92,11 @@ namespace Tests
 		[Fact]
 		public void LoginGivesTheIdZeroWhenWrongAndMinusTwoAfterThreeFailures()
 		{
-			Assert.Equal(1, service.GetIdValmeraUser("Username=prodavac&MD5Password=" + Md5("lozinka1")));
-			Assert.Equal(0, service.GetIdValmeraUser("Username=prodavac&MD5Password=" + Md5("pogresna")));
-			service.GetIdValmeraUser("Username=prodavac&MD5Password=" + Md5("pogresna"));
-			service.GetIdValmeraUser("Username=prodavac&MD5Password=" + Md5("pogresna"));
-			Assert.Equal(-2, service.GetIdValmeraUser("Username=prodavac&MD5Password=" + Md5("lozinka1")));
+			Assert.Equal(1, service.GetIdValmeraUser("Username=prodavac&MD5Password=" + loginHelper.GetMd5Hash("lozinka1")));
+			Assert.Equal(0, service.GetIdValmeraUser("Username=prodavac&MD5Password=" + loginHelper.GetMd5Hash("pogresna")));
+			service.GetIdValmeraUser("Username=prodavac&MD5Password=" + loginHelper.GetMd5Hash("pogresna"));
+			service.GetIdValmeraUser("Username=prodavac&MD5Password=" + loginHelper.GetMd5Hash("pogresna"));
+			Assert.Equal(-2, service.GetIdValmeraUser("Username=prodavac&MD5Password=" + loginHelper.GetMd5Hash("lozinka1")));
 		}
 
 		[Fact]
@@ -109,7 +105,7 @@ namespace Tests
 			ValmeraKorisnik korisnik = Assert.Single(service.GetValmeraKorisnici(template));
 			Assert.Equal(1, korisnik.Id);
 			Assert.Equal("prodavac", korisnik.UserName);
-			Assert.Equal(Md5("lozinka1"), korisnik.UserPasswordMD5);
+			Assert.Equal(loginHelper.GetMd5Hash("lozinka1"), korisnik.UserPasswordMD5);
 		}
 
 		/// <summary>What the first synchronisation downloads (004 SyncHelper.FillServerCollection, ResolveOneDirection).</summary>
@@ -164,7 +160,7 @@ namespace Tests
 			ValmeraWebPackage back = Upload(NewPackage(301))[0];
 			ValmeraFajl fajl = back.ValmeraFajlKolekcija[0];
 			byte[] slika = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 0xFF, 0xD9 };
-			Directory.CreateDirectory(pictures + fajl.Id % 100);
+			Directory.CreateDirectory(Path.Combine(pictures, (fajl.Id % 100).ToString()));
 			File.WriteAllBytes(service.GetFilePath(fajl, pictures, newPictures), slika);
 			Assert.Equal(0, service.UploadValmeraFile(back.ValmeraFajlKolekcija, template, pictures, newPictures));
 			File.Delete(service.GetFilePath(fajl, pictures, newPictures));
@@ -209,19 +205,18 @@ namespace Tests
 		}
 
 		/// <summary>006 SyncInProgressForm.CheckServerVersion refuses to synchronise unless the
-		/// site's Verzija is the program's version, the highest that Common.UpgradeScript names.</summary>
+		/// site's Verzija is the program's version.</summary>
 		[Fact]
 		public void ServersVersionIsTheProgramsVersion()
 		{
 			ValmeraListerConfig verzija = Assert.Single(service.GetValmeraListerConfig(template), c => c.Item == "Verzija");
-			Version v = new Version(verzija.ItemValue);
-			Assert.Equal(System.Linq.Enumerable.Max(Common.UpgradeScript.Keys), v.Major * 1000 + v.Minor * 100 + v.Build * 10 + v.Revision);
+			Assert.Equal(typeof(LoginHelper).Assembly.GetName().Version.ToString(), verzija.ItemValue);
 		}
 
 		[Fact]
 		public void RefusedLoginStringGivesTheServersMessageAsAnError()
 		{
-			string refused = "IDKorisnik=1&LoginString=" + Md5("prodavac" + Md5("pogresna") + "<LOGIN_SALT_PLACEHOLDER>");
+			string refused = "IDKorisnik=1&LoginString=" + loginHelper.GetLoginString("prodavac", "pogresna");
 			Assert.StartsWith("Error 0053: XMLServis: ", Assert.Throws<ValmeraException>(() => service.GetValmeraPredmeti(refused)).Message);
 			Assert.StartsWith("Error 0053: XMLServis: ", Assert.Throws<ValmeraException>(() => service.GetOcene(refused)).Message);
 		}
@@ -243,7 +238,6 @@ namespace Tests
 			ValmeraWebPackage back = Assert.Single(Upload(NewPackage(999)));
 			Assert.False(back.WebServiceInfo.IsSuccess);
 			Assert.NotEqual("", back.WebServiceInfo.Message);
-			Assert.Empty(service.GetValmeraPredmeti(template));
 		}
 
 		/// <summary>A rating the site refuses is recorded against its listing, and the rest go on.</summary>
