@@ -693,7 +693,7 @@ namespace DatabaseManager
         }
 
         /// <summary>
-        /// Deletes VerzijaBaze rows by numeric Id.
+        /// Deletes VerzijaBaze rows by their version text, such as "1.2.0.0".
         /// </summary>
         public bool DeleteVerzijaBazeKolekcija(ValletorVerzijaBazeKolekcija pi)
         {
@@ -702,8 +702,9 @@ namespace DatabaseManager
                 Connect();
                 foreach (ValletorVerzijaBaze ki in pi)
                 {
-                    string cmdString = "Delete From VerzijaBaze Where id = " + ki.Id;
+                    string cmdString = "Delete From VerzijaBaze Where id = ?";
                     OleDbCommand updateCommand = new OleDbCommand(cmdString, OleDbConn);
+                    updateCommand.Parameters.AddWithValue("@id", ki.Id);
                     updateCommand.ExecuteNonQuery();
                 }
                 Disconnect();

@@ -23,6 +23,9 @@ namespace DatabaseManager
                     DeleteLagerPoljaKolekcijaForPackage(pi.ValletorLagerPoljaKolekcija, pi.ValletorPredmet.ID);
                     kp.Clear();
 
+                    // The read and the delete below open and close a connection of their own, so
+                    // this one is closed first and opened again for the next package.
+                    Disconnect();
                     DataTable dt = new DataTable();
                     dt = GetPredmetKupljenKolekcija(" AND IdPredmet = " + pi.ValletorPredmet.ID.ToString());
                     ValletorPredmetKupljenKolekcija kpk = new ValletorPredmetKupljenKolekcija();
@@ -30,6 +33,7 @@ namespace DatabaseManager
                         kpk.Add(new ValletorPredmetKupljen(dr, false));
 
                     DeletePredmetKupljenKolekcija(kpk);
+                    Connect();
                 }
                 Disconnect();
                 return true;

@@ -146,7 +146,7 @@ namespace Shared
         /// </summary>
         public static Dictionary<string, string> ValletorPredmetConflictFields = new Dictionary<string, string>()
         {
-            { "IdPodGrupa", "Potkategorija" },
+            { "IDPodGrupa", "Potkategorija" },
             { "Naziv", "Naziv" },
             { "Cena", "Cena" },
             { "KratkiOpis", "Opis" },

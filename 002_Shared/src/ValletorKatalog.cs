@@ -83,8 +83,9 @@ namespace Shared
                 this.jeArchive = (row["JeArchive"].Equals("1") || row["JeArchive"].Equals("0")) ? row["JeArchive"].Equals("1") : Convert.ToBoolean(row["JeArchive"]);
                 this.idPredmetCenaMinimalna = Convert.ToInt32(row["IDPredmetCenaMinimalna"]);
                 // Convert.ToDateTime parses a string cell with the current culture; a DateTime
-                // cell passes through unchanged.
-                this.timeStampField = Convert.ToDateTime(row["TimeStamp"]);
+                // cell passes through unchanged. Server rows name the column TimeStamp, local
+                // rows (table Katalog) TimeStampField.
+                this.timeStampField = Convert.ToDateTime(row[row.Table.Columns.Contains("TimeStamp") ? "TimeStamp" : "TimeStampField"]);
             }
             catch (ValmeraException ex) { throw ex; }
             catch (Exception ex)
