@@ -74,7 +74,7 @@ namespace EvleRio
         public Dictionary<int, Dictionary<string, string>> predmetiNeocenjeniError = new Dictionary<int, Dictionary<string, string>>();
 
         /// <summary>
-        /// Indexed by table number. ResolveOneDirection reads entries 1 to 5, each paired with one
+        /// Indexed by table number. ResolveOneDirection reads entries 0 to 5, each paired with one
         /// lookup table.
         /// </summary>
         private MaxTableTimeStamps maxTableTimeStamps = new MaxTableTimeStamps();
@@ -337,8 +337,16 @@ namespace EvleRio
                 // A table is skipped only when the last sync is at least as recent as the server's
                 // newest change and both sides have the same row count. A count difference alone
                 // forces a compare, which catches server deletions that leave no newer timestamp.
-                // The table indexes used here are 1, 2, 3, 5 and 4, in that order, so each index
+                // The table indexes used here are 0, 1, 2, 3, 5 and 4, in that order, so each index
                 // must stay paired with its own table.
+                if (!(lastSync >= maxTableTimeStamps[0].MaxTime & grupeLocal.Count == grupeServer.Count)) {
+                    GrupaSync gs = new GrupaSync(grupeLocal, grupeServer);
+                    gs.Compare();
+                    SessionSettings.managment.dbmanager.DeleteValmeraGrupe(gs.deleteserver);
+                    SessionSettings.managment.dbmanager.InsertValmeraGrupe(gs.newserver);
+                    SessionSettings.managment.dbmanager.UpdateValmeraGrupe(gs.edititem);
+                }
+
                 if (!(lastSync >= maxTableTimeStamps[1].MaxTime & podGrupeLocal.Count == podGrupeServer.Count)) {
                     PodGrupaSync pgs = new PodGrupaSync(podGrupeLocal, podGrupeServer);
                     pgs.Compare();

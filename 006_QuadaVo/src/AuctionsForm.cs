@@ -1012,14 +1012,18 @@ namespace QuadaVo {
     /// <summary>
     /// Draws the image into a new bitmap so the returned image does not keep the file open. The
     /// source image is disposed on leaving the using block, so the file can later be deleted or
-    /// overwritten.
+    /// overwritten. The file is read through a stream, as every other file here: GDI+ opening the
+    /// path itself does not take the program's '\' paths under Mono.
     /// </summary>
     public static Image SafeLoadImageFromFile(string imgFilePath) {
       Bitmap    bitmap = null;
-      using (Image image = Image.FromFile(imgFilePath))
+      using (FileStream stream = File.OpenRead(imgFilePath))
+      using (Image image = Image.FromStream(stream))
       {
         bitmap = new Bitmap(image.Width, image.Height);
-        bitmap.SetResolution(image.VerticalResolution, image.HorizontalResolution);
+        // The JPEGs that Mono's GDI+ writes (PictureManager.ConvertImage) come back with no resolution.
+        if (image.HorizontalResolution > 0)
+          bitmap.SetResolution(image.VerticalResolution, image.HorizontalResolution);
         using (Graphics g = Graphics.FromImage(bitmap))
         {
           g.InterpolationMode  = InterpolationMode.HighQualityBicubic;
