@@ -161,13 +161,6 @@ namespace Tests
 			Assert.True(SessionSettings.firstTime);
 			using (new Answers().On<SyncInProgressForm>(f => Click(f, "simpleButtonStart_Click")))
 				Assert.True(new QuadaVo.MainForm(true).firstSyncSuccess);
-
-			// The stand-in's subgroups hold no listings (BrojPredmeta 0), and CategoryForm offers only
-			// subgroups that do.
-			ValmeraPodGrupaKolekcija podGrupe = Db.GetValmeraPodGrupe("");
-			foreach (ValmeraPodGrupa pg in podGrupe)
-				pg.BrojPredmeta = 5;
-			Db.UpdateValmeraPodGrupe(podGrupe);
 		}
 
 		public void Dispose()

@@ -123,6 +123,8 @@ namespace DevExpress.XtraEditors
         public LabelControl()
         {
             AutoSize = true;
+            // Its own colour, not the parent's, until Appearance sets one.
+            ForeColor = System.Drawing.SystemColors.ControlText;
             Appearance = new AppearanceObject(this);
         }
 

@@ -198,6 +198,13 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemTextEdit Properties { get; private set; }
+
+        /// <summary>An empty editor keeps the width it was given.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            Size size = base.GetPreferredSize(proposedSize);
+            return new Size(Math.Max(size.Width, Width), size.Height);
+        }
     }
 
     public class MemoEdit : TextEdit
