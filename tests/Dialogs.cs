@@ -15,6 +15,8 @@ namespace Tests
 	public class Dialogs : IDisposable
 	{
 		public List<string> Texts = new List<string>();
+		/// <summary>Runs with each message's text while its box is still open.</summary>
+		public Action<string> Shown = text => { };
 		Timer timer = new Timer { Interval = 50 };
 
 		public Dialogs()
@@ -30,6 +32,7 @@ namespace Tests
 				if (form.GetType().FullName != "System.Windows.Forms.MessageBox+MessageBoxForm" || form.InvokeRequired)
 					continue;
 				Texts.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+				Shown(Texts[Texts.Count - 1]);
 				form.Close();
 			}
 		}

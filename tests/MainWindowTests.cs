@@ -677,7 +677,10 @@ namespace Tests
 					{ "XMLString", "<NewDataSet><WebPackage><ValmeraPredmet><id>-1</id><naziv>Sa greškom</naziv><idPodGrupa>101</idPodGrupa><datumPocetka>sutra</datumPocetka></ValmeraPredmet></WebPackage></NewDataSet>" }
 				});
 			byte[] pre = File.ReadAllBytes(Master);
-			Answers answers = Sync(new QuadaVo.MainForm(false), "simpleButtonSync_Click", new Answers());
+			Answers answers = new Answers();
+			// What the step had written before it failed: the rollback must take it back too.
+			answers.Messages.Shown = text => Db.InsertValmeraPredmeti(new ValmeraPredmetKolekcija { Listing("Sat") });
+			Sync(new QuadaVo.MainForm(false), "simpleButtonSync_Click", answers);
 			Assert.StartsWith("Error 0003: SyncHelper: ", Assert.Single(answers.Messages.Texts));
 			Assert.DoesNotContain("SyncReportForm", answers.Seen);
 			Assert.Equal(pre, File.ReadAllBytes(Master));
