@@ -131,10 +131,6 @@ namespace Tests
 
 		public MainWindowTests()
 		{
-			// Mono looks for wininet.dll's stand-in (libwininet.so) beside the shadow copy that calls it.
-			string shadow = Path.GetDirectoryName(typeof(EvleRio.MainClass).Assembly.Location);
-			if (!File.Exists(Path.Combine(shadow, "libwininet.so")))
-				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libwininet.so"), Path.Combine(shadow, "libwininet.so"));
 			// The folders and files of 004 MainClass.IniLoad and CheckFolder (paths with '\').
 			folder = Path.Combine(standIn.Folder, "ValmeraLister");
 			for (int i = 0; i <= 100; i++)

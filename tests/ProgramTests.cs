@@ -32,11 +32,6 @@ namespace Tests
 		/// </summary>
 		public ProgramTests()
 		{
-			// The runner loads shadow copies of the assemblies, and Mono looks for wininet.dll's
-			// stand-in (libwininet.so) beside the assembly that calls it.
-			string shadow = Path.GetDirectoryName(typeof(EvleRio.MainClass).Assembly.Location);
-			if (!File.Exists(Path.Combine(shadow, "libwininet.so")))
-				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libwininet.so"), Path.Combine(shadow, "libwininet.so"));
 			Directory.CreateDirectory(folder);
 			SessionSettings.workFolder = folder + "\\ValmeraLister\\";
 			SessionSettings.pictureFolder = SessionSettings.workFolder + "Slike\\";
