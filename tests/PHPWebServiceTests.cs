@@ -191,7 +191,7 @@ namespace Tests
 		{
 			ValmeraPredmet predmet = Upload(NewPackage(301))[0].ValmeraPredmet;
 			Dictionary<int, string> problemi = new Dictionary<int, string>();
-			Ocene ocene = new Ocene { new Ocena { Id = -1, IdPredmet = predmet.Id, OcenaValue = 1, Komentar = "Brzo plaćeno, preporuka. ", IdKorisnik = 2 } };
+			Ocene ocene = new Ocene { new Ocena { Id = -1, IdPredmet = predmet.Id, OcenaValue = 1, Komentar = "Brzo plaćeno & poslato, preporuka. ", IdKorisnik = 2 } };
 			service.SetOcene(template, ocene, ref problemi);
 
 			Assert.Empty(problemi);
@@ -199,7 +199,7 @@ namespace Tests
 			Assert.Equal(predmet.Id, ocena.IdPredmet);
 			Assert.Equal(1, ocena.IdKorisnikOcenio);
 			Assert.Equal(2, ocena.IdKorisnik);
-			Assert.Equal("Brzo plaćeno, preporuka.", ocena.Komentar);
+			Assert.Equal("Brzo plaćeno & poslato, preporuka.", ocena.Komentar);
 			Assert.Equal(1, ocena.VrstaPortal);
 			Assert.Empty(service.GetOcene(template + "&IDOcena=" + ocena.Id));
 		}

@@ -1071,12 +1071,10 @@ namespace PHPWebService
 
                     DataTable dtPackage = new DataTable();
 
-                    // The comment text is trimmed but not URL-encoded, so any '&' or '=' it
-                    // contains becomes part of the parameter string.
                     servis.SetPostXml(parameters
                         + "&IDPredmet=" + o.IdPredmet
                         + "&Ocena=" + o.OcenaValue
-                        + "&Komentar=" + o.Komentar.Trim()
+                        + "&Komentar=" + HttpUtility.UrlEncode(o.Komentar.Trim())
                         + "&IDKorisnikOcenjen=" + o.IdKorisnik, Path.Combine(servicePath, ListServices.mapValmeraServices["Oceni"]), ref response);
 
                     XmlDocument doc = new XmlDocument();
@@ -2133,7 +2131,7 @@ namespace PHPWebService
                         servis.SetPostXml(parameters
                                + "&IDPredmet=" + o.IdPredmet
                                + "&Ocena=" + o.OcenaValue
-                               + "&Komentar=" + o.Komentar.Trim()
+                               + "&Komentar=" + HttpUtility.UrlEncode(o.Komentar.Trim())
                                + "&TipOcene=1&IDKorisnikOcenjen=" + o.IdKorisnik, Path.Combine(servicePath, ListServices.mapServices["Oceni"]), ref response);
                     }
                     catch (Exception ex)
