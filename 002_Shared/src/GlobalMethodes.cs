@@ -52,13 +52,7 @@ namespace Shared
         /// </summary>
         public void NewLocalCollection<T>(Collection<T> local, Collection<T> server, ref Collection<T> result)
         {
-            HashSet<T> serverSet = new HashSet<T>(server);
-            result = new Collection<T>();
-            foreach (T item in local)
-            {
-                if (!serverSet.Contains(item))
-                    result.Add(item);
-            }
+            result = Select(local, server, false);
         }
 
         /// <summary>
@@ -66,13 +60,7 @@ namespace Shared
         /// </summary>
         public void NewServerCollection<T>(Collection<T> local, Collection<T> server, ref Collection<T> result)
         {
-            HashSet<T> localSet = new HashSet<T>(local);
-            result = new Collection<T>();
-            foreach (T item in server)
-            {
-                if (!localSet.Contains(item))
-                    result.Add(item);
-            }
+            result = Select(server, local, false);
         }
 
         /// <summary>
@@ -80,13 +68,22 @@ namespace Shared
         /// </summary>
         public void EditCollection<T>(Collection<T> local, Collection<T> server, ref Collection<T> result)
         {
-            HashSet<T> serverSet = new HashSet<T>(server);
-            result = new Collection<T>();
-            foreach (T item in local)
+            result = Select(local, server, true);
+        }
+
+        /// <summary>
+        /// The items of items, in their order, that are (inOther) or are not in other.
+        /// </summary>
+        private static Collection<T> Select<T>(Collection<T> items, Collection<T> other, bool inOther)
+        {
+            HashSet<T> otherSet = new HashSet<T>(other);
+            Collection<T> result = new Collection<T>();
+            foreach (T item in items)
             {
-                if (serverSet.Contains(item))
+                if (otherSet.Contains(item) == inOther)
                     result.Add(item);
             }
+            return result;
         }
     }
 }
