@@ -131,15 +131,7 @@ namespace Tests
 
 		public MainWindowTests()
 		{
-			// The folders and files of 004 MainClass.IniLoad and CheckFolder (paths with '\').
 			folder = Path.Combine(standIn.Folder, "ValmeraLister");
-			for (int i = 0; i <= 100; i++)
-				Directory.CreateDirectory(Path.Combine(folder, "Slike", i.ToString()));
-			Directory.CreateDirectory(Path.Combine(folder, "Slike", "Nove"));
-			string output = AppDomain.CurrentDomain.BaseDirectory;
-			File.Copy(Path.Combine(output, "no-photo.jpg"), Path.Combine(folder, "Slike", "100", "no-photo.jpg"));
-			File.Copy(Path.Combine(output, Common.LocalDBPath[MDBType.TemplateValmera]), Path.Combine(folder, Common.LocalDBPath[MDBType.MasterValmera]));
-			File.Copy(Path.Combine(output, Common.LocalDBPath[MDBType.TemplateValmera]), Path.Combine(folder, Common.LocalDBPath[MDBType.ReplicaValmera]));
 			// Mono's file dialog opens on the desktop folder, and asks about it when there is none.
 			Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", standIn.Folder);
 			SessionSettings.online = true;
@@ -149,9 +141,10 @@ namespace Tests
 			SessionSettings.newPictureFolder = SessionSettings.pictureFolder + "Nove\\";
 			SessionSettings.noImage = "100\\no-photo.jpg";
 			SessionSettings.firstTime = false;
+			// The folders and files of 004 MainClass.IniLoad and CheckFolder (paths with '\\').
+			Assert.True(ProgramTests.CheckFolder());
 			SessionSettings.managment = new Managment();
-			// The program's config names the picture host; the tests' config does not.
-			typeof(PHPWebService.MainClass).GetField("picturePathDownload", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(SessionSettings.managment.phpservice, standIn.Server + "slike/");
+			standIn.ServePicturesTo(SessionSettings.managment.phpservice);
 
 			Assert.True(new EvleRio.LoginForm().Connect("prodavac", "lozinka1"));
 			Assert.True(SessionSettings.firstTime);

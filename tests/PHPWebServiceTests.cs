@@ -34,6 +34,15 @@ namespace Tests
 			Server = ready.Split(' ')[4];
 		}
 
+		/// <summary>
+		/// The program's config (PictureHost) names the picture host; the tests' config does not, so
+		/// the client is pointed at the stand-in's pictures here.
+		/// </summary>
+		public void ServePicturesTo(PHPWebService.MainClass client)
+		{
+			typeof(PHPWebService.MainClass).GetField("picturePathDownload", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(client, Server + "slike/");
+		}
+
 		public void Dispose()
 		{
 			process.Kill();

@@ -64,7 +64,7 @@ namespace Tests
 		/// MainClass's constructor runs the whole program, so its private folder step is reached on
 		/// an instance made without it.
 		/// </summary>
-		static bool CheckFolder()
+		internal static bool CheckFolder()
 		{
 			return (bool)typeof(EvleRio.MainClass).GetMethod("CheckFolder", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Program(), null);
 		}
@@ -258,15 +258,14 @@ namespace Tests
 			Assert.Equal(0, site.UploadValmeraFile(packages[0].ValmeraFajlKolekcija, template, SessionSettings.pictureFolder, SessionSettings.newPictureFolder));
 			File.Delete(picture);
 
-			// In a domain whose config names the stand-in as the picture host, as App.config does.
-			string config = Path.Combine(folder, "Tests.dll.config");
-			File.WriteAllText(config, "<?xml version=\"1.0\"?><configuration><appSettings><add key=\"PictureHost\" value=\"" + standIn.Server + "slike/\" /></appSettings></configuration>");
-			AppDomain domain = AppDomain.CreateDomain("Complete", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
-			domain.SetData("session", new object[] { SessionSettings.servername, SessionSettings.workFolder, SessionSettings.pictureFolder, SessionSettings.newPictureFolder, SessionSettings.noImage, SessionSettings.idUser, SessionSettings.loginString });
-			domain.DoCallBack(CompleteSynchronisation);
-			Assert.Empty((string[])domain.GetData("messages"));
-			Assert.True((bool)domain.GetData("synced"));
-			AppDomain.Unload(domain);
+			// What SyncInProgressForm's start button runs for a complete synchronisation, less its report dialog.
+			standIn.ServePicturesTo(site);
+			using (Dialogs dialogs = new Dialogs())
+			{
+				QuadaVo.SyncInProgressForm sync = new QuadaVo.SyncInProgressForm(SyncType.Complete, true, false, null);
+				Assert.True(sync.CheckServerVersion() && sync.Init());
+				Assert.Empty(dialogs.Texts);
+			}
 
 			DatabaseManager.MainClass db = SessionSettings.managment.dbmanager;
 			db.SetMDB(MDBType.MasterValmera);
@@ -286,27 +285,6 @@ namespace Tests
 			GridView list = (GridView)((GridControl)Find(main, "gridControlMain")).MainView;
 			Assert.Equal(1, list.DataRowCount);
 			Assert.Equal("Zidni sat Kienzle", TypeDescriptor.GetProperties(list.GetRow(0))["Naziv"].GetValue(list.GetRow(0)));
-		}
-
-		/// <summary>What SyncInProgressForm's start button runs for a complete synchronisation, less its report dialog.</summary>
-		static void CompleteSynchronisation()
-		{
-			AppDomain domain = AppDomain.CurrentDomain;
-			object[] session = (object[])domain.GetData("session");
-			SessionSettings.servername = (string)session[0];
-			SessionSettings.workFolder = (string)session[1];
-			SessionSettings.pictureFolder = (string)session[2];
-			SessionSettings.newPictureFolder = (string)session[3];
-			SessionSettings.noImage = (string)session[4];
-			SessionSettings.idUser = (int)session[5];
-			SessionSettings.loginString = (string)session[6];
-			SessionSettings.managment = new Managment();
-			using (Dialogs dialogs = new Dialogs())
-			{
-				QuadaVo.SyncInProgressForm sync = new QuadaVo.SyncInProgressForm(SyncType.Complete, true, false, null);
-				domain.SetData("synced", sync.CheckServerVersion() && sync.Init());
-				domain.SetData("messages", dialogs.Texts.ToArray());
-			}
 		}
 	}
 }
