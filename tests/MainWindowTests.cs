@@ -432,6 +432,8 @@ namespace Tests
 			}).On<CategoryForm>(f => PickCategory(f, 101)))
 				Click(main, "simpleButtonFilter_Click");
 			Assert.Equal(new[] { "Sat" }, Rows(main).Select(p => p.Naziv));
+			DataGridView grid = (DataGridView)Field(Field(main, "gridControlMain"), "grid");
+			Assert.Equal("Antikviteti>Satovi", grid.Rows[0].Cells[2].FormattedValue);
 
 			// Odustani shows them all again.
 			using (new Answers().On<FilterForm>(f => Click(f, "simpleButtonClose_Click")))

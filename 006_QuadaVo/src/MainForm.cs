@@ -200,7 +200,7 @@ namespace QuadaVo
             gridView1.Columns.AddRange(new GridColumn[] {
                 Column("Check", " ", 0),
                 Column("Naziv", "Naziv", 1),
-                Column("ParentNizNaziv", "Kategorija", 2),
+                Column("ParentNizNazivGrid", "Kategorija", 2),
                 Column("PocetnaCena", "Početna cena", 3),
                 Column("DatumPocetka", "Početak", 4),
                 Column("DatumIsteka", "Ističe", 5),
@@ -208,6 +208,11 @@ namespace QuadaVo
             // Samo se kolona Check menja u listi
             gridView1.Columns["Check"].OptionsColumn.AllowEdit = true;
             gridView1.Columns["Check"].Width = 20;
+            foreach (string datum in new[] { "DatumPocetka", "DatumIsteka" })
+            {
+                gridView1.Columns[datum].DisplayFormat.FormatString = "dd/MM/yyyy";
+                gridView1.Columns[datum].DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            }
 
             panelControlButtons.Dock = DockStyle.Top;
             panelControlButtons.Name = "panelControlButtons";
