@@ -55,7 +55,7 @@ namespace DatabaseManager
                     }
                     else if (info.PropertyType.Name.Contains("DateTime"))
                     {
-                        columnString = columnString + "#" + (info.GetValue(obj, null) == null ? null : info.GetValue(obj, null).ToString().Replace("'", "''")) + "#,";
+                        columnString = columnString + "#" + (info.GetValue(obj, null) == null ? null : Convert.ToString(info.GetValue(obj, null), CultureInfo.InvariantCulture).Replace("'", "''")) + "#,";
                     }
                     else
                     {
@@ -103,7 +103,7 @@ namespace DatabaseManager
                     }
                     else if (info.PropertyType.Name.Contains("DateTime"))
                     {
-                        updateString = updateString + info.Name + " = #" + (info.GetValue(obj, null) == null ? null : info.GetValue(obj, null).ToString().Replace("'", "''")) + "#,";
+                        updateString = updateString + info.Name + " = #" + (info.GetValue(obj, null) == null ? null : Convert.ToString(info.GetValue(obj, null), CultureInfo.InvariantCulture).Replace("'", "''")) + "#,";
                     }
                     else
                     {
