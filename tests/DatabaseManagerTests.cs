@@ -204,6 +204,10 @@ namespace Tests
 			p.JeIzdvojenBold = false;
 			Assert.True(db.UpdateValmeraPredmeti(new ValmeraPredmetKolekcija { p }));
 			AssertAsWritten(p, db.GetValmeraPredmeti("").Single());
+
+			DateTime lastSync = new DateTime(2024, 12, 1, 17, 6, 7);
+			Assert.True(db.UpdateConfigTable(new ConfigTable { LastSync = lastSync }));
+			Assert.Equal(lastSync, db.GetConfigTable("").LastSync);
 		}
 
 		[Fact]

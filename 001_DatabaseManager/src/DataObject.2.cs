@@ -427,8 +427,9 @@ namespace DatabaseManager
             try
             {
                 Connect();
-                string updateQuery = "Update ConfigTable Set LastSync = #" + ct.LastSync + "#";
+                string updateQuery = "Update ConfigTable Set LastSync = ?";
                 OleDbCommand olecom = new OleDbCommand(updateQuery, OleDbConn);
+                olecom.Parameters.Add("?", OleDbType.Date).Value = ct.LastSync;
                 olecom.ExecuteNonQuery();
                 Disconnect();
                 return true;

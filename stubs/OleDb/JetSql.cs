@@ -1,7 +1,7 @@
 // Part of the stand-in for the Jet 4.0 OleDb provider over SQLite: turns the Jet SQL that
 // DatabaseManager writes into SQLite's dialect.
-//   #date#            -> 'yyyy-MM-dd HH:mm:ss' (the literal is read in the current culture, in
-//                        which the code writes it, else in the invariant (US) one, as Jet reads it)
+//   #date#            -> 'yyyy-MM-dd HH:mm:ss' (the literal is read in the invariant (US) culture,
+//                        as Jet reads it)
 //   True / False      -> 1 / 0
 //   "text"            -> 'text' (Jet takes double quotes as a string literal)
 //   IIf(c, a, b)      -> (CASE WHEN c THEN a ELSE b END)
@@ -214,8 +214,7 @@ namespace System.Data.OleDb
         private static string DateLiteral(string text)
         {
             DateTime date;
-            if (DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.AllowWhiteSpaces, out date)
-                || DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out date))
+            if (DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out date))
             {
                 return "'" + date.ToString(DateFormat, CultureInfo.InvariantCulture) + "'";
             }

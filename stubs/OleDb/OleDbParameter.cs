@@ -8,7 +8,7 @@ namespace System.Data.OleDb
     public sealed class OleDbParameter
     {
         internal string ParameterName;
-        internal object Value;
+        public object Value { get; set; }
     }
 
     public sealed class OleDbParameterCollection
@@ -22,6 +22,11 @@ namespace System.Data.OleDb
             parameter.Value = value;
             this.Items.Add(parameter);
             return parameter;
+        }
+
+        public OleDbParameter Add(string parameterName, OleDbType oleDbType)
+        {
+            return AddWithValue(parameterName, null);
         }
     }
 }
