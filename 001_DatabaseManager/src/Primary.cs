@@ -145,7 +145,7 @@ namespace DatabaseManager
             {
                 // This uses the DataSource copied in the constructor, so later changes to
                 // Helper.DataSource are not seen here.
-                String szKonekcija = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + DataSource;
+                String szKonekcija = (DBType == DBType.MSSQL || DBType == DBType.Oracle) ? ConnectionString : "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + DataSource;
                 OleDbConn = new OleDbConnection(szKonekcija);
                 OleDbConn.ConnectionString = szKonekcija;
                 OleDbConn.Open();
