@@ -181,13 +181,13 @@ namespace Shared
                 // true. Passed on, Convert.ToBoolean("-1") would throw FormatException.
                 this.opcijaSlanjaLicnoPreuzimanje = row["OpcijaSlanjaLicnoPreuzimanje"].Equals("1") || row["OpcijaSlanjaLicnoPreuzimanje"].Equals("0") || row["OpcijaSlanjaLicnoPreuzimanje"].Equals("-1") ? (row["OpcijaSlanjaLicnoPreuzimanje"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaSlanjaLicnoPreuzimanje"]);
 
-                this.opcijaSlanjaPaket = row["OpcijaSlanjaPaket"].Equals("1") || row["OpcijaSlanjaPaket"].Equals("0") || row["OpcijaSlanjaLicnoPreuzimanje"].Equals("-1") ? (row["OpcijaSlanjaPaket"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaSlanjaPaket"]);
+                this.opcijaSlanjaPaket = row["OpcijaSlanjaPaket"].Equals("1") || row["OpcijaSlanjaPaket"].Equals("0") || row["OpcijaSlanjaPaket"].Equals("-1") ? (row["OpcijaSlanjaPaket"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaSlanjaPaket"]);
 
-                this.opcijaSlanjaPostexpress = row["OpcijaSlanjaPostexpress"].Equals("1") || row["OpcijaSlanjaPostexpress"].Equals("0") || row["OpcijaSlanjaLicnoPreuzimanje"].Equals("-1") ? (row["OpcijaSlanjaPostexpress"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaSlanjaPostexpress"]);
+                this.opcijaSlanjaPostexpress = row["OpcijaSlanjaPostexpress"].Equals("1") || row["OpcijaSlanjaPostexpress"].Equals("0") || row["OpcijaSlanjaPostexpress"].Equals("-1") ? (row["OpcijaSlanjaPostexpress"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaSlanjaPostexpress"]);
 
-                this.opcijaSlanjaDExpress = row["OpcijaSlanjaDExpress"].Equals("1") || row["OpcijaSlanjaDExpress"].Equals("0") ||row["OpcijaSlanjaLicnoPreuzimanje"].Equals("-1") ? (row["OpcijaSlanjaDExpress"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaSlanjaDExpress"]);
+                this.opcijaSlanjaDExpress = row["OpcijaSlanjaDExpress"].Equals("1") || row["OpcijaSlanjaDExpress"].Equals("0") ||row["OpcijaSlanjaDExpress"].Equals("-1") ? (row["OpcijaSlanjaDExpress"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaSlanjaDExpress"]);
 
-                this.opcijaSlanjaBEX = row["OpcijaSlanjaBEX"].Equals("1") || row["OpcijaSlanjaBEX"].Equals("0") || row["OpcijaSlanjaLicnoPreuzimanje"].Equals("-1") ? (row["OpcijaSlanjaBEX"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaSlanjaBEX"]);
+                this.opcijaSlanjaBEX = row["OpcijaSlanjaBEX"].Equals("1") || row["OpcijaSlanjaBEX"].Equals("0") || row["OpcijaSlanjaBEX"].Equals("-1") ? (row["OpcijaSlanjaBEX"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaSlanjaBEX"]);
 
                 this.transportniTroskovi = Convert.ToString(row["TransportniTroskovi"]);
 
@@ -209,15 +209,15 @@ namespace Shared
 
                 this.idStornoRazlog = Convert.ToInt32(row["IDStornoRazlog"]);
 
-                this.opcijaPlacanjaValmeraCash = row["OpcijaPlacanjaValmeraCash"].Equals("1") || row["OpcijaPlacanjaValmeraCash"].Equals("0") ||  row["OpcijaSlanjaLicnoPreuzimanje"].Equals("-1") ? (row["OpcijaPlacanjaValmeraCash"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaPlacanjaValmeraCash"]);
+                this.opcijaPlacanjaValmeraCash = row["OpcijaPlacanjaValmeraCash"].Equals("1") || row["OpcijaPlacanjaValmeraCash"].Equals("0") ||  row["OpcijaPlacanjaValmeraCash"].Equals("-1") ? (row["OpcijaPlacanjaValmeraCash"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaPlacanjaValmeraCash"]);
 
-                this.opcijaPlacanjaSlanjePoUplati = row["OpcijaPlacanjaSlanjePoUplati"].Equals("1") || row["OpcijaPlacanjaSlanjePoUplati"].Equals("0") || row["OpcijaSlanjaLicnoPreuzimanje"].Equals("-1") ? (row["OpcijaPlacanjaSlanjePoUplati"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaPlacanjaSlanjePoUplati"]);
+                this.opcijaPlacanjaSlanjePoUplati = row["OpcijaPlacanjaSlanjePoUplati"].Equals("1") || row["OpcijaPlacanjaSlanjePoUplati"].Equals("0") || row["OpcijaPlacanjaSlanjePoUplati"].Equals("-1") ? (row["OpcijaPlacanjaSlanjePoUplati"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaPlacanjaSlanjePoUplati"]);
 
-                this.opcijaPlacanjaSlanjePaOndaUplata = row["OpcijaPlacanjaSlanjePaOndaUplata"].Equals("1") || row["OpcijaPlacanjaSlanjePaOndaUplata"].Equals("0") || row["OpcijaSlanjaLicnoPreuzimanje"].Equals("-1") ? (row["OpcijaPlacanjaSlanjePaOndaUplata"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaPlacanjaSlanjePaOndaUplata"]);
+                this.opcijaPlacanjaSlanjePaOndaUplata = row["OpcijaPlacanjaSlanjePaOndaUplata"].Equals("1") || row["OpcijaPlacanjaSlanjePaOndaUplata"].Equals("0") || row["OpcijaPlacanjaSlanjePaOndaUplata"].Equals("-1") ? (row["OpcijaPlacanjaSlanjePaOndaUplata"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaPlacanjaSlanjePaOndaUplata"]);
 
-                this.opcijaPlacanjaSlanjePouzecem = row["OpcijaPlacanjaSlanjePouzecem"].Equals("1") || row["OpcijaPlacanjaSlanjePouzecem"].Equals("0") || row["OpcijaSlanjaLicnoPreuzimanje"].Equals("-1") ? (row["OpcijaPlacanjaSlanjePouzecem"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaPlacanjaSlanjePouzecem"]);
+                this.opcijaPlacanjaSlanjePouzecem = row["OpcijaPlacanjaSlanjePouzecem"].Equals("1") || row["OpcijaPlacanjaSlanjePouzecem"].Equals("0") || row["OpcijaPlacanjaSlanjePouzecem"].Equals("-1") ? (row["OpcijaPlacanjaSlanjePouzecem"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaPlacanjaSlanjePouzecem"]);
 
-                this.opcijaPlacanjaLicnoPreuzimanje =  row["OpcijaPlacanjaLicnoPreuzimanje"].Equals("1") || row["OpcijaPlacanjaLicnoPreuzimanje"].Equals("0")|| row["OpcijaSlanjaLicnoPreuzimanje"].Equals("-1") ? (row["OpcijaPlacanjaLicnoPreuzimanje"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaPlacanjaLicnoPreuzimanje"]);
+                this.opcijaPlacanjaLicnoPreuzimanje =  row["OpcijaPlacanjaLicnoPreuzimanje"].Equals("1") || row["OpcijaPlacanjaLicnoPreuzimanje"].Equals("0")|| row["OpcijaPlacanjaLicnoPreuzimanje"].Equals("-1") ? (row["OpcijaPlacanjaLicnoPreuzimanje"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaPlacanjaLicnoPreuzimanje"]);
 
                 this.opcijaPlacanjaPostnet = row["OpcijaPlacanjaPostnet"].Equals("1") || row["OpcijaPlacanjaPostnet"].Equals("0") ? (row["OpcijaPlacanjaPostnet"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaPlacanjaPostnet"]);
 
@@ -227,11 +227,11 @@ namespace Shared
 
                 this.opcijaSlanjaTeamExpress = row["OpcijaSlanjaTeamExpress"].Equals("1") || row["OpcijaSlanjaTeamExpress"].Equals("0") ? (row["OpcijaSlanjaTeamExpress"].Equals("1")? true:false)  : Convert.ToBoolean(row["OpcijaSlanjaTeamExpress"]);
 
-                this.opcijaSlanjaPosta = row["OpcijaSlanjaPosta"].Equals("1") || row["OpcijaSlanjaPosta"].Equals("0") || row["OpcijaSlanjaLicnoPreuzimanje"].Equals("-1") ? (row["OpcijaSlanjaPosta"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaSlanjaPosta"]);
+                this.opcijaSlanjaPosta = row["OpcijaSlanjaPosta"].Equals("1") || row["OpcijaSlanjaPosta"].Equals("0") || row["OpcijaSlanjaPosta"].Equals("-1") ? (row["OpcijaSlanjaPosta"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaSlanjaPosta"]);
 
-                this.opcijaSlanjaAKS = row["OpcijaSlanjaAKS"].Equals("1") || row["OpcijaSlanjaAKS"].Equals("0") || row["OpcijaSlanjaLicnoPreuzimanje"].Equals("-1") ? (row["OpcijaSlanjaAKS"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaSlanjaAKS"]);
+                this.opcijaSlanjaAKS = row["OpcijaSlanjaAKS"].Equals("1") || row["OpcijaSlanjaAKS"].Equals("0") || row["OpcijaSlanjaAKS"].Equals("-1") ? (row["OpcijaSlanjaAKS"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaSlanjaAKS"]);
 
-                this.opcijaSlanjaCityExpress = row["OpcijaSlanjaCityExpress"].Equals("1") || row["OpcijaSlanjaCityExpress"].Equals("0") || row["OpcijaSlanjaLicnoPreuzimanje"].Equals("-1") ? (row["OpcijaSlanjaCityExpress"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaSlanjaCityExpress"]);
+                this.opcijaSlanjaCityExpress = row["OpcijaSlanjaCityExpress"].Equals("1") || row["OpcijaSlanjaCityExpress"].Equals("0") || row["OpcijaSlanjaCityExpress"].Equals("-1") ? (row["OpcijaSlanjaCityExpress"].Equals("1") ? true : false) : Convert.ToBoolean(row["OpcijaSlanjaCityExpress"]);
 
                 this.varijante = Convert.ToString(row["Varijante"]);
 
