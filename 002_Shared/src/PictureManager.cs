@@ -25,15 +25,17 @@ namespace Shared
 
             try
             {
-                System.IO.FileStream fs = new System.IO.FileStream(PathInFile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                Image img = Image.FromStream(fs);
+                using (System.IO.FileStream fs = new System.IO.FileStream(PathInFile, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                using (Image img = Image.FromStream(fs))
+                {
                 // Exactly 8000 px on a side passes; 8001 is rejected.
                 if (!(img.Height <= 8000 && img.Width <= 8000))
                 {
                     MessageBox.Show("Potrebno je da širina i visina slike budu manje od 8000px.", "Lister", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
-                img = resizeImage(img);
+                using (Image resized = resizeImage(img))
+                {
 
                 // Create an Encoder object based on the GUID  
                 // for the Quality parameter category. 
@@ -63,12 +65,14 @@ namespace Shared
                 MemoryStream MS = new MemoryStream();
                 FileStream FS = new FileStream(PathOutDir, FileMode.Create, FileAccess.ReadWrite);
 
-                img.Save(MS, myImageCodecInfo, myEncoderParameters);
+                resized.Save(MS, myImageCodecInfo, myEncoderParameters);
                 byte[] ByteArray = MS.ToArray();
                 FS.Write(ByteArray, 0, ByteArray.Length);
                 MS.Close();
                 FS.Close();
                 return true;
+                }
+                }
             }
             catch (Exception ex)
             {
