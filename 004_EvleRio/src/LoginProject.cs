@@ -16,7 +16,7 @@ namespace EvleRio
 
         public int GetIDKorisnik(string md5Pass)
         {            
-            return SessionSettings.managment.GetIdValmeraUserWeb("Username=" + SessionSettings.username + "&MD5Password=" + md5Pass);
+            return SessionSettings.managment.GetIdValmeraUserWeb("Username=" + System.Uri.EscapeDataString(SessionSettings.username) + "&MD5Password=" + md5Pass);
         }
 
     }
