@@ -11,6 +11,11 @@ namespace EvleRio
     /// </summary>
     public class MainForm : IMainForm
     {
+        private TreeListNodes filterValue;
+        private ValmeraPredmetKolekcija predmetiValue;
+        private Shared.ValmeraFajlKolekcija fajloviValue;
+        private Dictionary<string, ValmeraFajlKolekcija> predmetFajlValue;
+
         /// <summary>
         /// Returns the first user row. An empty user table throws.
         /// </summary>
@@ -31,7 +36,7 @@ namespace EvleRio
             }
             set
             {
-                this.filter = value;
+                this.filterValue = value;
             }
         }
 
@@ -43,7 +48,7 @@ namespace EvleRio
             get { return SessionSettings.managment.dbmanager.GetValmeraPredmeti(""); }
             set
             {
-                this.predmeti = value;
+                this.predmetiValue = value;
             }
         }
 
@@ -52,7 +57,7 @@ namespace EvleRio
             get { return SessionSettings.managment.dbmanager.GetValmeraFajlovi(""); }
             set
             {
-                this.fajlovi = value;
+                this.fajloviValue = value;
             }
         }
 
@@ -62,7 +67,7 @@ namespace EvleRio
         public Dictionary<string, ValmeraFajlKolekcija> predmetFajl
         {
             get { return SetPredmetFajl(); }
-            set { this.predmetFajl = value; }
+            set { this.predmetFajlValue = value; }
         }
 
         public string fileDirectory
@@ -316,11 +321,13 @@ namespace EvleRio
                 }
 
                 lpkSingle = new ValmeraPredmetKolekcija();
+                List<ValmeraFajlKolekcija> localFiles = new List<ValmeraFajlKolekcija>();
 
                 foreach (ValmeraPredmet lpr in temp)
                 {
-                    // Each auction is deleted from a one-item collection, so a failure stops only
-                    // that auction's chain of deletes.
+                    // Each auction is deleted from a one-item collection, and a failure stops the
+                    // whole removal.
+                    ok = false;
                     lpkSingle.Clear();
                     lfk = new ValmeraFajlKolekcija();
                     lpski = new ValmeraPoljeSemaIzabranoKolekcija();
@@ -339,16 +346,21 @@ namespace EvleRio
                                 lpski = SessionSettings.managment.dbmanager.GetValmeraPoljeSemaIzabrano(" AND IDPredmet = " + lpr.Id);
                             else
                                 lpski = SessionSettings.managment.dbmanager.GetValmeraPoljeSemaIzabrano(" AND UIDPredmet = '" + EscapeSql(lpr.Uid) + "'");
-                            // ok reflects only the last auction in the loop. An earlier auction
-                            // that failed does not trigger rollback if a later one succeeds.
+                            // Local pictures are collected here and deleted only after every
+                            // auction succeeds.
                             ok = SessionSettings.managment.dbmanager.DeleteValmeraPoljeSemaIzabrano(lpski);
                             if (ok)
-                                SessionSettings.managment.phpservice.DeleteLocalFile(lfk, SessionSettings.pictureFolder, SessionSettings.newPictureFolder);
+                                localFiles.Add(lfk);
                         }
                     }
+                    if (!ok) break;
                 }
 
-                // When nothing succeeds, the snapshot is restored, including deletes made for
+                if (ok)
+                    foreach (ValmeraFajlKolekcija lf in localFiles)
+                        SessionSettings.managment.phpservice.DeleteLocalFile(lf, SessionSettings.pictureFolder, SessionSettings.newPictureFolder);
+
+                // When any auction fails, the snapshot is restored, including deletes made for
                 // earlier auctions in this call.
                 if(!ok) RollbackSync();
             }
