@@ -886,6 +886,13 @@ namespace QuadaVo
         private void simpleButtonSave_Click(object sender, EventArgs e)
         {
 
+            double price;
+            if (!double.TryParse(textEditPrice.Text, out price))
+            {
+                MessageBox.Show("Unesite ispravnu cenu.", "Valmera lister", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
             // Only insert mode (mod 1) gets a fresh Uid, the -1 ids, the current dates and
             // TipPokretanja 3. Any other mod value keeps the identity the record already had.
             if (mod == 1) // Unos
@@ -904,7 +911,7 @@ namespace QuadaVo
             }
 
             auction.Naziv = textEditSubject.Text;
-            auction.PocetnaCena = Convert.ToDouble(textEditPrice.Text);
+            auction.PocetnaCena = price;
             // If no date was picked, EditValue is null and Convert.ToDateTime returns
             // DateTime.MinValue.
             auction.DatumPocetka = Convert.ToDateTime(dateEditStart.EditValue);
@@ -931,7 +938,8 @@ namespace QuadaVo
             auction.JeIzdvojenBackground = checkEditNekSija.CheckState == CheckState.Checked ? true : false;
             auction.JeIzdvojenBold = checkEditMasnaSlova.CheckState == CheckState.Checked ? true : false;
 
-            auction.TransportniTroskovi = Convert.ToDouble(textEditTransportCosts.Text);
+            if (textEditTransportCosts.Visible)
+                auction.TransportniTroskovi = Convert.ToDouble(textEditTransportCosts.Text);
 
             auction.Opis = memoEditDescription.Text;
 
@@ -939,8 +947,10 @@ namespace QuadaVo
             // is -1 and Stanje becomes 0.
             auction.Stanje = radioGroupState.SelectedIndex + 1;
 
-            // These counters, links and flags are assigned on every save, in both insert and
-            // update mode.
+            // These counters, links and flags are assigned only in insert mode; an update keeps
+            // the values the record already has.
+            if (mod != 1)
+                return;
             auction.BrojPokretanja = 1;
             auction.IdLCPredmetUTransakciji = -1;
             auction.BrojPoseta = 0;
