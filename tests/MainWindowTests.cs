@@ -327,6 +327,19 @@ namespace Tests
 				Click(main, "simpleButtonNew_Click");
 				Assert.Equal(new[] { "Unesite naslov aukcije." }, answers.Messages.Texts);
 			}
+			// A price that is not a number is reported, and the form stays open with what was typed.
+			using (Answers answers = new Answers().On<AuctionsForm>(f =>
+			{
+				FillAuction(f, "Sat");
+				Text(f, "textEditPrice", "hiljadu");
+				Click(f, "simpleButtonSave_Click");
+				Assert.True(f.Visible);
+				f.Close();
+			}))
+			{
+				Click(main, "simpleButtonNew_Click");
+				Assert.StartsWith("Error 0001: ", Assert.Single(answers.Messages.Texts));
+			}
 			Assert.Empty(Db.GetValmeraPredmeti(""));
 
 			string prednja = Picture("prednja.jpg", Color.Red), zadnja = Picture("zadnja.jpg", Color.Blue);
@@ -393,6 +406,21 @@ namespace Tests
 			Assert.Equal(0, sat.Prodat);
 			Assert.InRange(sat.DatumPocetka, DateTime.Now.AddMinutes(14), DateTime.Now.AddMinutes(16));
 			Assert.Equal(sat.DatumPocetka.AddDays(7), sat.DatumIsteka);
+
+			// Started, with bids on the site: Snimi keeps its starting price, bids and highest bidder.
+			sat.DatumPocetka = DateTime.Now.AddDays(-1);
+			sat.BrojBidova = 3;
+			sat.NajveciBid = 2600;
+			sat.IdKorisnikNajveciBid = 77;
+			Db.UpdateValmeraPredmeti(new ValmeraPredmetKolekcija { sat });
+			ostala.IdPredmet = sat.Id;
+			Db.UpdateValmeraFajlovi(new ValmeraFajlKolekcija { ostala });
+			main = new QuadaVo.MainForm(false);
+			SelectRow(main, "Džepni sat");
+			using (new Answers().On<AuctionsForm>(f => Click(f, "simpleButtonSave_Click")))
+				Click(main, "simpleButtonEdit_Click");
+			sat = Listing("Džepni sat");
+			Assert.Equal(new double[] { 2000, 2600, 3, 77 }, new double[] { sat.PocetnaCena, sat.NajveciBid, sat.BrojBidova, sat.IdKorisnikNajveciBid });
 		}
 
 		[Fact]

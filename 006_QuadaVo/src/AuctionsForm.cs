@@ -711,8 +711,8 @@ namespace QuadaVo {
 
     /// <summary>
     /// Builds the auction from the controls, then inserts it in mod 1 or updates it otherwise. The
-    /// form closes in every case, even after a validation failure or an error, except that a failed
-    /// Validation returns before closing. isSave becomes true even when the insert or update
+    /// form closes after the save attempt, except that a failed Validation or an error returns
+    /// before closing. isSave becomes true even when the insert or update
     /// reports failure.
     /// </summary>
     private void simpleButtonSave_Click(object sender, EventArgs e) {
@@ -735,9 +735,12 @@ namespace QuadaVo {
           auction.PokreniAkoNemaPonuda = 0;
         auction.ParentNizNaziv      = labelControlSelectedCategory.Text.Replace(">", "!!!");
         auction.Naziv               = textEditSubject.Text;
-        auction.PocetnaCena         = Convert.ToDouble(textEditPrice.Text);
-        // The highest bid starts equal to the starting price.
-        auction.NajveciBid          = Convert.ToDouble(textEditPrice.Text);
+        // An auction with bids keeps its stored prices, since the box shows its highest bid.
+        if (mod == 1 || auction.BrojBidova == 0) {
+          auction.PocetnaCena         = Convert.ToDouble(textEditPrice.Text);
+          // The highest bid starts equal to the starting price.
+          auction.NajveciBid          = Convert.ToDouble(textEditPrice.Text);
+        }
         auction.JeKupiOdmah         = checkEditKupiOdmah.CheckState == CheckState.Checked ? true : false;
         auction.CenaKupiOdmah       = Convert.ToDouble(textEditKupiOdmah.Text);
         auction.KolicinaNaLageru    = Convert.ToInt32(lookUpEditLager.EditValue);
@@ -762,6 +765,7 @@ namespace QuadaVo {
             auction.UidFajlGlavni = lf.Uid;
         }
 
+        psi.Clear();
         if (AdditionalFieldsArray != null)
           for (int i = 0; i < AdditionalFieldsArray.Length; i++) {
             ValmeraPoljeSemaIzabranoKolekcija temp = new ValmeraPoljeSemaIzabranoKolekcija();
@@ -771,7 +775,7 @@ namespace QuadaVo {
               if (mod == 1)
                 item.IdPredmet = -1;
               item.UidPredmet  = auction.Uid;
-              // psi is a form field and is not cleared here.
+              // psi is a form field and is cleared before this loop.
               psi.Add(item);
             }
           }
@@ -814,21 +818,24 @@ namespace QuadaVo {
         auction.Stanje                      = radioGroupState.SelectedIndex + 1;
         auction.JeVazecaGarancija           = checkEditGarancija.CheckState == CheckState.Checked ? 1 : 0;
 
-        // These state and statistics fields are reset on every save, including edits. An edited
-        // auction is stored as active, not cancelled, first launch, with no bids.
-        auction.JePonisten                  = false;
-        auction.BrojPokretanja              = 1;
-        auction.IdLCPredmetUTransakciji     = -1;
-        auction.BrojPoseta                  = 0;
-        auction.IdKorisnikNajveciBid        = 0; //id najvecig bid-era
-        auction.Prodat                      = 0;
-        auction.IdOcenaProdao               = 0;
-        auction.IdOcenaKupio                = 0;
-        auction.JePrvoPokretanje            = 1;
-        auction.JePokrenutPonovo            = 0;
-        auction.TipPonistavanja             = 0;  //1 na zahtev 2 zbog neplacanja 3 zbog kupi odmah
-        auction.UsernameKorisnikVlasnik     = "";
-        auction.BrojBidova                  = 0;
+        // A new auction is stored as active, not cancelled, first launch, with no bids. An edited
+        // auction keeps its stored state and statistics; the fields after this block are reset on
+        // every save.
+        if (mod == 1) {
+          auction.JePonisten                  = false;
+          auction.BrojPokretanja              = 1;
+          auction.IdLCPredmetUTransakciji     = -1;
+          auction.BrojPoseta                  = 0;
+          auction.IdKorisnikNajveciBid        = 0; //id najvecig bid-era
+          auction.Prodat                      = 0;
+          auction.IdOcenaProdao               = 0;
+          auction.IdOcenaKupio                = 0;
+          auction.JePrvoPokretanje            = 1;
+          auction.JePokrenutPonovo            = 0;
+          auction.TipPonistavanja             = 0;  //1 na zahtev 2 zbog neplacanja 3 zbog kupi odmah
+          auction.UsernameKorisnikVlasnik     = "";
+          auction.BrojBidova                  = 0;
+        }
         auction.ParentNizID                 = "";
         auction.PrikaziUPosmatram           = true;
         auction.PrikaziUNudim               = true;
@@ -870,9 +877,11 @@ namespace QuadaVo {
       }
       catch (ValmeraException ex) {
         Messages.ShowMessage("Error 0001: " + ex.Message, Assembly.GetExecutingAssembly().FullName + "", "Error");
+        return;
       }
       catch (Exception ex) {
         Messages.ShowMessage("Error 0001: " + ex.Message, Assembly.GetExecutingAssembly().FullName + "", "Error");
+        return;
       }
 
       Close();
