@@ -45,6 +45,7 @@ namespace QuadaVo
                     // expanded during the search and collapsed afterwards.
                     this.treeListCategory.ExpandAll();
                     this.treeListCategory.Selection.Clear();
+                    DevExpress.XtraTreeList.Nodes.TreeListNode found = null;
                     for (int i = 0; i < pg.Count; i++)
                     {
                         DevExpress.XtraTreeList.Nodes.TreeListNode node = treeListCategory.GetNodeByVisibleIndex(i);
@@ -56,10 +57,19 @@ namespace QuadaVo
                                     {
                                         this.treeListCategory.Selection.Add(node);
                                         this.treeListCategory.SetFocusedNode(node);
+                                        found = node;
                                         break;
                                     }
                     }
                     this.treeListCategory.CollapseAll();
+                    if (found != null)
+                    {
+                        for (DevExpress.XtraTreeList.Nodes.TreeListNode p = found.ParentNode; p != null; p = p.ParentNode)
+                            p.Expanded = true;
+                        this.treeListCategory.SetFocusedNode(found);
+                        if (!this.treeListCategory.Selection.Contains(found))
+                            this.treeListCategory.Selection.Add(found);
+                    }
                 }
                 else
                 {

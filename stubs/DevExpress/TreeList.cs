@@ -296,7 +296,7 @@ namespace DevExpress.XtraTreeList.Nodes
         }
 
         internal object Record { get; private set; }
-        internal TreeListNode ParentNode { get; set; }
+        public TreeListNode ParentNode { get; internal set; }
         internal List<TreeListNode> ChildNodes { get; private set; }
         internal System.Windows.Forms.TreeNode ViewNode { get; private set; }
 
