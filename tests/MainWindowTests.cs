@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -451,14 +452,24 @@ namespace Tests
 				((CheckEdit)Field(f, "checkEditSlanjePouzecem")).Checked = false;
 			}, Color.Yellow);
 			QuadaVo.MainForm main = new QuadaVo.MainForm(false);
-			using (new Answers().On<FilterForm>(f =>
+			// In a day-first culture, as on a Serbian Windows.
+			CultureInfo before = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("sr-Latn-RS");
+			try
 			{
-				Click(f, "simpleButtonCategory_Click");
-				((DateEdit)Field(f, "dateEditStartTo")).EditValue = DateTime.Now.AddDays(1);
-				Check(f, "checkEditPosta");
-				Click(f, "simpleButtonFilter_Click");
-			}).On<CategoryForm>(f => PickCategory(f, 101)))
-				Click(main, "simpleButtonFilter_Click");
+				using (new Answers().On<FilterForm>(f =>
+				{
+					Click(f, "simpleButtonCategory_Click");
+					((DateEdit)Field(f, "dateEditStartTo")).EditValue = DateTime.Now.AddDays(1);
+					Check(f, "checkEditPosta");
+					Click(f, "simpleButtonFilter_Click");
+				}).On<CategoryForm>(f => PickCategory(f, 101)))
+					Click(main, "simpleButtonFilter_Click");
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = before;
+			}
 			Assert.Equal(new[] { "Sat" }, Rows(main).Select(p => p.Naziv));
 			DataGridView grid = (DataGridView)Field(Field(main, "gridControlMain"), "grid");
 			Assert.Equal("Antikviteti>Satovi", grid.Rows[0].Cells[2].FormattedValue);

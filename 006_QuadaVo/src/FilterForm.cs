@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace QuadaVo
@@ -65,8 +66,8 @@ namespace QuadaVo
 
             // The date range is always added, even when every other option is off. Both bounds are
             // exclusive.
-            whereClause += " and datumPocetka > #" + (dateEditStartForm.EditValue == null ? DateTime.MinValue : dateEditStartForm.EditValue) +
-                           "# and datumPocetka < #" + (dateEditStartTo.EditValue == null ? DateTime.MinValue : dateEditStartTo.EditValue) + "#";
+            whereClause += " and datumPocetka > #" + Convert.ToDateTime(dateEditStartForm.EditValue == null ? DateTime.MinValue : dateEditStartForm.EditValue).ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) +
+                           "# and datumPocetka < #" + Convert.ToDateTime(dateEditStartTo.EditValue == null ? DateTime.MinValue : dateEditStartTo.EditValue).ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "#";
 
             if (checkEditAKS.CheckState == CheckState.Checked || checkEditCityExpress.CheckState == CheckState.Checked || checkEditPosta.CheckState == CheckState.Checked ||
                 checkEditPostExpress.CheckState == CheckState.Checked || checkEditDailyExpress.CheckState == CheckState.Checked || checkEditBex.CheckState == CheckState.Checked ||
