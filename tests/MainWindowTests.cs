@@ -490,6 +490,9 @@ namespace Tests
 			{
 				Tick((ValmeraPredmetCheckKolekcija)Field(f, "valmeraPredmetCheckKolekcija"), "Sat", "Lampa");
 				Check(f, "checkEditIs2");
+				// Left empty, the price is asked for.
+				Text(f, "textEditPrice", "");
+				Click(f, "simpleButtonIzmeni_Click");
 				Text(f, "textEditPrice", "2500");
 				Check(f, "checkEditIs3");
 				((LookUpEdit)Field(f, "lookUpEditDuration")).EditValue = 10;

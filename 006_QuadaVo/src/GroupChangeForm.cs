@@ -171,7 +171,8 @@ namespace QuadaVo
             if (checkEditIs2.Checked)
             {
                 // A price below 10 is rejected, including the default 0.
-                if (Convert.ToDouble(textEditPrice.Text) < 10)
+                double price;
+                if (!double.TryParse(textEditPrice.Text, out price) || price < 10)
                 {
                     System.Windows.Forms.MessageBox.Show("Unesite cenu aukcije.", "Valmera lister", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     return false;
