@@ -268,12 +268,14 @@ namespace QuadaVo
             }
             catch (ValmeraException le)
             {
+                iMainForm.RollbackSync();
                 Messages.ShowMessage("Error 0021: Sinhronizacija: " + le.Message,
                                         Assembly.GetExecutingAssembly().FullName, "Error"); 
                 return false;
             }
             catch (Exception e)
             {
+                iMainForm.RollbackSync();
                 Messages.ShowMessage("Error 0021: Sinhronizacija: " + e.Message,
                                         Assembly.GetExecutingAssembly().FullName, "Error"); 
                 return false;
