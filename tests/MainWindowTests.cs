@@ -370,6 +370,24 @@ namespace Tests
 			Assert.Equal(fajlovi[0].Uid, predmet.UidFajlGlavni);
 			Assert.All(fajlovi, x => Assert.True(File.Exists(Path.Combine(folder, "Slike", "Nove", x.Uid + ".jpg"))));
 			Assert.Equal(new[] { 2, 5, 7 }, Db.GetValmeraPoljeSemaIzabrano("").Where(x => x.UidPredmet == predmet.Uid).Select(x => x.IdPoljeSemaVrednost).OrderBy(x => x));
+
+			// Priključci with a free-text value, which is listed first: ticked, it shows its box and keeps the text typed.
+			Assert.True(Db.InsertValmeraPoljeSemaVrednosti(new ValmeraPoljeSemaVrednostKolekcija { new ValmeraPoljeSemaVrednost { Id = 9, Naziv = "Drugo", JeDozvoljenUnosVrednost = true, Uid = "psv-9" } }));
+			Assert.True(Db.InsertValmeraPoljeSemaImaVrednosti(new ValmeraPoljeSemaImaVrednostKolekcija { new ValmeraPoljeSemaImaVrednost { Id = 9, IdPoljeSema = 3, IdPoljeSemaVrednost = 9, IdPoljeVrsta = 3, JeAktivan = true } }));
+			using (new Answers().On<AuctionsForm>(f =>
+			{
+				FillAuction(f, "Dell XPS 13");
+				Click(f, "simpleButtonCategory_Click");
+				UserControlAdditionalFields[] polja = (UserControlAdditionalFields[])Field(f, "AdditionalFieldsArray");
+				((LookUpEdit)Field(polja[0], "lookUpEditMain")).EditValue = 1;
+				((CheckEdit[])Field(polja[2], "CheckTable"))[0].Checked = true;
+				Assert.True(((Control)Field(polja[2], "textEditOther")).Visible);
+				Text(polja[2], "textEditOther", "Thunderbolt");
+				Click(f, "simpleButtonAdd_Click");
+				Click(f, "simpleButtonSave_Click");
+			}).On<CategoryForm>(f => PickCategory(f, 301)).File(prednja))
+				Click(main, "simpleButtonNew_Click");
+			Assert.Equal("Thunderbolt", Db.GetValmeraPoljeSemaIzabrano("").Single(x => x.IdPoljeSemaVrednost == 9).Vrednost);
 		}
 
 		[Fact]

@@ -348,9 +348,8 @@ namespace QuadaVo
                                     if (item.Value == i)
                                         iPSIList[i].IdPoljeSemaVrednost = item.Key;
                                 }
-                                // Only the last checkbox, and only if it allows free text, carries
-                                // the other box's text.
-                                if (i == psv.Count - 1 && psv[psv.Count - 1].JeDozvoljenUnosVrednost)
+                                // A checkbox that allows free text carries the other box's text.
+                                if (psv[i].JeDozvoljenUnosVrednost)
                                     iPSIList[i].Vrednost = textEditOther.Text;
                                 else
                                     iPSIList[i].Vrednost = "";
@@ -409,12 +408,12 @@ namespace QuadaVo
         #endregion
         #region "METHOD"
         /// <summary>
-        /// Reads the last checkbox whichever box raised the event. The handler is hooked only on
+        /// Reads the checkbox that raised the event. The handler is hooked only on
         /// boxes that allow free text.
         /// </summary>
         private void Check_CheckedChanged(object sender, EventArgs e)
         {
-            if (CheckTable[psv.Count - 1].Checked)
+            if (((CheckEdit)sender).Checked)
                 textEditOther.Visible = true;
             else
                 textEditOther.Visible = false;
