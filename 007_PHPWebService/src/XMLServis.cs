@@ -5,6 +5,7 @@ namespace PHPWebService
     using System.IO;
     using System.Net;
     using System.Reflection;
+    using System.Security;
     using System.Text;
     using System.Xml;
     using Shared;
@@ -74,8 +75,12 @@ namespace PHPWebService
             catch (WebException ex)
             {
                 var response = ex.Response;
-                // A timeout or DNS failure leaves ex.Response null, so the call below throws; the
-                // general catch then reports it as "Error 0001".
+                // A timeout or DNS failure leaves ex.Response null; that case is reported as
+                // "Error 0001".
+                if (response == null)
+                {
+                    throw new Shared.ValmeraException("Error 0001: " + GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
+                }
                 using (var httpWebResponse = (HttpWebResponse)response)
                 { 
                     using (System.IO.Stream data = response.GetResponseStream())
@@ -225,9 +230,9 @@ namespace PHPWebService
         /// <param name="xmlPredmet">inner group code</param>
         public static string XmlPacketFormat(string username, string password, string xmlPredmet)
         {
-            // The values are inserted without XML escaping. A '<' or '&' in the user name or
-            // password yields a malformed packet, and xmlPredmet must already be well-formed XML.
-            return string.Format(@"<?xml version=""1.0""?><Packet><Info><Version>2.0.0.0</Version></Info><UserData><UserName>{0}</UserName><UserPass>{1}</UserPass></UserData>{2}</Packet>", username, password, xmlPredmet);
+            // The user name and password are XML-escaped; xmlPredmet is inserted as is and must
+            // already be well-formed XML.
+            return string.Format(@"<?xml version=""1.0""?><Packet><Info><Version>2.0.0.0</Version></Info><UserData><UserName>{0}</UserName><UserPass>{1}</UserPass></UserData>{2}</Packet>", SecurityElement.Escape(username), SecurityElement.Escape(password), xmlPredmet);
         }
 
         /// <summary>
@@ -263,6 +268,10 @@ namespace PHPWebService
             catch (WebException ex)
             {
                 var response = ex.Response;
+                if (response == null)
+                {
+                    throw new Shared.ValmeraException("Error 0053: " + GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
+                }
                 using (var httpWebResponse = (HttpWebResponse)response)
                 {
                     using (System.IO.Stream data = response.GetResponseStream())
@@ -333,6 +342,10 @@ namespace PHPWebService
             catch (WebException ex)
             {
                 var response = ex.Response;
+                if (response == null)
+                {
+                    throw new Shared.ValmeraException("Error 0054: " + GetType().Name + ": " + ex.Message, Assembly.GetExecutingAssembly(), MessageType.Error, ex);
+                }
                 using (var httpWebResponse = (HttpWebResponse)response)
                 {
                     using (System.IO.Stream data = response.GetResponseStream())
