@@ -238,8 +238,9 @@ namespace DatabaseManager
 				{
 					di = itemLoopVariable;
 
-					valuesString = "Update ConfigTable Set LastSync = #" + di.LastSync + "#";
+					valuesString = "Update ConfigTable Set LastSync = ?";
 					OleDbCommand command = new OleDbCommand(valuesString, OleDbConn);
+					command.Parameters.Add("?", OleDbType.Date).Value = di.LastSync;
 					command.ExecuteNonQuery();
 				}
 
