@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// The program's start (issue 7) through its own classes: the work folder, the login against
+	/// The program's start through its own classes: the work folder, the login against
 	/// the web service stand-in, the local database check, the password refresh and the first
 	/// complete synchronisation. SessionSettings and the database path are statics, so the class
 	/// shares the collection of the other database tests.
