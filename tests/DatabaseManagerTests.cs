@@ -242,7 +242,7 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// As 004 LoginForm.GetVersionNumber.
+		/// As EvleRio.LoginForm.GetVersionNumber.
 		/// </summary>
 		static int VersionNumber(string version)
 		{

@@ -120,9 +120,9 @@ namespace Tests
 	}
 
 	/// <summary>
-	/// The main window's jobs (006 QuadaVo.MainForm over 004 EvleRio.MainForm), each from the click of
-	/// its button, against the web service stand-in. The work folder is set up as 004 MainClass does
-	/// it; the user signs in through 004 LoginForm and the first start runs the complete sync.
+	/// The main window's jobs (QuadaVo.MainForm over EvleRio.MainForm), each from the click of
+	/// its button, against the web service stand-in. The work folder is set up as EvleRio.MainClass does
+	/// it; the user signs in through EvleRio.LoginForm and the first start runs the complete sync.
 	/// </summary>
 	[Collection("DatabaseManager")]
 	public class MainWindowTests : IDisposable
@@ -142,7 +142,7 @@ namespace Tests
 			SessionSettings.newPictureFolder = SessionSettings.pictureFolder + "Nove\\";
 			SessionSettings.noImage = "100\\no-photo.jpg";
 			SessionSettings.firstTime = false;
-			// The folders and files of 004 MainClass.IniLoad and CheckFolder (paths with '\\').
+			// The folders and files of EvleRio.MainClass.IniLoad and CheckFolder (paths with '\\').
 			Assert.True(ProgramTests.CheckFolder());
 			SessionSettings.managment = new Managment();
 			standIn.ServePicturesTo(SessionSettings.managment.phpservice);

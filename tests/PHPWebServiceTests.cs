@@ -59,10 +59,10 @@ namespace Tests
 		string work, pictures, newPictures, template;
 
 		/// <summary>
-		/// The client as 004 Managment builds it, signed in as the seed user: the id from the login
-		/// call as 004 LoginProject.GetIDKorisnik makes it, the LoginString from 005 LoginHelper,
-		/// joined as 004 SessionSettings.GetPostTemplate does; the folders written as 004
-		/// MainClass.IniLoad writes them.
+		/// The client as EvleRio.Managment builds it, signed in as the seed user: the id from the login
+		/// call as EvleRio.LoginProject.GetIDKorisnik makes it, the LoginString from ValmeraLogin.LoginHelper,
+		/// joined as EvleRio.SessionSettings.GetPostTemplate does; the folders written as
+		/// EvleRio.MainClass.IniLoad writes them.
 		/// </summary>
 		public PHPWebServiceTests()
 		{
@@ -80,7 +80,7 @@ namespace Tests
 			standIn.Dispose();
 		}
 
-		/// <summary>A new local listing with one picture and one chosen field value, as 004 SyncHelper.SetNewValmeraPackage sends it.</summary>
+		/// <summary>A new local listing with one picture and one chosen field value, as EvleRio.SyncHelper.SetNewValmeraPackage sends it.</summary>
 		static ValmeraWebPackage NewPackage(int idPodGrupa)
 		{
 			ValmeraWebPackage package = new ValmeraWebPackage();
@@ -117,7 +117,7 @@ namespace Tests
 			Assert.Equal(loginHelper.GetMd5Hash("lozinka1"), korisnik.UserPasswordMD5);
 		}
 
-		/// <summary>What the first synchronisation downloads (004 SyncHelper.FillServerCollection, ResolveOneDirection).</summary>
+		/// <summary>What the first synchronisation downloads (EvleRio.SyncHelper.FillServerCollection, ResolveOneDirection).</summary>
 		[Fact]
 		public void ListingsAndLookupTablesDownload()
 		{
@@ -213,7 +213,7 @@ namespace Tests
 			Assert.Empty(service.GetOcene(template + "&IDOcena=" + ocena.Id));
 		}
 
-		/// <summary>006 SyncInProgressForm.CheckServerVersion refuses to synchronise unless the
+		/// <summary>QuadaVo.SyncInProgressForm.CheckServerVersion refuses to synchronise unless the
 		/// site's Verzija is the program's version.</summary>
 		[Fact]
 		public void ServersVersionIsTheProgramsVersion()
@@ -239,7 +239,7 @@ namespace Tests
 			Assert.Equal("<?xml version=\"1.0\"?>\n<NewDataSet><WebPackage>\n  <ValmeraFajlKolekcija />\n</WebPackage></NewDataSet>", PHPWebService.XMLFormat.XmlPrepareForServer(ref xml, "ValmeraWebPackage", "utf-16"));
 		}
 
-		/// <summary>004 SyncHelper keeps a listing the site refuses as not synchronised: the reply says
+		/// <summary>EvleRio.SyncHelper keeps a listing the site refuses as not synchronised: the reply says
 		/// isSuccess 0 with the site's message.</summary>
 		[Fact]
 		public void PackageTheSiteRefusesComesBackUnsuccessfulWithItsMessage()

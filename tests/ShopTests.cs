@@ -123,7 +123,7 @@ namespace Tests
 			Assert.Empty(db.GetKupindoLagerPoljaKolekcija(""));
 		}
 
-		/// <summary>The client signed in as the seed user: the id from FirstLogin, then IDKorisnik and LoginString (005 LoginHelper) as the query.</summary>
+		/// <summary>The client signed in as the seed user: the id from FirstLogin, then IDKorisnik and LoginString (ValmeraLogin.LoginHelper) as the query.</summary>
 		static PHPWebService.MainClass SignIn(WebServiceStandIn standIn, string work, out string template)
 		{
 			LoginHelper loginHelper = new LoginHelper();

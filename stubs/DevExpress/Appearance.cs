@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress WinForms library (commercial, not available here): the appearance,
-// look-and-feel, format and mask settings, the small item classes and the enums that 006_QuadaVo
+// look-and-feel, format and mask settings, the small item classes and the enums that QuadaVo
 // uses. Appearance colours and fonts are passed to the control they belong to; the rest are
 // property bags that only keep what the designer files set.
 using System;
@@ -204,7 +204,7 @@ namespace DevExpress.XtraEditors.Controls
     }
 }
 
-// These namespaces are named by using directives in 006 that use none of their types.
+// These namespaces are named by using directives in QuadaVo that use none of their types.
 namespace DevExpress.XtraPrinting { internal static class NamespaceHolder { } }
 namespace DevExpress.Utils.Menu { internal static class NamespaceHolder { } }
 namespace DevExpress.Utils.ControlConstraints { internal static class NamespaceHolder { } }

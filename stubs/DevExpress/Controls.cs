@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress WinForms library (commercial, not available here): the form, user
-// control, containers, label and button that 006_QuadaVo uses, each a plain System.Windows.Forms
+// control, containers, label and button that QuadaVo uses, each a plain System.Windows.Forms
 // control with the DevExpress members the forms set.
 using System.ComponentModel;
 using System.Text.RegularExpressions;

@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress WinForms library (commercial, not available here): the editors that
-// 006_QuadaVo uses (text, memo, check, lookup, date, time, radio group, progress bar) over plain
+// QuadaVo uses (text, memo, check, lookup, date, time, radio group, progress bar) over plain
 // System.Windows.Forms controls, with their Properties objects. EditValue keeps what was set,
 // null included, and follows what the user picks.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress WinForms library (commercial, not available here): the picture
-// gallery that 006_QuadaVo uses. GalleryControl shows the items of its visible groups as tiles
+// gallery that QuadaVo uses. GalleryControl shows the items of its visible groups as tiles
 // (picture and a check box with the caption) under each group's caption, in a
 // System.Windows.Forms FlowLayoutPanel; clicking a picture or its box checks the item.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress WinForms library (commercial, not available here): the grid that
-// 006_QuadaVo uses. GridControl shows the rows of its DataSource in a System.Windows.Forms
+// QuadaVo uses. GridControl shows the rows of its DataSource in a System.Windows.Forms
 // DataGridView, with the visible columns of its GridView; a bool column that may be edited is a
 // check box column whose ticks are written to the row object at once. Row handles are indexes
 // into the data source's list (the grid neither sorts nor filters).

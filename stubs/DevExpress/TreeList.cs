@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress WinForms library (commercial, not available here): the tree list that
-// 006_QuadaVo uses. TreeList builds its nodes from the rows of its DataSource, a row going under the
+// QuadaVo uses. TreeList builds its nodes from the rows of its DataSource, a row going under the
 // row whose KeyFieldName value equals its ParentFieldName value, and shows them in a
 // System.Windows.Forms TreeView, each node showing the field of the first visible column.
 using System;

@@ -1,12 +1,12 @@
 #!/usr/bin/env python3
 # Stand-in for the sites' PHP web service, which can't be had here: a small HTTP server on
-# 127.0.0.1 that answers the calls PHPWebService.MainClass (007) makes, for the auction site
+# 127.0.0.1 that answers the calls PHPWebService.MainClass makes, for the auction site
 # (ValmeraLister/WS/*.php) and for the shop site (Korisnik.json/, PredmetPaket.xml/, ...).
 # It keeps what is posted in a data folder (state.json, pictures under slike/) and answers from it.
 #
 # Its sign-in is a plain stand-in: a user is found by name and MD5 password, and every later call
 # is checked by recomputing LoginString = md5(lower(name) + md5(password) + salt) as the client
-# (005 LoginHelper) computes it. There are no sessions, tokens or rate limits beyond the
+# (ValmeraLogin.LoginHelper) computes it. There are no sessions, tokens or rate limits beyond the
 # three-failures lock-out the client knows about (15 minutes; kept in memory, so a restart
 # clears it).
 #
@@ -37,7 +37,7 @@ from http.server import BaseHTTPRequestHandler, HTTPServer
 from urllib.parse import parse_qsl, urlsplit
 from xml.sax.saxutils import escape
 
-LOGIN_SALT = "<LOGIN_SALT_PLACEHOLDER>"      # the literal of 005 LoginHelper.GetLoginString
+LOGIN_SALT = "<LOGIN_SALT_PLACEHOLDER>"      # the literal of ValmeraLogin.LoginHelper.GetLoginString
 PAGE = 20                                      # rows per page of the shop's paged readers
 EMPTY_JSON = "[\n  \n]"                        # the shop client's exact "no rows" reply
 XML_HEAD = '<?xml version="1.0"?>'             # the client checks for exactly this text
@@ -635,7 +635,7 @@ def shop_rate(store, request):
 
 
 # ----------------------------------------------------------------------------------------------
-# Routes: the paths of 007 ListServices, relative to the server name
+# Routes: the paths of PHPWebService.ListServices, relative to the server name
 
 WS = "ValmeraLister/WS/"
 ROUTES = {

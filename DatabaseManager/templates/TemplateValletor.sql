@@ -4,7 +4,7 @@
 -- The database stands at version 1.0.0.0, before the first script of
 -- Common.UpgradeScriptValletor (1100): it has no Ocena table, Cena holds none of the rows that
 -- script adds, and Predmet and PredmetKupljen lack the columns that script 1200 adds.
--- Each table has a column for every public property of its entity class in 002_Shared, with
+-- Each table has a column for every public property of its entity class in Shared, with
 -- Jet's type names as the stand-in reads them: INTEGER -> Int32, TEXT -> String, BIT -> Boolean,
 -- DATETIME -> DateTime (stored as 'yyyy-MM-dd HH:mm:ss'), DOUBLE -> Double. Text compares without
 -- regard to case, as in Jet.

@@ -4,7 +4,7 @@
 -- The database stands at version 1.1.0.0, the version before the first script of
 -- Common.UpgradeScript (1101): it has no Cena and no Ocena table, and Predmet lacks the columns
 -- that the scripts 1101 to 1600 add. UpgradeDB brings it to the program's version.
--- Each table has a column for every public property of its entity class in 002_Shared, with
+-- Each table has a column for every public property of its entity class in Shared, with
 -- Jet's type names as the stand-in reads them: INTEGER -> Int32, TEXT -> String, BIT -> Boolean,
 -- DATETIME -> DateTime (stored as 'yyyy-MM-dd HH:mm:ss'), DOUBLE -> Double. Text compares without
 -- regard to case, as in Jet.
