@@ -226,6 +226,8 @@ namespace Tests
 			Assert.Equal(1, db.GetValmeraFajloviCount(" AND IDPredmet = 2"));
 			Assert.Equal(3, db.GetValmeraPredmetCount(" and datumPocetka > #" + new DateTime(2024, 3, 1) + "# and datumPocetka < #" + new DateTime(2024, 3, 2) + "#"));
 			Assert.Equal(0, db.GetValmeraPredmetCount(" and datumPocetka > #" + new DateTime(2024, 3, 1, 12, 0, 1) + "#"));
+			// Read first, with no connection opened before it.
+			Assert.Empty(new MainClass(folder + "\\").GetValmeraPredmetDetails(""));
 		}
 
 		[Fact]

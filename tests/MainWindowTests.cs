@@ -667,6 +667,20 @@ namespace Tests
 			ValmeraFajl sajt = Assert.Single(Db.GetValmeraFajlovi(" AND IDPredmet = " + knjiga.Id));
 			Assert.True(File.Exists(Path.Combine(folder, "Slike", (sajt.Id % 100).ToString(), sajt.Id + ".jpg")));
 			Assert.True(new FileInfo(Master).Length < size);
+
+			// One listing brought down again from the site leaves the other listings' pictures and field values as they are.
+			ValmeraWebPackage naSajtu = new ValmeraWebPackage { WebServiceInfo = new WebServiceInfo() };
+			naSajtu.ValmeraPredmet = SessionSettings.managment.phpservice.GetValmeraPredmeti(Template).Single(p => p.Id == knjiga.Id);
+			naSajtu.ValmeraFajlKolekcija.Add(sajt);
+			naSajtu.ValmeraPoljeSemaIzabranoKolekcija.Add(new ValmeraPoljeSemaIzabrano { Id = -1, Uid = Guid.NewGuid().ToString(), IdPredmet = knjiga.Id, UidPredmet = knjiga.Uid, IdPoljeSemaVrednost = 1, Vrednost = "", JeAktivan = true });
+			ValmeraWebPackages packages = new ValmeraWebPackages { naSajtu };
+			SessionSettings.managment.phpservice.SetValmeraPackage(Template, ref packages);
+			SyncHelper helper = new SyncHelper();
+			Assert.True(helper.FillServerCollection() && helper.FillLocalCollection());
+			Assert.True(helper.UpdateLocalFromServer(Listing("Sat")));
+			Assert.Equal(2, Db.GetValmeraFajlovi(" AND IDPredmet = " + sat.Id).Count);
+			Assert.Single(Db.GetValmeraFajlovi(" AND IDPredmet = " + knjiga.Id));
+			Assert.Empty(Db.GetValmeraPoljeSemaIzabrano(" AND IDPredmet = " + knjiga.Id));
 		}
 
 		[Fact]
@@ -736,6 +750,17 @@ namespace Tests
 			Assert.DoesNotContain("SyncReportForm", answers.Seen);
 			Assert.Equal(pre, File.ReadAllBytes(Master));
 			Assert.Equal(-1, Listing("Sat").Id);
+
+			// The helper's own runs stop at the same step and put the database back too.
+			using (Dialogs messages = new Dialogs())
+			{
+				new SyncHelper().FirstSynchronization();
+				new SyncHelper().PartialSynchronization();
+				new SyncHelper().FullSynchronization();
+				new SyncHelper().Sync();
+				Assert.Equal(4, messages.Texts.Count);
+			}
+			Assert.Equal(pre, File.ReadAllBytes(Master));
 		}
 	}
 }

@@ -239,6 +239,17 @@ namespace Tests
 			Assert.Equal("<?xml version=\"1.0\"?>\n<NewDataSet><WebPackage>\n  <ValmeraFajlKolekcija />\n</WebPackage></NewDataSet>", PHPWebService.XMLFormat.XmlPrepareForServer(ref xml, "ValmeraWebPackage", "utf-16"));
 		}
 
+		/// <summary>A table read from a reply's XML is written back as it was, and a field wrapped in CDATA keeps its text.</summary>
+		[Fact]
+		public void TableReadFromXmlIsWrittenBackAndAFieldInCDataKeepsItsText()
+		{
+			string path = Path.Combine(standIn.Folder, "Grupa.xml"), copy = Path.Combine(standIn.Folder, "Kopija.xml");
+			File.WriteAllText(path, "<NewDataSet><Grupa><Id>1</Id><Naziv>Satovi</Naziv></Grupa></NewDataSet>");
+			PHPWebService.XMLFormat.DataTableToXML(PHPWebService.XMLFormat.XMLToDataTable(path), copy);
+			Assert.Equal("Satovi", PHPWebService.XMLFormat.XMLToDataTable(copy).Rows[0]["Naziv"]);
+			Assert.Equal("<Grupa><Opis><![CDATA[a & b]]></Opis></Grupa>", PHPWebService.XMLFormat.CDataConvert("<Grupa><Opis>a & b</Opis></Grupa>", new List<string> { "Opis" }));
+		}
+
 		/// <summary>EvleRio.SyncHelper keeps a listing the site refuses as not synchronised: the reply says
 		/// isSuccess 0 with the site's message.</summary>
 		[Fact]

@@ -426,6 +426,7 @@ namespace DatabaseManager
             ValmeraPredmetDetails PredmetDetails = new ValmeraPredmetDetails();
             try
             {
+                this.Connect();
 
                 string query = "";
 
@@ -436,6 +437,7 @@ namespace DatabaseManager
                 dataAdapter.Fill(dtPredmetDetails);
                 dtPredmetDetails.TableName = "PredmetDetails";
 
+                this.Disconnect();
                 return dtPredmetDetails;
             }
             catch (ValmeraException ValmeraEx)

@@ -132,7 +132,7 @@ namespace EvleRio
                 SessionSettings.managment.dbmanager.SetMDB(MDBType.MasterValmera);
                 // Server data must be loaded before FillLocalDatabase, which inserts the server
                 // collections as they are.
-                FillServerCollection();
+                if (!FillServerCollection()) { RollbackSync(); return; }
                 FillLocalDatabase();
                 DownloadValmeraFile();
             }
@@ -149,7 +149,7 @@ namespace EvleRio
                 fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.ReplicaValmera]));
                 fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.TemplateValmera]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera]));
                 SessionSettings.managment.dbmanager.SetMDB(MDBType.MasterValmera);
-                FillServerCollection();
+                if (!FillServerCollection()) { RollbackSync(); return; }
                 FillLocalCollection();
                 ResolveOneDirection();
             }
@@ -162,7 +162,7 @@ namespace EvleRio
                 fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.ReplicaValmera]));
                 fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.TemplateValmera]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera]));
                 SessionSettings.managment.dbmanager.SetMDB(MDBType.MasterValmera);
-                FillServerCollection();
+                if (!FillServerCollection()) { RollbackSync(); return; }
                 FillLocalCollection();
                 ResolveOneDirection();
             }
@@ -179,7 +179,7 @@ namespace EvleRio
                 fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.ReplicaValmera]));
                 fs.CopyFile((SessionSettings.workFolder + Common.LocalDBPath[MDBType.TemplateValmera]), (SessionSettings.workFolder + Common.LocalDBPath[MDBType.MasterValmera]));
                 SessionSettings.managment.dbmanager.SetMDB(MDBType.MasterValmera);
-                FillServerCollection();
+                if (!FillServerCollection()) { RollbackSync(); return; }
                 // On the first run the local database is filled straight from the server. Later
                 // runs only load the local rows for comparison.
                 if (SessionSettings.firstTime) {
@@ -578,16 +578,25 @@ namespace EvleRio
                         if (lp.Id == lpsi.IdPredmet) lpsik.Add(lpsi);
                     }
 
+                    ValmeraPoljeSemaIzabranoKolekcija lpsil = new ValmeraPoljeSemaIzabranoKolekcija();
+                    foreach (ValmeraPoljeSemaIzabrano lpsi in poljeSemaIzabranoServer) {
+                        if (lp.Id == lpsi.IdPredmet) lpsil.Add(lpsi);
+                    }
+
                     if (SessionSettings.managment.dbmanager.DeleteValmeraPoljeSemaIzabrano(lpsik)) {
-                        if (SessionSettings.managment.dbmanager.InsertValmeraPoljeSemaIzabrano(poljeSemaIzabranoServer)) {
+                        if (SessionSettings.managment.dbmanager.InsertValmeraPoljeSemaIzabrano(lpsil)) {
 
                             ValmeraFajlKolekcija lfk = new ValmeraFajlKolekcija();
                             foreach (ValmeraFajl lf in fajloviLocal) {
                                 if (lp.Id == lf.IdPredmet) lfk.Add(lf);
                             }
+                            ValmeraFajlKolekcija lfker = new ValmeraFajlKolekcija();
+                            foreach (ValmeraFajl lf in fajloviServer) {
+                                if (lp.Id == lf.IdPredmet) lfker.Add(lf);
+                            }
 
                             if (SessionSettings.managment.dbmanager.DeleteValmeraFajlovi(lfk)) {
-                                retVal = SessionSettings.managment.dbmanager.InsertValmeraFajlovi(fajloviServer);
+                                retVal = SessionSettings.managment.dbmanager.InsertValmeraFajlovi(lfker);
                             }
                         }
                     }

@@ -158,9 +158,9 @@ namespace PHPWebService
             try
             {
                 DataSet data = new DataSet();
-                // A DataTable can belong to only one DataSet. Passing a table that already belongs
-                // to one throws, and that error is reported as "Error 0028".
-                data.Tables.Add(dt);
+                // A DataTable can belong to only one DataSet, so a copy is written; the table may
+                // still belong to the DataSet it was read into.
+                data.Tables.Add(dt.Copy());
                 data.WriteXml(path);
 
                 // This only returns an empty string; the file is the real output.
@@ -187,10 +187,8 @@ namespace PHPWebService
             // left alone. The text is not escaped, so a value containing "]]>" breaks the section.
             foreach (var item in fields)
             {
-                // The inserted spaces become part of the CDATA value, so each converted value
-                // gains one leading and one trailing space.
-                value = value.Replace("<" + item + ">", "<" + item + "><![CDATA[ ");
-                value = value.Replace("</" + item + ">", " ]]></" + item + ">");
+                value = value.Replace("<" + item + ">", "<" + item + "><![CDATA[");
+                value = value.Replace("</" + item + ">", "]]></" + item + ">");
             }
 
             return value;
